@@ -1,0 +1,15 @@
+using Android.Content;
+using Android.Graphics;
+
+using Renvaren.UI.NewDetailView;
+
+namespace Renvaren.UI.MonoDroid.NewDetailView
+{
+    // Class introduced for correct WebServices NewDetail control class storage only (control stub storage)
+    public class WSNewDetailView : NewDetailView
+    {
+        public WSNewDetailView(Context context)
+            : base(context)
+        { }
+    }
+}
