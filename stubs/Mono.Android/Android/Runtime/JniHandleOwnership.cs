@@ -1,0 +1,11 @@
+// Stand-in for Xamarin's Android.Runtime.JniHandleOwnership: who owns a JNI reference handed to a wrapper.
+namespace Android.Runtime
+{
+	public enum JniHandleOwnership
+	{
+		DoNotTransfer = 0,
+		TransferLocalRef = 1,
+		TransferGlobalRef = 2,
+		DoNotRegister = 0x10,
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in for Xamarin's Android.Runtime.RegisterAttribute: the Java name, signature and callback connector of a bound member.
+using System;
+
+namespace Android.Runtime
+{
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Constructor | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
+	public sealed class RegisterAttribute : Attribute
+	{
+		public RegisterAttribute (string name)
+		{
+			Name = name;
+		}
+
+		public RegisterAttribute (string name, string signature, string connector)
+			: this (name)
+		{
+			Signature = signature;
+			Connector = connector;
+		}
+
+		public string Name { get; set; }
+		public string Signature { get; set; }
+		public string Connector { get; set; }
+		public bool DoNotGenerateAcw { get; set; }
+		public int ApiSince { get; set; }
+	}
+}
