@@ -1,5 +1,6 @@
 // Stand-in for Xamarin's Android.Runtime.Extensions: JavaCast, the checked cast of a Java object to another bound type.
 using System;
+using Java.Interop;
 
 namespace Android.Runtime
 {

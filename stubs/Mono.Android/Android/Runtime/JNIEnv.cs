@@ -1,5 +1,6 @@
 // Stand-in for Xamarin's Android.Runtime.JNIEnv: the JNI calls, answered by the stand-in JVM (JniHost).
 using System;
+using Java.Interop;
 using System.Linq;
 
 namespace Android.Runtime

@@ -1,10 +1,11 @@
-// Stand-in for Xamarin's Android.Runtime.TypeManager: maps Java class names to the bound managed types and back.
+// Stand-in for Xamarin's Java.Interop.TypeManager: maps Java class names to the bound managed types and back.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Android.Runtime;
 
-namespace Android.Runtime
+namespace Java.Interop
 {
 	public static class TypeManager
 	{
