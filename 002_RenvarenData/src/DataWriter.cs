@@ -7,43 +7,6 @@ using System.Text;
 
 namespace Renvaren.Data
 {
-    public interface IDataWriter : IDisposable
-    {
-        /// <summary>
-        /// Returns true if a row with the specified key exists.
-        /// </summary>
-        /// <param name="key"></param>
-        /// <returns></returns>
-        bool RecordExists(params object[] key);
-        /// <summary>
-        /// Creates an update record even if a row with the key doesn't exist. The key fields remain unchanged.
-        /// </summary>
-        /// <param name="key">key</param>
-        /// <returns>the update command</returns>
-        IWritableDataRecord CreateUpdateRecordAlways(params object[] key);
-        /// <summary>
-        /// Creates an update command to update a record with the specified key (no-op if doesn't exist).
-        /// </summary>
-        /// <param name="key">key</param>
-        /// <returns>the update command, null if a row with the key doesn't exist</returns>
-        IWritableDataRecord CreateUpdateRecord(params object[] key);
-        /// <summary>
-        /// Creates an insert command.
-        /// </summary>
-        /// <returns>the insert command</returns>
-        IWritableDataRecord CreateInsertRecord();
-        /// <summary>
-        /// Creates an update command if a row with the key exists or an insert command otherwise.
-        /// </summary>
-        /// <param name="key">key</param>
-        /// <returns>the command</returns>
-        IWritableDataRecord CreateWriteRecord(params object[] key);
-        /// <summary>
-        /// Deletes a row. No-op if a row with the specified key doesn't exist.
-        /// </summary>
-        /// <param name="key"></param>
-        void DeleteRecord(params object[] key);
-    }
     /// <summary>
     /// A object that allows for writing new, updating and deleting existing rows in a table.
     /// One object has a single schema (whitelist of columns) used for all write operations.

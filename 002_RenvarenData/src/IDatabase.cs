@@ -1,13 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
+using System.Collections;
 
 namespace Renvaren.Data
 {
-	public interface IDatabase : IDisposable
+	public interface IDatabase : IDatabaseK2A, IDisposable
 	{
+		IDatabase CreateNew();
+
 		void CreateDatabase(string databaseFile);
 
+		string ConnectionString { get; set; }
+
+		IDbCommand GetCommand(string query, IEnumerable<object> parameters);
 		IDataReader ExecuteReader(string query, CommandBehavior behavior, IEnumerable<object> parameters);
 		IDataReader ExecuteReader(string query, CommandBehavior behavior, params object[] parameters);
 
@@ -18,6 +25,11 @@ namespace Renvaren.Data
 
 		int ExecuteNonQuery(string query, IEnumerable<object> parameters);
 		int ExecuteNonQuery(string query, params object[] parameters);
+		/// <summary>
+		/// The Single variants return no result, unlike ExecuteNonQuery which returns a count.
+		/// </summary>
+		void ExecuteSingleNonQuery(string query, IEnumerable<object> parameters);
+		void ExecuteSingleNonQuery(string query, params object[] parameters);
 
 		object ExecuteSingleScalar(string query, params object[] parameters);
 
@@ -37,10 +49,15 @@ namespace Renvaren.Data
 
 
 		bool TableExists(string tableName);
+		bool IsTableEmpty(string tableName);
 
 		bool DatabaseExists(string databaseName);
+		bool Exists();
+		void DeleteDatabase(string databaseName);
+		void Delete();
 
 		/// <summary>
+		/// Runs the method inside a transaction.
 		/// In Database, a nested call joins the outer transaction, and any failure rolls back the
 		/// whole transaction.
 		/// </summary>
@@ -49,8 +66,13 @@ namespace Renvaren.Data
 		ITransaction BeginTransaction();
 
 		bool InTransaction { get; }
+		/// <summary>
+		/// The callback is named to run before a transaction starts and returns an IDisposable.
+		/// </summary>
+		void SetTransactionGuard(Func<IDisposable> beforeTransactionCallback);
 
 		IDataWriter OpenTable(string tableName, params string[] columns);
+		IDataWriter OpenTableOnPrimaryKey(string tableName, string indexName);
 
 		void Close();
 		bool IsConnected { get; }
@@ -64,14 +86,26 @@ namespace Renvaren.Data
 		
 		string GetDbInfo();
 		string GetTableStats(string table);
+		bool HasWaitingWriter();
 	}
 
 	public interface IDatabaseK2A
 	{
+		IEnumerable<IDataRecord> ExecuteQuery(string query, params object[] parameters);
 		void ExecuteSingleNonQuery(string query, params object[] parameters);
 		void ExecuteSingleNonQuery(string query, IEnumerable<object> parameters);
 
 		bool HasWaitingWriter();
 		void SetTransactionGuard(Func<IDisposable> beforeTransactionCallback);
+	}
+
+	public interface ITransaction : IDisposable
+	{
+		IDatabase Database { get; }
+		/// <summary>
+		/// Disposing without calling Commit gives up the transaction's work under the usual ADO.NET
+		/// convention.
+		/// </summary>
+		void Commit();
 	}
 }
