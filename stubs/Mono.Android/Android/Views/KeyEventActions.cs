@@ -1,0 +1,10 @@
+// Stand-in for Xamarin's Android.Views.KeyEventActions (KeyEvent.ACTION_*).
+namespace Android.Views
+{
+	public enum KeyEventActions
+	{
+		Down = 0,
+		Up = 1,
+		Multiple = 2,
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Xamarin's Android.Views.MeasureSpecMode (View.MeasureSpec modes).
+namespace Android.Views
+{
+	public enum MeasureSpecMode
+	{
+		Unspecified = 0,
+		Exactly = 1073741824,
+		AtMost = -2147483648,
+	}
+}

@@ -1,0 +1,20 @@
+// Stand-in for Xamarin's Android.Views.MotionEventActions (MotionEvent.ACTION_*).
+using System;
+
+namespace Android.Views
+{
+	[Flags]
+	public enum MotionEventActions
+	{
+		Down = 0,
+		Up = 1,
+		Move = 2,
+		Cancel = 3,
+		Outside = 4,
+		PointerDown = 5,
+		PointerUp = 6,
+		Mask = 255,
+		PointerIndexMask = 65280,
+		PointerIndexShift = 8,
+	}
+}

@@ -1,0 +1,1034 @@
+// Stand-in for Xamarin's Android.Views.View (android.view.View): a view that holds its state (parent, layout params, padding, visibility,
+// bounds, scroll, focus) and runs measure, layout, draw and touch dispatch through its On... overrides.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Views
+{
+	[Register ("android/view/View", DoNotGenerateAcw = true)]
+	public partial class View : Java.Lang.Object
+	{
+		public const int NoId = -1;
+		internal const int LongPressTimeout = 500;
+
+		static Handler mainHandler;
+		static Handler MainHandler => mainHandler ?? (mainHandler = new Handler (Looper.MainLooper));
+
+		Context context;
+		IViewParent parent;
+		ViewGroup.LayoutParams layoutParams;
+		ViewStates visibility = ViewStates.Visible;
+		bool enabled = true, clickable, longClickable, focusable, focusableInTouchMode, pressed, selected, activated;
+		bool willNotDraw, attached, layoutRequested = true, dirty = true, hasPerformedLongPress, inLongPressWait;
+		int left, top, right, bottom, measuredWidth, measuredHeight, oldWidthSpec = int.MinValue, oldHeightSpec = int.MinValue;
+		int paddingLeft, paddingTop, paddingRight, paddingBottom, scrollX, scrollY, minWidth, minHeight;
+		float translationX, translationY, scaleX = 1, scaleY = 1, rotation, alpha = 1;
+		float? pivotX, pivotY;
+		Dictionary<int, Java.Lang.Object> keyedTags;
+		Action longPressCheck;
+
+		public View (Context context)
+		{
+			this.context = context;
+		}
+
+		public View (Context context, IAttributeSet attrs)
+			: this (context)
+		{
+		}
+
+		public View (Context context, IAttributeSet attrs, int defStyleAttr)
+			: this (context)
+		{
+		}
+
+		public View (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+			: this (context)
+		{
+		}
+
+		protected View (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+
+		public Context Context => context;
+
+		public virtual int Id { get; set; } = NoId;
+
+		public virtual Java.Lang.Object Tag { get; set; }
+
+		public virtual void SetTag (int key, Java.Lang.Object tag)
+		{
+			(keyedTags ?? (keyedTags = new Dictionary<int, Java.Lang.Object> ())) [key] = tag;
+		}
+
+		public virtual Java.Lang.Object GetTag (int key)
+		{
+			return keyedTags != null && keyedTags.TryGetValue (key, out var t) ? t : null;
+		}
+
+		#region Tree
+
+		public IViewParent Parent => parent;
+
+		internal void AssignParent (IViewParent p)
+		{
+			parent = p;
+		}
+
+		public View RootView {
+			get {
+				View v = this;
+				while (v.parent is View p)
+					v = p;
+				return v;
+			}
+		}
+
+		public virtual ViewGroup.LayoutParams LayoutParameters {
+			get => layoutParams;
+			set {
+				layoutParams = value ?? throw new ArgumentNullException (nameof (value));
+				RequestLayout ();
+			}
+		}
+
+		internal void SetLayoutParamsQuiet (ViewGroup.LayoutParams lp)
+		{
+			layoutParams = lp;
+		}
+
+		public T FindViewById<T> (int id) where T : View
+		{
+			return (T) FindViewById (id);
+		}
+
+		public View FindViewById (int id)
+		{
+			return id == NoId ? null : FindViewTraversal (id);
+		}
+
+		internal virtual View FindViewTraversal (int id)
+		{
+			return Id == id ? this : null;
+		}
+
+		public virtual void BringToFront ()
+		{
+			parent?.BringChildToFront (this);
+		}
+
+		public bool IsAttachedToWindow => attached;
+
+		internal virtual void DispatchAttachedToWindow ()
+		{
+			attached = true;
+			OnAttachedToWindow ();
+		}
+
+		internal virtual void DispatchDetachedFromWindow ()
+		{
+			RemoveCallbacks (longPressCheck);
+			OnDetachedFromWindow ();
+			attached = false;
+		}
+
+		protected virtual void OnAttachedToWindow ()
+		{
+		}
+
+		protected virtual void OnDetachedFromWindow ()
+		{
+		}
+
+		#endregion
+
+		#region State
+
+		public virtual ViewStates Visibility {
+			get => visibility;
+			set {
+				if (visibility == value)
+					return;
+				var old = visibility;
+				visibility = value;
+				if (value != ViewStates.Visible && IsFocused)
+					ClearFocus ();
+				if (value == ViewStates.Gone || old == ViewStates.Gone)
+					RequestLayout ();
+				Invalidate ();
+				(parent as ViewGroup)?.OnChildVisibilityChanged (this, old, value);
+				DispatchVisibilityChanged (this, value);
+			}
+		}
+
+		internal virtual void DispatchVisibilityChanged (View changedView, ViewStates v)
+		{
+			OnVisibilityChanged (changedView, v);
+		}
+
+		protected virtual void OnVisibilityChanged (View changedView, ViewStates visibility)
+		{
+		}
+
+		protected virtual void OnWindowVisibilityChanged (ViewStates visibility)
+		{
+		}
+
+		public bool IsShown {
+			get {
+				View v = this;
+				while (true) {
+					if (v.visibility != ViewStates.Visible)
+						return false;
+					if (!(v.parent is View p))
+						return v.attached;
+					v = p;
+				}
+			}
+		}
+
+		public virtual bool Enabled {
+			get => enabled;
+			set {
+				if (enabled == value)
+					return;
+				enabled = value;
+				if (!value)
+					Pressed = false;
+				RefreshDrawableState ();
+				Invalidate ();
+			}
+		}
+
+		public bool Clickable {
+			get => clickable;
+			set => clickable = value;
+		}
+
+		public bool LongClickable {
+			get => longClickable;
+			set => longClickable = value;
+		}
+
+		public bool Focusable {
+			get => focusable;
+			set {
+				focusable = value;
+				if (!value) {
+					focusableInTouchMode = false;
+					if (IsFocused)
+						ClearFocus ();
+				}
+			}
+		}
+
+		public bool FocusableInTouchMode {
+			get => focusableInTouchMode;
+			set {
+				focusableInTouchMode = value;
+				if (value)
+					focusable = true;
+			}
+		}
+
+		public virtual bool Pressed {
+			get => pressed;
+			set {
+				if (pressed == value)
+					return;
+				pressed = value;
+				RefreshDrawableState ();
+				DispatchSetPressed (value);
+			}
+		}
+
+		protected virtual void DispatchSetPressed (bool pressed)
+		{
+		}
+
+		public virtual bool Selected {
+			get => selected;
+			set {
+				if (selected == value)
+					return;
+				selected = value;
+				RefreshDrawableState ();
+				Invalidate ();
+				DispatchSetSelected (value);
+			}
+		}
+
+		internal virtual void DispatchSetSelected (bool selected)
+		{
+		}
+
+		public virtual bool Activated {
+			get => activated;
+			set {
+				activated = value;
+				RefreshDrawableState ();
+				Invalidate ();
+			}
+		}
+
+		public void RefreshDrawableState ()
+		{
+			DrawableStateChanged ();
+		}
+
+		protected virtual void DrawableStateChanged ()
+		{
+		}
+
+		public bool WillNotDraw () => willNotDraw;
+
+		public void SetWillNotDraw (bool willNotDraw)
+		{
+			this.willNotDraw = willNotDraw;
+		}
+
+		public virtual void SetLayerType (LayerType layerType, Paint paint)
+		{
+			LayerType = layerType;
+		}
+
+		public LayerType LayerType { get; private set; }
+
+		#endregion
+
+		#region Geometry
+
+		public int Left {
+			get => left;
+			set => SetFrame (value, top, right, bottom);
+		}
+
+		public int Top {
+			get => top;
+			set => SetFrame (left, value, right, bottom);
+		}
+
+		public int Right {
+			get => right;
+			set => SetFrame (left, top, value, bottom);
+		}
+
+		public int Bottom {
+			get => bottom;
+			set => SetFrame (left, top, right, value);
+		}
+
+		public int Width => right - left;
+
+		public int Height => bottom - top;
+
+		public float X {
+			get => left + translationX;
+			set => TranslationX = value - left;
+		}
+
+		public float Y {
+			get => top + translationY;
+			set => TranslationY = value - top;
+		}
+
+		public float TranslationX {
+			get => translationX;
+			set { translationX = value; InvalidateParent (); }
+		}
+
+		public float TranslationY {
+			get => translationY;
+			set { translationY = value; InvalidateParent (); }
+		}
+
+		public float ScaleX {
+			get => scaleX;
+			set { scaleX = value; InvalidateParent (); }
+		}
+
+		public float ScaleY {
+			get => scaleY;
+			set { scaleY = value; InvalidateParent (); }
+		}
+
+		public float Rotation {
+			get => rotation;
+			set { rotation = value; InvalidateParent (); }
+		}
+
+		public float PivotX {
+			get => pivotX ?? Width / 2f;
+			set { pivotX = value; InvalidateParent (); }
+		}
+
+		public float PivotY {
+			get => pivotY ?? Height / 2f;
+			set { pivotY = value; InvalidateParent (); }
+		}
+
+		public float Alpha {
+			get => alpha;
+			set { alpha = value; InvalidateParent (); }
+		}
+
+		public void SetAlpha (float alpha) => Alpha = alpha;
+
+		public void SetScaleX (float scaleX) => ScaleX = scaleX;
+
+		public void SetScaleY (float scaleY) => ScaleY = scaleY;
+
+		internal bool HasTransform => translationX != 0 || translationY != 0 || scaleX != 1 || scaleY != 1 || rotation != 0;
+
+		void InvalidateParent ()
+		{
+			(parent as View)?.Invalidate ();
+			Invalidate ();
+		}
+
+		public int PaddingLeft => paddingLeft;
+		public int PaddingTop => paddingTop;
+		public int PaddingRight => paddingRight;
+		public int PaddingBottom => paddingBottom;
+		public int PaddingStart => paddingLeft;
+		public int PaddingEnd => paddingRight;
+
+		public virtual void SetPadding (int left, int top, int right, int bottom)
+		{
+			if (paddingLeft == left && paddingTop == top && paddingRight == right && paddingBottom == bottom)
+				return;
+			paddingLeft = left;
+			paddingTop = top;
+			paddingRight = right;
+			paddingBottom = bottom;
+			RequestLayout ();
+			Invalidate ();
+		}
+
+		public virtual void SetPaddingRelative (int start, int top, int end, int bottom) => SetPadding (start, top, end, bottom);
+
+		public int MinimumWidth => minWidth;
+
+		public int MinimumHeight => minHeight;
+
+		public void SetMinimumWidth (int minWidth)
+		{
+			this.minWidth = minWidth;
+			RequestLayout ();
+		}
+
+		public void SetMinimumHeight (int minHeight)
+		{
+			this.minHeight = minHeight;
+			RequestLayout ();
+		}
+
+		protected virtual int SuggestedMinimumWidth => minWidth;
+
+		protected virtual int SuggestedMinimumHeight => minHeight;
+
+		public void GetHitRect (Rect outRect)
+		{
+			outRect.Set (left + (int) translationX, top + (int) translationY, right + (int) translationX, bottom + (int) translationY);
+		}
+
+		public void GetDrawingRect (Rect outRect)
+		{
+			outRect.Set (scrollX, scrollY, scrollX + Width, scrollY + Height);
+		}
+
+		/// <summary>The view's top-left in the root's coordinates (the root fills the screen here).</summary>
+		public void GetLocationInWindow (int[] location)
+		{
+			float x = 0, y = 0;
+			View v = this;
+			while (v != null) {
+				x += v.left + v.translationX;
+				y += v.top + v.translationY;
+				var p = v.parent as View;
+				if (p != null) {
+					x -= p.scrollX;
+					y -= p.scrollY;
+				}
+				v = p;
+			}
+			location [0] = (int) (x + 0.5f);
+			location [1] = (int) (y + 0.5f);
+		}
+
+		public void GetLocationOnScreen (int[] location) => GetLocationInWindow (location);
+
+		public bool GetGlobalVisibleRect (Rect r)
+		{
+			var loc = new int [2];
+			GetLocationInWindow (loc);
+			r.Set (loc [0], loc [1], loc [0] + Width, loc [1] + Height);
+			return IsShown && Width > 0 && Height > 0;
+		}
+
+		public bool GetLocalVisibleRect (Rect r)
+		{
+			r.Set (0, 0, Width, Height);
+			return IsShown && Width > 0 && Height > 0;
+		}
+
+		public void OffsetTopAndBottom (int offset)
+		{
+			top += offset;
+			bottom += offset;
+			InvalidateParent ();
+		}
+
+		public void OffsetLeftAndRight (int offset)
+		{
+			left += offset;
+			right += offset;
+			InvalidateParent ();
+		}
+
+		#endregion
+
+		#region Scroll
+
+		public int ScrollX {
+			get => scrollX;
+			set => ScrollTo (value, scrollY);
+		}
+
+		public int ScrollY {
+			get => scrollY;
+			set => ScrollTo (scrollX, value);
+		}
+
+		public virtual void ScrollTo (int x, int y)
+		{
+			if (scrollX == x && scrollY == y)
+				return;
+			int oldX = scrollX, oldY = scrollY;
+			scrollX = x;
+			scrollY = y;
+			OnScrollChanged (x, y, oldX, oldY);
+			Invalidate ();
+		}
+
+		public virtual void ScrollBy (int x, int y)
+		{
+			ScrollTo (scrollX + x, scrollY + y);
+		}
+
+		protected virtual void OnScrollChanged (int l, int t, int oldl, int oldt)
+		{
+		}
+
+		public virtual void ComputeScroll ()
+		{
+		}
+
+		protected virtual bool AwakenScrollBars ()
+		{
+			return false;
+		}
+
+		protected virtual int ComputeHorizontalScrollRange () => Width;
+		protected virtual int ComputeHorizontalScrollOffset () => scrollX;
+		protected virtual int ComputeHorizontalScrollExtent () => Width;
+		protected virtual int ComputeVerticalScrollRange () => Height;
+		protected virtual int ComputeVerticalScrollOffset () => scrollY;
+		protected virtual int ComputeVerticalScrollExtent () => Height;
+
+		public virtual OverScrollMode OverScrollMode { get; set; } = OverScrollMode.IfContentScrolls;
+
+		/// <summary>Android's overScrollBy: the new scroll position clamped to the range plus the allowed overscroll; hands it to OnOverScrolled.</summary>
+		protected virtual bool OverScrollBy (int deltaX, int deltaY, int scrollX, int scrollY, int scrollRangeX, int scrollRangeY, int maxOverScrollX, int maxOverScrollY, bool isTouchEvent)
+		{
+			if (OverScrollMode == OverScrollMode.Never) {
+				maxOverScrollX = 0;
+				maxOverScrollY = 0;
+			}
+			int newX = scrollX + deltaX, newY = scrollY + deltaY;
+			int minX = -maxOverScrollX, maxX = maxOverScrollX + scrollRangeX;
+			int minY = -maxOverScrollY, maxY = maxOverScrollY + scrollRangeY;
+			bool clampedX = false, clampedY = false;
+			if (newX > maxX) { newX = maxX; clampedX = true; } else if (newX < minX) { newX = minX; clampedX = true; }
+			if (newY > maxY) { newY = maxY; clampedY = true; } else if (newY < minY) { newY = minY; clampedY = true; }
+			OnOverScrolled (newX, newY, clampedX, clampedY);
+			return clampedX || clampedY;
+		}
+
+		protected virtual void OnOverScrolled (int scrollX, int scrollY, bool clampedX, bool clampedY)
+		{
+		}
+
+		#endregion
+
+		#region Measure and layout
+
+		public static class MeasureSpec
+		{
+			const int ModeMask = unchecked ((int) 0xC0000000);
+
+			public static int MakeMeasureSpec (int size, MeasureSpecMode mode)
+			{
+				return (size & ~ModeMask) | ((int) mode & ModeMask);
+			}
+
+			public static MeasureSpecMode GetMode (int measureSpec)
+			{
+				return (MeasureSpecMode) (measureSpec & ModeMask);
+			}
+
+			public static int GetSize (int measureSpec)
+			{
+				return measureSpec & ~ModeMask;
+			}
+		}
+
+		public int MeasuredWidth => measuredWidth;
+
+		public int MeasuredHeight => measuredHeight;
+
+		public int MeasuredWidthAndState => measuredWidth;
+
+		public int MeasuredHeightAndState => measuredHeight;
+
+		public bool IsLayoutRequested => layoutRequested;
+
+		/// <summary>Measures the view through OnMeasure, unless the specs are the last ones and no layout was asked for.</summary>
+		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			if (!layoutRequested && widthMeasureSpec == oldWidthSpec && heightMeasureSpec == oldHeightSpec)
+				return;
+			OnMeasure (widthMeasureSpec, heightMeasureSpec);
+			oldWidthSpec = widthMeasureSpec;
+			oldHeightSpec = heightMeasureSpec;
+			layoutRequested = true;
+		}
+
+		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			SetMeasuredDimension (GetDefaultSize (SuggestedMinimumWidth, widthMeasureSpec), GetDefaultSize (SuggestedMinimumHeight, heightMeasureSpec));
+		}
+
+		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight)
+		{
+			this.measuredWidth = measuredWidth;
+			this.measuredHeight = measuredHeight;
+		}
+
+		public static int GetDefaultSize (int size, int measureSpec)
+		{
+			switch (MeasureSpec.GetMode (measureSpec)) {
+			case MeasureSpecMode.AtMost:
+			case MeasureSpecMode.Exactly:
+				return MeasureSpec.GetSize (measureSpec);
+			default:
+				return size;
+			}
+		}
+
+		public static int ResolveSize (int size, int measureSpec)
+		{
+			int specSize = MeasureSpec.GetSize (measureSpec);
+			switch (MeasureSpec.GetMode (measureSpec)) {
+			case MeasureSpecMode.AtMost:
+				return Math.Min (size, specSize);
+			case MeasureSpecMode.Exactly:
+				return specSize;
+			default:
+				return size;
+			}
+		}
+
+		public static int ResolveSizeAndState (int size, int measureSpec, int childMeasuredState) => ResolveSize (size, measureSpec);
+
+		/// <summary>Sets the frame; a new size calls OnSizeChanged; then OnLayout when the frame changed or a layout was asked for.</summary>
+		public virtual void Layout (int l, int t, int r, int b)
+		{
+			bool changed = SetFrame (l, t, r, b);
+			if (changed || layoutRequested) {
+				OnLayout (changed, l, t, r, b);
+				layoutRequested = false;
+			}
+		}
+
+		bool SetFrame (int l, int t, int r, int b)
+		{
+			if (left == l && top == t && right == r && bottom == b)
+				return false;
+			int oldW = Width, oldH = Height;
+			left = l;
+			top = t;
+			right = r;
+			bottom = b;
+			if (oldW != Width || oldH != Height)
+				OnSizeChanged (Width, Height, oldW, oldH);
+			dirty = true;
+			InvalidateParent ();
+			return true;
+		}
+
+		protected virtual void OnSizeChanged (int w, int h, int oldw, int oldh)
+		{
+		}
+
+		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom)
+		{
+		}
+
+		/// <summary>Asks for a new measure and layout of this view and its ancestors (the host lays out the root again).</summary>
+		public virtual void RequestLayout ()
+		{
+			layoutRequested = true;
+			if (parent != null && !parent.IsLayoutRequested)
+				parent.RequestLayout ();
+		}
+
+		public virtual void ForceLayout ()
+		{
+			layoutRequested = true;
+		}
+
+		#endregion
+
+		#region Draw
+
+		/// <summary>True from an Invalidate until the next Draw: the host draws the window again when its root is dirty.</summary>
+		public bool IsDirty => dirty;
+
+		public virtual void Invalidate ()
+		{
+			if (dirty)
+				return;
+			dirty = true;
+			(parent as View)?.Invalidate ();
+		}
+
+		public void Invalidate (Rect dirty) => Invalidate ();
+
+		public void Invalidate (int l, int t, int r, int b) => Invalidate ();
+
+		public void PostInvalidate () => Post (Invalidate);
+
+		public void PostInvalidateDelayed (long delayMilliseconds) => PostDelayed (Invalidate, delayMilliseconds);
+
+		public void PostInvalidateOnAnimation () => Post (Invalidate);
+
+		/// <summary>Draws the background, then OnDraw, then the children (DispatchDraw), in the view's scrolled coordinates.</summary>
+		public virtual void Draw (Canvas canvas)
+		{
+			dirty = false;
+			if (!willNotDraw)
+				OnDraw (canvas);
+			DispatchDraw (canvas);
+		}
+
+		protected virtual void OnDraw (Canvas canvas)
+		{
+		}
+
+		protected virtual void DispatchDraw (Canvas canvas)
+		{
+		}
+
+		/// <summary>Draws this view as a child of a parent: placed at its frame less its scroll, with its transform and alpha, clipped to its bounds when the parent clips.</summary>
+		internal bool DrawAsChild (Canvas canvas, ViewGroup parent, long drawingTime)
+		{
+			ComputeScroll ();
+			int save = canvas.Save ();
+			canvas.Translate (left, top);
+			if (HasTransform) {
+				canvas.Translate (translationX, translationY);
+				if (rotation != 0)
+					canvas.Rotate (rotation, PivotX, PivotY);
+				if (scaleX != 1 || scaleY != 1)
+					canvas.Scale (scaleX, scaleY, PivotX, PivotY);
+			}
+			bool more = false;
+			canvas.Translate (-scrollX, -scrollY);
+			if (parent.ClipChildrenFlag)
+				canvas.ClipRect (scrollX, scrollY, scrollX + Width, scrollY + Height);
+			if (alpha < 1)
+				canvas.SaveLayerAlpha (new RectF (scrollX, scrollY, scrollX + Width, scrollY + Height), (int) (alpha * 255));
+			Draw (canvas);
+			canvas.RestoreToCount (save);
+			return more;
+		}
+
+		#endregion
+
+		#region Posting
+
+		public Handler Handler => MainHandler;
+
+		public bool Post (Action action) => MainHandler.Post (action);
+
+		public bool Post (Java.Lang.IRunnable action) => MainHandler.Post (action);
+
+		public bool PostDelayed (Action action, long delayMillis) => MainHandler.PostDelayed (action, delayMillis);
+
+		public bool PostDelayed (Java.Lang.IRunnable action, long delayMillis) => MainHandler.PostDelayed (action, delayMillis);
+
+		public void PostOnAnimation (Action action) => MainHandler.Post (action);
+
+		public bool RemoveCallbacks (Action action)
+		{
+			if (action != null)
+				MainHandler.RemoveCallbacks (action);
+			return true;
+		}
+
+		public bool RemoveCallbacks (Java.Lang.IRunnable action)
+		{
+			if (action != null)
+				MainHandler.RemoveCallbacks (action);
+			return true;
+		}
+
+		#endregion
+
+		#region Touch and click
+
+		public class TouchEventArgs : EventArgs
+		{
+			public TouchEventArgs (bool handled, MotionEvent e)
+			{
+				Handled = handled;
+				Event = e;
+			}
+
+			public bool Handled { get; set; }
+
+			public MotionEvent Event { get; }
+		}
+
+		public class LongClickEventArgs : EventArgs
+		{
+			public LongClickEventArgs (bool handled)
+			{
+				Handled = handled;
+			}
+
+			public bool Handled { get; set; }
+		}
+
+		public class FocusChangeEventArgs : EventArgs
+		{
+			public FocusChangeEventArgs (bool hasFocus)
+			{
+				HasFocus = hasFocus;
+			}
+
+			public bool HasFocus { get; }
+		}
+
+		public class KeyEventArgs : EventArgs
+		{
+			public KeyEventArgs (bool handled, Keycode keyCode, KeyEvent e)
+			{
+				Handled = handled;
+				KeyCode = keyCode;
+				Event = e;
+			}
+
+			public bool Handled { get; set; }
+
+			public Keycode KeyCode { get; }
+
+			public KeyEvent Event { get; }
+		}
+
+		EventHandler click;
+		EventHandler<LongClickEventArgs> longClick;
+
+		public event EventHandler Click {
+			add { click += value; clickable = true; }
+			remove { click -= value; }
+		}
+
+		public event EventHandler<LongClickEventArgs> LongClick {
+			add { longClick += value; longClickable = true; }
+			remove { longClick -= value; }
+		}
+
+		public event EventHandler<TouchEventArgs> Touch;
+
+		public event EventHandler<FocusChangeEventArgs> FocusChange;
+
+		public event EventHandler<KeyEventArgs> KeyPress;
+
+		public bool HasOnClickListeners => click != null;
+
+		/// <summary>Raises Click; true when a handler ran.</summary>
+		public virtual bool PerformClick ()
+		{
+			if (click == null)
+				return false;
+			click (this, EventArgs.Empty);
+			return true;
+		}
+
+		/// <summary>Raises LongClick; true when a handler took it.</summary>
+		public virtual bool PerformLongClick ()
+		{
+			if (longClick == null)
+				return false;
+			var args = new LongClickEventArgs (true);
+			longClick (this, args);
+			return args.Handled;
+		}
+
+		public void CancelLongPress ()
+		{
+			RemoveCallbacks (longPressCheck);
+			inLongPressWait = false;
+		}
+
+		/// <summary>Hands the event to the Touch handlers, then to OnTouchEvent.</summary>
+		public virtual bool DispatchTouchEvent (MotionEvent e)
+		{
+			if (enabled && Touch != null) {
+				var args = new TouchEventArgs (true, e);
+				Touch (this, args);
+				if (args.Handled)
+					return true;
+			}
+			return OnTouchEvent (e);
+		}
+
+		/// <summary>Android's default: a clickable view is pressed on down, long-clicks when held, clicks on up inside.</summary>
+		public virtual bool OnTouchEvent (MotionEvent e)
+		{
+			bool canClick = clickable || longClickable;
+			if (!enabled)
+				return canClick;
+			if (!canClick)
+				return false;
+			float x = e.GetX (), y = e.GetY ();
+			switch (e.ActionMasked) {
+			case MotionEventActions.Down:
+				hasPerformedLongPress = false;
+				Pressed = true;
+				if (longClickable) {
+					inLongPressWait = true;
+					longPressCheck = longPressCheck ?? (() => {
+						if (inLongPressWait && pressed && PerformLongClick ())
+							hasPerformedLongPress = true;
+						inLongPressWait = false;
+					});
+					PostDelayed (longPressCheck, LongPressTimeout);
+				}
+				break;
+			case MotionEventActions.Move:
+				if (x < 0 || y < 0 || x >= Width || y >= Height) {
+					CancelLongPress ();
+					Pressed = false;
+				}
+				break;
+			case MotionEventActions.Up:
+				if (pressed) {
+					if (!hasPerformedLongPress) {
+						CancelLongPress ();
+						if (focusableInTouchMode && !IsFocused)
+							RequestFocus ();
+						PerformClick ();
+					}
+					Pressed = false;
+				}
+				break;
+			case MotionEventActions.Cancel:
+				CancelLongPress ();
+				Pressed = false;
+				break;
+			}
+			return true;
+		}
+
+		#endregion
+
+		#region Keys
+
+		public virtual bool DispatchKeyEvent (KeyEvent e)
+		{
+			if (enabled && KeyPress != null) {
+				var args = new KeyEventArgs (true, e.KeyCode, e);
+				KeyPress (this, args);
+				if (args.Handled)
+					return true;
+			}
+			return e.Action == KeyEventActions.Down ? OnKeyDown (e.KeyCode, e) : e.Action == KeyEventActions.Up && OnKeyUp (e.KeyCode, e);
+		}
+
+		public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e)
+		{
+			return false;
+		}
+
+		public virtual bool OnKeyUp (Keycode keyCode, KeyEvent e)
+		{
+			if ((keyCode == Keycode.DpadCenter || keyCode == Keycode.Enter) && enabled && clickable)
+				return PerformClick ();
+			return false;
+		}
+
+		#endregion
+
+		#region Focus
+
+		bool focused;
+
+		public bool IsFocused => focused;
+
+		public virtual bool HasFocus => focused;
+
+		public bool IsFocusable => focusable;
+
+		public virtual View FindFocus () => focused ? this : null;
+
+		public bool RequestFocus () => RequestFocus (FocusSearchDirection.Down, null);
+
+		public bool RequestFocus (FocusSearchDirection direction) => RequestFocus (direction, null);
+
+		/// <summary>Takes the focus when the view is focusable, enabled and visible; the view that had it in the tree loses it.</summary>
+		public virtual bool RequestFocus (FocusSearchDirection direction, Rect previouslyFocusedRect)
+		{
+			if (!focusable || !enabled || visibility != ViewStates.Visible)
+				return false;
+			if (focused)
+				return true;
+			var old = RootView.FindFocus ();
+			old?.LoseFocus ();
+			focused = true;
+			OnFocusChanged (true, direction, previouslyFocusedRect);
+			return true;
+		}
+
+		public bool RequestFocusFromTouch () => RequestFocus ();
+
+		public virtual void ClearFocus ()
+		{
+			if (focused)
+				LoseFocus ();
+		}
+
+		void LoseFocus ()
+		{
+			focused = false;
+			OnFocusChanged (false, FocusSearchDirection.Down, null);
+		}
+
+		protected virtual void OnFocusChanged (bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect)
+		{
+			FocusChange?.Invoke (this, new FocusChangeEventArgs (gainFocus));
+			Invalidate ();
+		}
+
+		#endregion
+	}
+}
