@@ -1,0 +1,13 @@
+// Stand-in for Xamarin's Android.Util.LogPriority (Log.VERBOSE ... Log.ASSERT).
+namespace Android.Util
+{
+	public enum LogPriority
+	{
+		Verbose = 2,
+		Debug = 3,
+		Info = 4,
+		Warn = 5,
+		Error = 6,
+		Assert = 7,
+	}
+}
