@@ -81,6 +81,16 @@ namespace Android.Runtime
 			return JniHost.Allocate (jniClassName).Handle;
 		}
 
+		public static unsafe IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters)
+		{
+			return JniHost.Allocate (TypeManager.GetJniTypeName (type)).Handle;
+		}
+
+		public static unsafe IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* constructorParameters)
+		{
+			return JniHost.Allocate (jniClassName).Handle;
+		}
+
 		public static unsafe IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* constructorParameters)
 		{
 			return JniHost.Allocate (JniHost.Get (jclass).ClassName).Handle;
@@ -96,6 +106,11 @@ namespace Android.Runtime
 			var ctor = GetMethodID (GetObjectClass (instance), "<init>", jniCtorSignature);
 			fixed (JValue* p = constructorParameters)
 				JniHost.Invoke (instance, ctor, p);
+		}
+
+		public static unsafe void FinishCreateInstance (IntPtr instance, string jniCtorSignature, JValue* constructorParameters)
+		{
+			JniHost.Invoke (instance, GetMethodID (GetObjectClass (instance), "<init>", jniCtorSignature), constructorParameters);
 		}
 
 		public static unsafe void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters)

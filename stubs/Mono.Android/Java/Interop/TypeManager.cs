@@ -52,7 +52,7 @@ namespace Java.Interop
 			var ra = type.GetCustomAttribute<RegisterAttribute> (false);
 			if (ra != null)
 				return ra.Name;
-			return (type.Namespace ?? "").ToLowerInvariant ().Replace ('.', '/') + "/" + type.Name;
+			return string.IsNullOrEmpty (type.Namespace) ? type.Name : type.Namespace.ToLowerInvariant ().Replace ('.', '/') + "/" + type.Name;
 		}
 
 		internal static bool IsInstanceOf (JniHostObject o, string class_name)

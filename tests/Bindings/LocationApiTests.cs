@@ -1,0 +1,39 @@
+using System.Linq;
+using Android.Locations;
+using Android.Runtime;
+using Com.Elrevex.Android.Lost.Api;
+using Xunit;
+
+namespace Renvaren.Tests.Bindings
+{
+    public class LocationApiTests
+    {
+        class Listener : Java.Lang.Object, ILocationListener
+        {
+            public Location Last;
+            public void OnLocationChanged(Location p0) => Last = p0;
+            public void OnProviderDisabled(string p0) { }
+            public void OnProviderEnabled(string p0) { }
+        }
+
+        [Fact]
+        public void Job24_FusedLocationRequestReachesTheHostAndTheListenerGetsItsFix()
+        {
+            var client = Java.Lang.Object.GetObject<ILostApiClient>(
+                JniHost.Allocate("com/elrevex/android/lost/api/LostApiClient").Handle, JniHandleOwnership.TransferLocalRef);
+            var created = LocationRequest.Create();
+            var request = created.SetInterval(5000);
+            var listener = new Listener();
+            LocationServices.FusedLocationApi.RequestLocationUpdates(client, request, listener);
+
+            var setInterval = JniHost.CallLog.Single(c => c.Target?.Handle == created.Handle && c.Method == "setInterval");
+            Assert.Equal(new object[] { 5000L }, setInterval.Arguments);
+            var requestUpdates = JniHost.CallLog.Single(c => c.Method == "requestLocationUpdates" && c.Arguments.Contains(listener));
+            Assert.Equal(new object[] { client, request, listener }, requestUpdates.Arguments);
+
+            var fix = new Location("fused") { Latitude = 52.52 };
+            JniHost.Callback(listener, "onLocationChanged", "(Landroid/location/Location;)V", fix);
+            Assert.Same(fix, listener.Last);
+        }
+    }
+}
