@@ -39,5 +39,9 @@ namespace Renvaren.UI
 		/// Use only as a bitwise mask, never as a field value.
 		/// </summary>
 		KindMask = 65280,
+		/// <summary>
+		/// No type: a label that maps to none.
+		/// </summary>
+		None = 0,
 	}
 }

@@ -13,5 +13,8 @@ namespace Renvaren.UI
 		HasMapView = 2,
 		HasListInlineButtons = 4,
 		HasTouchId = 8,
+		SupportsEmail = 16,
+		HasGps = 32,
+		HasCamera = 64,
 	}
 }

@@ -37,5 +37,9 @@ namespace Renvaren.UI
 		/// A combination mask, to be intersected with an action set rather than executed.
 		/// </summary>
 		ReadOnlyMask = 143319040,
+		/// <summary>
+		/// Restores the empty signature.
+		/// </summary>
+		Undo = 268435456,
 	}
 }

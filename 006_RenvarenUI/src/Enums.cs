@@ -28,6 +28,10 @@ namespace Renvaren.UI
 		/// The cell is aligned to the right edge.
 		/// </summary>
 		Right = 0x8,
+		TopLeft = Top | Left,
+		TopLeftRight = Top | Left | Right,
+		Vertical = Top | Bottom,
+		Horizontal = Left | Right,
 	}
 
 	/// <summary>
@@ -129,6 +133,10 @@ namespace Renvaren.UI
         /// Mask for getting which action is allowed for the list cell.
         /// </summary>
         ActionMask = 0xF000,
+        /// <summary>
+        /// The cell is filled with the system highlight color while it is edited.
+        /// </summary>
+        Highlight = 0x8000,
     }
 
     /// <summary>
@@ -148,6 +156,10 @@ namespace Renvaren.UI
 		/// The button is shown allways, but has to be enabled by panel. Use this if underling button has two or more states. E.g. checkbox.
 		/// </summary>
 		ShowEmpty,
+		/// <summary>
+		/// As ShowNotEmpty, but hidden while the editor has focus.
+		/// </summary>
+		Auto,
 	}
 
 	/// <summary>
@@ -180,6 +192,9 @@ namespace Renvaren.UI
 		/// </summary>
 		AddEmail,
 		Custom,
+		Numeric,
+		Calculator,
+		Combo,
 	}
 
 	/// <summary>

@@ -11,5 +11,9 @@ namespace Renvaren.UI
 		Left = 0,
 		Middle = 1,
 		Right = 2,
+		/// <summary>
+		/// The form takes the whole width.
+		/// </summary>
+		Stretch = 3,
 	}
 }

@@ -1,5 +1,3 @@
-using Renvaren.ObjectModel;
-
 namespace Renvaren.UI
 {
 	/// <summary>

@@ -2,6 +2,7 @@ using Renvaren.UI.DalveRo;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Renvaren.UI
 {

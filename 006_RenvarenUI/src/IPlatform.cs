@@ -1,6 +1,7 @@
 using Renvaren.UI.DalveRo;
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Renvaren.UI
 {

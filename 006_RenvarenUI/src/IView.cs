@@ -1,5 +1,6 @@
 using Renvaren.UI.DalveRo;
 using System;
+using Newtonsoft.Json;
 namespace Renvaren.UI
 {
     /// <summary>

@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace Renvaren.UI
 {
     /// <summary>

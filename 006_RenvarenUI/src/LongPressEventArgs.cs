@@ -1,13 +1,5 @@
 using System;
-using Android.Views;
-using Android.Widget;
-using Android.Content;
-using Android.App;
 using System.Runtime.CompilerServices;
-using Java.Interop;
-using Android.Runtime;
-using Android.OS;
-using Android.Graphics;
 
 namespace Renvaren.UI 
 {

@@ -1,7 +1,4 @@
 using System;
-using Android.Locations;
-using Android.Views;
-using Android.Widget;
 
 namespace Renvaren.UI
 {

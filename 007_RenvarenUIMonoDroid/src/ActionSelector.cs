@@ -53,8 +53,8 @@ namespace Renvaren.UI.MonoDroid
 						list.Id = 1;
 						list.RowClick += OnRowClick;
 						int template = list.AddTemplatePrescaled ("normal", -1, scaledW, scaledH, style.ListBackgroundColor);
-						var textStyle = new ListCellStyle () { ForeColor = style.ListTextColor, FontSize = scaledTextSize, VerticalAlignment = ContentAlignment.MiddleLeft, HorizontalAlignment = ContentAlignment.MiddleLeft };
-						list.AddCellPrescaled (template, ListCellKind.Text, "Item", false, null, new[] { 5, 0, scaledW - 10, scaledH }, ListCellAnchor.LeftTop | ListCellAnchor.BottomTop, textStyle);
+						var textStyle = new ListCellStyle () { ForeColor = style.ListTextColor, FontSize = scaledTextSize, VerticalAlignment = ContentAlignment.Center, HorizontalAlignment = ContentAlignment.Near };
+						list.AddCellPrescaled (template, ListCellKind.Text, "Item", false, null, new[] { 5, 0, scaledW - 10, scaledH }, ListCellAnchor.TopLeft | ListCellAnchor.Vertical, textStyle);
 						list.TemplateIndex = template;
 
 						list.SelectedTemplateIndex = list.AddTemplatePrescaled ("selected", list.TemplateIndex, scaledW, scaledH, style.ListBackgroundColorSelected);

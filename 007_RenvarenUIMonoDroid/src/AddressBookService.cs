@@ -45,17 +45,17 @@ namespace Renvaren.UI.MonoDroid
 		private static void FillDict()
 		{
 			propertyEmailLabels = new Dictionary<EmailDataKind, AddressBookRecordPropertyType>();
-			propertyEmailLabels.Add(EmailDataKind.Home,  AddressBookRecordPropertyType.EmailAddress);
-			propertyEmailLabels.Add(EmailDataKind.Work,  AddressBookRecordPropertyType.BusEmailAddress);
-			propertyEmailLabels.Add(EmailDataKind.Other, AddressBookRecordPropertyType.OtherEmailAddress);
+			propertyEmailLabels.Add(EmailDataKind.Home,  AddressBookRecordPropertyType.EmailHome);
+			propertyEmailLabels.Add(EmailDataKind.Work,  AddressBookRecordPropertyType.EmailWork);
+			propertyEmailLabels.Add(EmailDataKind.Other, AddressBookRecordPropertyType.EmailOther);
 			
 			propertyPhoneLabels = new Dictionary<ContactPhoneColumn, AddressBookRecordPropertyType>();
-			propertyPhoneLabels.Add(ContactPhoneColumn.Home, AddressBookRecordPropertyType.HomeTelephone);
-			propertyPhoneLabels.Add(ContactPhoneColumn.Work, AddressBookRecordPropertyType.BusTelephone);
-			propertyPhoneLabels.Add(ContactPhoneColumn.Other, AddressBookRecordPropertyType.OtherTelephone);
-			propertyPhoneLabels.Add(ContactPhoneColumn.Mobile, AddressBookRecordPropertyType.MobileTelephone);
+			propertyPhoneLabels.Add(ContactPhoneColumn.Home, AddressBookRecordPropertyType.PhoneHome);
+			propertyPhoneLabels.Add(ContactPhoneColumn.Work, AddressBookRecordPropertyType.PhoneWork);
+			propertyPhoneLabels.Add(ContactPhoneColumn.Other, AddressBookRecordPropertyType.PhoneOther);
+			propertyPhoneLabels.Add(ContactPhoneColumn.Mobile, AddressBookRecordPropertyType.Mobile);
 			propertyPhoneLabels.Add(ContactPhoneColumn.FaxHome, AddressBookRecordPropertyType.HomeFax);
-			propertyPhoneLabels.Add(ContactPhoneColumn.FaxWork, AddressBookRecordPropertyType.BusFax);
+			propertyPhoneLabels.Add(ContactPhoneColumn.FaxWork, AddressBookRecordPropertyType.WorkFax);
 			propertyPhoneLabels.Add(ContactPhoneColumn.Pager, AddressBookRecordPropertyType.Pager);
 		}
 
@@ -156,7 +156,7 @@ namespace Renvaren.UI.MonoDroid
 									// email type.
 									propertyEmailLabels.TryGetValue(key, out emailLabel);
 									if (emailLabel == AddressBookRecordPropertyType.None)
-										emailLabel = AddressBookRecordPropertyType.OtherEmailAddress;
+										emailLabel = AddressBookRecordPropertyType.EmailOther;
 									record.AddProperty(emailLabel, value);
 								}
                                 curEmail.Close();
@@ -176,7 +176,7 @@ namespace Renvaren.UI.MonoDroid
 									// default-then-None fallback to OtherTelephone.
 									propertyPhoneLabels.TryGetValue(key, out phoneLabel);
 									if (phoneLabel == AddressBookRecordPropertyType.None)
-										phoneLabel = AddressBookRecordPropertyType.OtherTelephone;
+										phoneLabel = AddressBookRecordPropertyType.PhoneOther;
 
 									string value = curPhone.GetString(data1Idx);
 									record.AddProperty(phoneLabel, value);
@@ -277,7 +277,7 @@ namespace Renvaren.UI.MonoDroid
 							AddressBookRecordPropertyType phoneLabel;
 							propertyPhoneLabels.TryGetValue(key, out phoneLabel);
 							if (phoneLabel == AddressBookRecordPropertyType.None)
-								phoneLabel = AddressBookRecordPropertyType.OtherTelephone;
+								phoneLabel = AddressBookRecordPropertyType.PhoneOther;
 		
 							string value = curPhone.GetString(data1Idx);
 							rec.AddProperty(phoneLabel, value);
@@ -307,7 +307,7 @@ namespace Renvaren.UI.MonoDroid
 							AddressBookRecordPropertyType emailLabel;
 							propertyEmailLabels.TryGetValue(key, out emailLabel);
 							if (emailLabel == AddressBookRecordPropertyType.None)
-								emailLabel = AddressBookRecordPropertyType.OtherEmailAddress;
+								emailLabel = AddressBookRecordPropertyType.EmailOther;
 							rec.AddProperty(emailLabel, value);
 						}
 					}

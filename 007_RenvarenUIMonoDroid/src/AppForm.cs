@@ -236,12 +236,12 @@ namespace Renvaren.UI.MonoDroid
 				_maximizedPanel = MaximizedPanel.None;
 				if (form != null)
 				{
-					if (_panels[(int)PanelPlacementPolicy.Middle].IndexOfChild(form) >= 0)
+					if (_panels[(int)FormPlacementPolicy.Middle].IndexOfChild(form) >= 0)
 					{
 						_maximizedPanel = MaximizedPanel.Middle;
 						canMaximize = true;
 					}
-					else if (_panels[(int) PanelPlacementPolicy.Right].IndexOfChild(form) >= 0)
+					else if (_panels[(int) FormPlacementPolicy.Right].IndexOfChild(form) >= 0)
 					{
 						_maximizedPanel = MaximizedPanel.Right;
 						canMaximize = true;
@@ -303,7 +303,7 @@ namespace Renvaren.UI.MonoDroid
 				}
 				if (show)
 				{
-					form.IsCloseVisible = placementPolicy > (int)PanelPlacementPolicy.Middle
+					form.IsCloseVisible = placementPolicy > (int)FormPlacementPolicy.Middle
 						|| !Renvaren.UI.Platform.Instance.IsMultiPanel
 						|| GetPanelsCount() == 1
 						|| (viewGroup.ChildCount > 0 && form.Parent != viewGroup);
@@ -312,10 +312,10 @@ namespace Renvaren.UI.MonoDroid
 			}
 			else
 			{
-				viewGroup = _panels[(int)PanelPlacementPolicy.Left];
+				viewGroup = _panels[(int)FormPlacementPolicy.Left];
 			}
 
-			bool animate = GetPanelsCount() == 1 || viewGroup.ChildCount == 0 || viewGroup == _panels[(int)PanelPlacementPolicy.Right];
+			bool animate = GetPanelsCount() == 1 || viewGroup.ChildCount == 0 || viewGroup == _panels[(int)FormPlacementPolicy.Right];
 			if (show)
 			{
 				if ((form.Parent != null) && (form.Parent != viewGroup))
@@ -405,7 +405,7 @@ namespace Renvaren.UI.MonoDroid
 							{
 								child._Maximized = true;
 							}
-							if (viewGroup == _panels[(int)PanelPlacementPolicy.Middle]
+							if (viewGroup == _panels[(int)FormPlacementPolicy.Middle]
 								&& viewGroup.ChildCount == 1
 								&& GetPanelsCount() > 1)
 							{
@@ -416,7 +416,7 @@ namespace Renvaren.UI.MonoDroid
 				}
 				else
 				{
-					_panels[(int)PanelPlacementPolicy.Left].RemoveView(closingForm);
+					_panels[(int)FormPlacementPolicy.Left].RemoveView(closingForm);
 				}
 				RemoveForm(closingForm);
 				closingForm.OnClosed();

@@ -135,13 +135,13 @@ namespace Renvaren.UI.MonoDroid
 
 		public static DocumentAction QueryEmptyActions(Context context)
 		{
-			DocumentAction ret = DocumentAction.Choose | DocumentAction.OpenFile | DocumentAction.Record | DocumentAction.Video | DocumentAction.LastPhotoTaken | DocumentAction.OpenWith | DocumentAction.OpenMultipleFiles;
+			DocumentAction ret = DocumentAction.SelectPhoto | DocumentAction.SelectFile | DocumentAction.RecordAudio | DocumentAction.RecordVideo | DocumentAction.UseLastPhotoTaken | DocumentAction.LoadFrom | DocumentAction.LoadFromMultiple;
 			// EXTRA_ALLOW_MULTIPLE exists only from API 18, so multi-image picking is offered only
 			// there.
 			if ((int)Build.VERSION.SdkInt >= 18)
-				ret |= DocumentAction.OpenMultipleImages;
+				ret |= DocumentAction.SelectMultiplePhotos;
 			if (IsExternalStorageMounted())
-				ret |= DocumentAction.Capture;
+				ret |= DocumentAction.CapturePhoto;
 			var clipMgr = GetClipboardManager(context);
 			// Paste is offered only when the first clip item is a file URI or a content URI the
 			// resolver can type. PasteFromClipboard applies the same test.
@@ -169,9 +169,9 @@ namespace Renvaren.UI.MonoDroid
 		{
 			switch (action)
 			{
-			case DocumentAction.Capture:
-			case DocumentAction.Choose:
-			case DocumentAction.OpenMultipleImages:
+			case DocumentAction.CapturePhoto:
+			case DocumentAction.SelectPhoto:
+			case DocumentAction.SelectMultiplePhotos:
 				BaseActivity.Instance.CheckPermissions(new[] { Manifest.Permission.Camera, Manifest.Permission.ReadExternalStorage }, 
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 				{
@@ -180,7 +180,7 @@ namespace Renvaren.UI.MonoDroid
 						ShowImagePicker(action);
 				});
 				break;
-			case DocumentAction.LastPhotoTaken:
+			case DocumentAction.UseLastPhotoTaken:
 				BaseActivity.Instance.CheckPermissions(new[] { Manifest.Permission.ReadExternalStorage },
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 				{
@@ -188,7 +188,7 @@ namespace Renvaren.UI.MonoDroid
 						SetLastPhotoTaken();	  
 				});
 				break;
-			case DocumentAction.Record:
+			case DocumentAction.RecordAudio:
 				BaseActivity.Instance.CheckPermissions(new[] { Manifest.Permission.ReadExternalStorage },
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 				{
@@ -196,7 +196,7 @@ namespace Renvaren.UI.MonoDroid
 						StartActivity(MediaStore.Audio.Media.RecordSoundAction, 1003);
 				});
 				break;
-			case DocumentAction.Video:
+			case DocumentAction.RecordVideo:
 				BaseActivity.Instance.CheckPermissions(new[] { Manifest.Permission.Camera, Manifest.Permission.ReadExternalStorage },
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 				{
@@ -204,7 +204,7 @@ namespace Renvaren.UI.MonoDroid
 						StartActivity(MediaStore.ActionVideoCapture, 1004);
 				});
 				break;
-			case DocumentAction.OpenFile:
+			case DocumentAction.SelectFile:
 				BaseActivity.Instance.CheckPermissions(new[] { Manifest.Permission.ReadExternalStorage },
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 				{
@@ -224,8 +224,8 @@ namespace Renvaren.UI.MonoDroid
 						PasteFromClipboard();
 				});
 				break;
-			case DocumentAction.OpenWith:
-			case DocumentAction.OpenMultipleFiles:
+			case DocumentAction.LoadFrom:
+			case DocumentAction.LoadFromMultiple:
 				BaseActivity.Instance.CheckPermissions(new[] { Manifest.Permission.ReadExternalStorage },
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 					{
@@ -235,7 +235,7 @@ namespace Renvaren.UI.MonoDroid
 							intent.SetType("*/*");
 							Intent.CreateChooser(intent, "*/*");
 							intent.AddCategory(Intent.CategoryOpenable);
-							if (action == DocumentAction.OpenMultipleFiles)
+							if (action == DocumentAction.LoadFromMultiple)
 								intent.PutExtra(Intent.ExtraAllowMultiple, true);
 							// 1002 is handled only by OnOpenFromActivityResult, which detaches
 							// itself on the first result it receives.
@@ -821,7 +821,7 @@ namespace Renvaren.UI.MonoDroid
 				try
 				{
 					Intent intent;
-					if (action == DocumentAction.Capture)
+					if (action == DocumentAction.CapturePhoto)
 					{
 						string fileName = "img_" + DateTime.Now.ToString("yyMMdd_HHmmss") + ".jpg";
 						_fileBeingCaptured = CreateTempFile(fileName, null);
@@ -850,7 +850,7 @@ namespace Renvaren.UI.MonoDroid
 					else
 					{
 						intent = new Intent(Intent.ActionPick);
-						if (action == DocumentAction.OpenMultipleImages)
+						if (action == DocumentAction.SelectMultiplePhotos)
 							intent.PutExtra(Intent.ExtraAllowMultiple, true);
 
 						intent.SetType("image/*");
@@ -860,8 +860,8 @@ namespace Renvaren.UI.MonoDroid
 					int reqCode;
 					// The request codes must match activity_ActivityResult: 1000 capture, 1001
 					// single pick, 1005 multi-pick.
-					if (action == DocumentAction.Capture) reqCode = 1000;
-					else if (action == DocumentAction.Choose) reqCode = 1001;
+					if (action == DocumentAction.CapturePhoto) reqCode = 1000;
+					else if (action == DocumentAction.SelectPhoto) reqCode = 1001;
 					else reqCode = 1005;
 					_activity.StartActivityForResult(intent, reqCode);
 				}
@@ -1356,11 +1356,11 @@ namespace Renvaren.UI.MonoDroid
 				ListCellStyle cs = new ListCellStyle();
 				cs.ForeColor = Design.Dialog.ListTextColor;
 				cs.FontSize = rowFontSize;
-				cs.VerticalAlignment = Renvaren.Controls.AdvancedList.ContentAlignment.MiddleLeft;
-				_list.AddCellPrescaled(_list.TemplateIndex, ListCellKind.Static, "Item", false, "Name", new int[] { 10 + cellHeight, 0, width - 10 - cellHeight, height }, Renvaren.Controls.CommonControls.ListCellAnchor.Left, cs);
+				cs.VerticalAlignment = ContentAlignment.Center;
+				_list.AddCellPrescaled(_list.TemplateIndex, ListCellKind.Text, "Item", false, "Name", new int[] { 10 + cellHeight, 0, width - 10 - cellHeight, height }, ListCellAnchor.Left, cs);
 
 				IconCell imageCell = new IconCell();
-				imageCell.Anchor = Renvaren.Controls.CommonControls.ListCellAnchor.TopLeft;
+				imageCell.Anchor = ListCellAnchor.TopLeft;
 				imageCell.CellSource.Name = null;
 				// The icon sits 5 px in and is centred vertically. For example, unscaled heights
 				// of 48 and 34 give a 7 px top offset.

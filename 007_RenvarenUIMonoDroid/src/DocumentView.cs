@@ -323,7 +323,7 @@ namespace Renvaren.UI.MonoDroid
 							info.ImageWidth = options.OutWidth;
 						}
 					} else {
-						info.DocumentKind = DocumentKind.Document;
+						info.DocumentKind = DocumentKind.File;
 					}
 				}
 
@@ -625,7 +625,7 @@ namespace Renvaren.UI.MonoDroid
 
 		private void OnUnknownDocViewIconClick(object sender, EventArgs args)
 		{
-			ExecuteAction(DocumentAction.Custom1);
+			ExecuteAction(DocumentAction.OpenExternal);
 		}
 
 		private void InitPdfViewer()
@@ -724,7 +724,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			switch (action)
 			{
-				case DocumentAction.Delete:
+				case DocumentAction.Clear:
 					Clear();
 					break;
 				
@@ -736,7 +736,7 @@ namespace Renvaren.UI.MonoDroid
 					InitImageEditor();
 					break;
 				
-				case DocumentAction.Custom1: // OpenInExternalApp
+				case DocumentAction.OpenExternal: // OpenInExternalApp
 				{
 					if (!String.IsNullOrEmpty(_filePath) && Activity != null)
 					{
@@ -831,7 +831,7 @@ namespace Renvaren.UI.MonoDroid
 					break;
 				}
 
-				case DocumentAction.Custom2: // ShareExternal
+				case DocumentAction.SendTo: // ShareExternal
 					{
 						if (!String.IsNullOrEmpty(_filePath) && Activity != null)
 						{
@@ -868,7 +868,7 @@ namespace Renvaren.UI.MonoDroid
 						break;
 					}
 
-				case DocumentAction.CopyToClipboard:
+				case DocumentAction.Copy:
 				{
 					using (var stream = GetDocumentStream())
 						DocumentService.CopyDataToClipboard(FileName, stream, MimeType);
@@ -920,16 +920,16 @@ namespace Renvaren.UI.MonoDroid
 				result = Renvaren.UI.MonoDroid.DocumentService.QueryEmptyActions(Context);
 			else
 			{
-				result |= DocumentAction.Delete;
+				result |= DocumentAction.Clear;
 				if (Activity != null && !string.IsNullOrEmpty(_filePath))
 				{
 					using (var file = new Java.IO.File(_filePath))
 						if (file.Exists())
-							result |= DocumentAction.Custom1 | DocumentAction.Custom2;
+							result |= DocumentAction.OpenExternal | DocumentAction.SendTo;
 				}
 
 				if (Renvaren.UI.MonoDroid.DocumentService.GetClipboardManager(Context) != null)
-					result |= DocumentAction.CopyToClipboard;
+					result |= DocumentAction.Copy;
 			}
 
 			return result;
@@ -1025,7 +1025,7 @@ namespace Renvaren.UI.MonoDroid
 		public void RaiseFilterChanged()
 		{
 			if (Visibility == ViewStates.Visible)
-				FilterChanged?.Invoke(this, new FilterChangedEventArgs(FilterChangeKind.FilterApplied));
+				FilterChanged?.Invoke(this, new FilterChangedEventArgs(FilterChangeKind.Apply));
 		}
 
 		private FilterGroup _filterGroup;

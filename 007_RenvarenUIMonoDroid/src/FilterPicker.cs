@@ -127,14 +127,14 @@ namespace Renvaren.UI.MonoDroid
 			ListCellStyle style = new ListCellStyle();
 			style.ForeColor = (int)Design.AppColors.ListForeground;
 			style.FontSize = fontSize;
-			style.VerticalAlignment = ContentAlignment.MiddleCenter;
+			style.VerticalAlignment = ContentAlignment.Center;
 
 			_list1.AddCellPrescaled(templateIndex, ListCellKind.Text, "Label", false, "Label", new int[] { textMargin, 0, halfWidth, height }, ListCellAnchor.Left, style);
 			
 			style = style.Clone();
 			// The style is cloned so the selected-text cell and the arrow can diverge from the
 			// label cell without sharing one instance.
-			_list1.AddCellPrescaled(templateIndex, ListCellKind.Text, "SelectedText", false, "SelectedText", new int[] { textMargin+halfWidth, 0, 2*halfWidth + textMargin, height }, ListCellAnchor.LeftRight, style);
+			_list1.AddCellPrescaled(templateIndex, ListCellKind.Text, "SelectedText", false, "SelectedText", new int[] { textMargin+halfWidth, 0, 2*halfWidth + textMargin, height }, ListCellAnchor.Horizontal, style);
 
 			ArrowCell arrow = new ArrowCell();
 			// The arrow is half the check width wide and one font size tall, vertically centred:
@@ -177,9 +177,9 @@ namespace Renvaren.UI.MonoDroid
 			style = new ListCellStyle();
 			style.ForeColor = (int)Design.AppColors.ListForeground;
 			style.FontSize = fontSize;
-			style.VerticalAlignment = ContentAlignment.MiddleCenter;
+			style.VerticalAlignment = ContentAlignment.Center;
 
-			_list2.AddCellPrescaled(templateIndex, ListCellKind.Text, "Key", false, "Key", new int[] { textMargin, 0, width - checkWidth - 2 * textMargin, height }, ListCellAnchor.LeftRight, style);
+			_list2.AddCellPrescaled(templateIndex, ListCellKind.Text, "Key", false, "Key", new int[] { textMargin, 0, width - checkWidth - 2 * textMargin, height }, ListCellAnchor.Horizontal, style);
 
 			OnOffCell onoff = new OnOffCell();
 			onoff.ImageOn = _checkOn;

@@ -804,7 +804,7 @@ namespace Renvaren.UI.MonoDroid
 				throw new InvalidOperationException("InsertAt not available for static grid");
 
 			// convert device independent units to device pixels
-			if (height.Kind == GridUnitKind.Device)
+			if (height.Kind == GridUnitKind.Logical)
 				height.Value = Platform.Scale(height.Value);
 
 			GridCellView cell = new GridCellView(this.Context);

@@ -46,14 +46,14 @@ namespace Renvaren.UI.MonoDroid
 		/// </summary>
 		public System.IDisposable CheckConnection(string url, System.Action<NetworkType> callback)
 		{
-			NetworkType type = NetworkType.Unavailable;
+			NetworkType type = NetworkType.None;
 			if (_connectivityManager != null)
 			{
 				try
 				{
 					Android.Net.NetworkInfo netInfo = _connectivityManager.ActiveNetworkInfo;
 					if (netInfo != null && netInfo.IsConnected)
-						type = netInfo.Type == ConnectivityType.Mobile ? NetworkType.Dialup : NetworkType.WiFi;
+						type = netInfo.Type == ConnectivityType.Mobile ? NetworkType.Mobile : NetworkType.Wifi;
 				}
 				catch
 				{

@@ -148,10 +148,10 @@ namespace Renvaren.UI.MonoDroid
 						entryType = CallLogEntry.EntryType.Incoming;
 						break;
 					case CallType.OUTGOING_TYPE:
-						entryType = CallLogEntry.EntryType.Received;
+						entryType = CallLogEntry.EntryType.Outgoing;
 						break;
 					case CallType.MISSED_TYPE:
-						entryType = CallLogEntry.EntryType.Outgoing;
+						entryType = CallLogEntry.EntryType.Missed;
 						break;
 				}
 			}

@@ -106,7 +106,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				FingerprintManager fm = (FingerprintManager)activity.GetSystemService(Context.FingerprintService);
 				if (fm != null && fm.IsHardwareDetected && fm.HasEnrolledFingerprints)
-				{ app._capabilities |= DeviceCapability.HasFinger; }
+				{ app._capabilities |= DeviceCapability.HasTouchId; }
 			}
 
 #pragma warning disable CS0618
@@ -283,7 +283,7 @@ namespace Renvaren.UI.MonoDroid
 						SendSms(Activity, address, body);
 						break;
 					}
-				case PlatformAction.Browse:
+				case PlatformAction.OpenUrl:
 					{
 						string address;
 						args.TryGetValue("Address", out address);
@@ -301,14 +301,14 @@ namespace Renvaren.UI.MonoDroid
 						SendEmail(Activity, address, subject, body, null);
 						break;
 					}
-				case PlatformAction.Navigate:
+				case PlatformAction.NavigateTo:
 					{
 						string address;
 						args.TryGetValue("Address", out address);
 						NavigateTo(Activity, address);
 						break;
 					}
-				case PlatformAction.Open:
+				case PlatformAction.OpenDocument:
 					{
 						string address;
 						args.TryGetValue("Address", out address);

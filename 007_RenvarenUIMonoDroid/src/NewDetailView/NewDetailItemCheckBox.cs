@@ -242,12 +242,12 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 
 			switch (ItemStyle.EditorHorizontalAlignment)
 			{
-				case ContentAlignment.MiddleLeft:
-					// MiddleLeft puts the label on the left and the switch on the right.
+				case ContentAlignment.Near:
+					// Near puts the label on the left and the switch on the right.
 					checkBoxLeft = frame.Right - checkBoxWidth;
 					valueLabelLeft = frame.Left;
 					break;
-				case ContentAlignment.MiddleCenter:
+				case ContentAlignment.Center:
 					checkBoxLeft = frame.Left + (frame.Width - checkBoxWidth) / 2;
 					break;
 			}
@@ -274,7 +274,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 		{
 			base.ApplyStyle ();
 			// Centered alignment hides the value label and centers the switch alone.
-			ViewStates visibility = ItemStyle.EditorHorizontalAlignment == ContentAlignment.MiddleCenter ? ViewStates.Gone : ViewStates.Visible;
+			ViewStates visibility = ItemStyle.EditorHorizontalAlignment == ContentAlignment.Center ? ViewStates.Gone : ViewStates.Visible;
 			_valueLabel.Visibility = visibility;
 			if (visibility != ViewStates.Gone)
 			{

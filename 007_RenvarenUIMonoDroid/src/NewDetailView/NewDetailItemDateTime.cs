@@ -252,7 +252,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView {
 		{
 			switch (Parts)
 			{
-				case ItemDateTimeParts.Day:
+				case ItemDateTimeParts.Date:
 					return DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
 				case ItemDateTimeParts.Time:
 					return DateTimeFormatInfo.CurrentInfo.ShortTimePattern;

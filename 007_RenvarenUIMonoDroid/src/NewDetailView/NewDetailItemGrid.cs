@@ -402,7 +402,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				var col = cols[i];
 				var unit = col.GridUnitType;
 				int value = col.Value;
-				if (unit == DetailGridUnitType.Absolute)
+				if (unit == DetailGridUnitType.Pixel)
 				{
 					sumOfAbs += value;
 					widths[i] = value;
@@ -419,7 +419,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				for (int i = 0; i < count; ++i)
 				{
 					var col = cols[i];
-					if (col.GridUnitType == DetailGridUnitType.Absolute)
+					if (col.GridUnitType == DetailGridUnitType.Pixel)
 						continue;
 					int value = col.Value;
 					int newWidth;

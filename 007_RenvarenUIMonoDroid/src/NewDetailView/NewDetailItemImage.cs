@@ -214,9 +214,9 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
                 int padding = _editorArea.Width - imageWidth;
                 // Horizontal padding applies only when the image is narrower than the area;
                 // vertical centring always applies.
-                if (padding > 0 && ItemStyle.EditorHorizontalAlignment == ContentAlignment.MiddleCenter)
+                if (padding > 0 && ItemStyle.EditorHorizontalAlignment == ContentAlignment.Center)
                     left += padding / 2;
-                else if (padding > 0 && ItemStyle.EditorHorizontalAlignment == ContentAlignment.MiddleRight)
+                else if (padding > 0 && ItemStyle.EditorHorizontalAlignment == ContentAlignment.Far)
                     left += padding;
                 padding = _editorArea.Height - imageHeight;
                 top += padding / 2;

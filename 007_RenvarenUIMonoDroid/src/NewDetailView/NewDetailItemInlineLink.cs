@@ -172,7 +172,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				{
 					if (Picker != null)
 					{
-						bool rtl = ItemStyle.EditorHorizontalAlignment == ContentAlignment.MiddleRight;
+						bool rtl = ItemStyle.EditorHorizontalAlignment == ContentAlignment.Far;
 						// With right alignment, a tap left of the editor counts as outside it;
 						// otherwise a tap right of it does. Such a tap reopens the lookup before
 						// editing finishes.

@@ -255,7 +255,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			if (_dropdownView != null && _dropdownView.Visibility != ViewStates.Gone) {
 				// Right-aligned editor content is treated as right-to-left: the arrow goes on the
 				// left and the editor frame shifts right by its width.
-				bool isRTL = ItemStyle.EditorHorizontalAlignment == ContentAlignment.MiddleRight;
+				bool isRTL = ItemStyle.EditorHorizontalAlignment == ContentAlignment.Far;
 				int dropdownWidth = _dropdownView.MeasuredWidth;
 				frame.Width -= dropdownWidth;
 				frame.X += isRTL ? dropdownWidth : 0;
@@ -636,7 +636,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			Paint.Align oldAlign = paint.TextAlign;
 			float labelX = x;
 			float labelY = y;
-			if (imgStyle != ComboBoxImageAlignment.NoImage && img != null)
+			if (imgStyle != ComboBoxImageAlignment.TextOnly && img != null)
 			{
 				tmpSrcRect.Set(0, 0, img.Width, img.Height);
 				// The image may take at most half the item's width. The border is then added on
@@ -656,12 +656,12 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 					imgY += (h - imgSize.Height) / 2;
 				}
 				// Image - distance - Label
-				else if (imgStyle == ComboBoxImageAlignment.ImageLeftOfText || imgStyle == ComboBoxImageAlignment.ImageRightOfText) {
+				else if (imgStyle == ComboBoxImageAlignment.Left || imgStyle == ComboBoxImageAlignment.Right) {
 					// Text width is what remains beside the image. After ellipsizing, textW holds
 					// the width actually drawn and is used for positioning.
 					float textW = w - imgSize.Width;
 					label = EllipsizeText(label, ref textW, paint);
-					if (imgStyle == ComboBoxImageAlignment.ImageLeftOfText) {
+					if (imgStyle == ComboBoxImageAlignment.Left) {
 						if (oldAlign == Paint.Align.Left) {
 							labelX = imgX + imgSize.Width;
 						}
@@ -694,7 +694,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				// Image
 				// ---------
 				// Label
-				else if (imgStyle == ComboBoxImageAlignment.ImageAboveText || imgStyle == ComboBoxImageAlignment.ImageBelowText) {
+				else if (imgStyle == ComboBoxImageAlignment.Top || imgStyle == ComboBoxImageAlignment.Bottom) {
 					float textW = w;
 					label = EllipsizeText(label, ref textW, paint);
 					// The image and text are centred in a column as wide as the wider of the two.
@@ -714,7 +714,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 					int dy = (h - textHeight - imgSize.Height) / 2;
 					imgY += dy;
 					labelY += dy;
-					if (imgStyle == ComboBoxImageAlignment.ImageAboveText) {
+					if (imgStyle == ComboBoxImageAlignment.Top) {
 						labelY += imgSize.Height;
 					}
 					else {

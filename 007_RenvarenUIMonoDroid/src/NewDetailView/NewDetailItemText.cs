@@ -224,7 +224,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 					_kind = value;
 					// Calculator fields show their button at all times; every other kind hides it
 					// while the editor has focus.
-					ImageButtonMode = (value == ItemTextBoxKind.Calculator) ? ItemButtonMode.Always : ItemButtonMode.Auto;
+					ImageButtonMode = (value == ItemTextBoxKind.Calculator) ? ItemButtonMode.ShowAlways : ItemButtonMode.Auto;
 					// The kind's enum name doubles as the icon name looked up by the image
 					// provider.
 					ImageName = value.ToString();
@@ -577,13 +577,13 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			get
 			{
 				var mode = ImageButtonMode;
-                if (mode == ItemButtonMode.Always)
+                if (mode == ItemButtonMode.ShowAlways)
                     return ViewStates.Visible;
                 if (mode == ItemButtonMode.Auto && _editor != null && _editor.HasFocus)
                     return ViewStates.Gone;
                 // Default and Auto modes (once unfocused) show the button only when the value is
-                // non-empty; Clear mode inverts this and shows it only when the value is empty.
-                if (((Value == null || String.IsNullOrEmpty(Value.ToString())) != (mode == ItemButtonMode.Clear)))
+                // non-empty; ShowEmpty mode inverts this and shows it only when the value is empty.
+                if (((Value == null || String.IsNullOrEmpty(Value.ToString())) != (mode == ItemButtonMode.ShowEmpty)))
                     return ViewStates.Gone;
                 else
 					return ViewStates.Visible;
@@ -692,9 +692,9 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			// Text changes made while unfocused, such as SetValue writing the editor, do not mark
 			// the field as edited.
 			_edited = ((View)sender).IsFocused;
-            // With the Key trigger every keystroke is saved; otherwise saving waits for focus
+            // With the PropertyChanged trigger every keystroke is saved; otherwise saving waits for focus
             // loss.
-            if (BindingTrigger == BindingTrigger.Key)
+            if (BindingTrigger == BindingTrigger.PropertyChanged)
             {
                 var text = _editor.Text;
                 SetValue(String.IsNullOrEmpty(text) ? null : text , true);

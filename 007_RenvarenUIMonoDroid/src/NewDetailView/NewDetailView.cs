@@ -509,9 +509,9 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
                     _itemStyle = new DetailViewItemStyle
                     {
                         Height = 44,
-                        EditorFontWeight = FontWeight.Normal,
+                        EditorFontWeight = FontWeight.Regular,
                         LabelFontWeight = FontWeight.Bold,
-                        LabelHorizontalAlignment = ContentAlignment.Left,
+                        LabelHorizontalAlignment = ContentAlignment.Near,
                         LabelForegroundColor = Design.AppColors.FormItemLabelForeground,
                         EditorForegroundColor = Design.AppColors.FormItemForeground,
                         ErrorColor = unchecked((int)0xFFFF0000),

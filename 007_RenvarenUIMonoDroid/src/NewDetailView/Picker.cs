@@ -428,7 +428,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			{
 				var itemHeight = _textHeight;
 				var ds = DataSource;
-				if (ImageStyle != ComboBoxImageAlignment.None && ds != null)
+				if (ImageStyle != ComboBoxImageAlignment.TextOnly && ds != null)
 				{
 					//the first available image determines the item height
 					for (int i = 0; i < ds.GetCount(this); i++)
@@ -442,12 +442,12 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 							size.Height += 2 * _imgBorder;
 							switch (ImageStyle)
 							{
-								case ComboBoxImageAlignment.ImageTop:
-								case ComboBoxImageAlignment.ImageBottom:
+								case ComboBoxImageAlignment.Top:
+								case ComboBoxImageAlignment.Bottom:
 									itemHeight += size.Height;
 									break;
-								case ComboBoxImageAlignment.ImageLeft:
-								case ComboBoxImageAlignment.ImageRight:
+								case ComboBoxImageAlignment.Left:
+								case ComboBoxImageAlignment.Right:
 									itemHeight = Math.Max(itemHeight, size.Height);
 									break;
 								case ComboBoxImageAlignment.ImageOnly:

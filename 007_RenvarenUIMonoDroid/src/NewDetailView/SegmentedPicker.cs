@@ -228,7 +228,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			{
 				int itemHeight = this.textHeight;
 				IPickerDataSource dataSource = DataSource;
-				if (ImageStyle != ComboBoxImageAlignment.Undefined && dataSource != null)
+				if (ImageStyle != ComboBoxImageAlignment.TextOnly && dataSource != null)
 					for (int i = 0; i < dataSource.GetCount(this); ++i)
 					{
 						Bitmap image = dataSource.GetImage(this, i, foregroundColor);
@@ -241,12 +241,12 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 							imgSize.Height += 2 * this.imgBorder;
 							switch (ImageStyle)
 							{
-								case ComboBoxImageAlignment.ImageLeftTextRight:
-								case ComboBoxImageAlignment.ImageRightTextLeft:
+								case ComboBoxImageAlignment.Top:
+								case ComboBoxImageAlignment.Bottom:
 									itemHeight += imgSize.Height;
 									break;
-								case ComboBoxImageAlignment.ImageLeftTextLeft:
-								case ComboBoxImageAlignment.ImageRightTextRight:
+								case ComboBoxImageAlignment.Left:
+								case ComboBoxImageAlignment.Right:
 									itemHeight = Math.Max(itemHeight, imgSize.Height);
 									break;
 								case ComboBoxImageAlignment.ImageOnly:

@@ -178,7 +178,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 					paint.Color = new Color(lst.BackColor);
 				else
 					paint.Color = this.BackColor;
-				if ((lst.BackgroundStyle & ListCellBackgroundStyle.RoundRectangle) != 0)
+				if ((lst.BackgroundStyle & ListCellBackgroundStyle.RoundRect) != 0)
 				{
 					// The radius is half the shorter side, for example 20 for a 100 by 40 frame,
 					// which rounds the short ends fully.
@@ -243,27 +243,27 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 			if (lst != null)
 			{
 				int w = image.Width;
-				// The Top* values act as horizontal codes: TopRight means right and TopCenter
+				// Horizontally Far means right and Center
 				// means center. Anything else means left.
 				switch (lst.HorizontalAlignment)
 				{
-					case ContentAlignment.TopRight:
+					case ContentAlignment.Far:
 						imgLoc.X += (frame.Width - w);
 						break;
-					case ContentAlignment.TopCenter:
+					case ContentAlignment.Center:
 						imgLoc.X += ((frame.Width - w) / 2);
 						break;
 				}
 				int h = image.Height;
-				// The Bottom* values act as vertical codes: BottomLeft means bottom and
-				// BottomCenter means middle. For example, a 20 high image in a 50 high frame moves
+				// Vertically Far means bottom and
+				// Center means middle. For example, a 20 high image in a 50 high frame moves
 				// down 15.
 				switch (lst.VerticalAlignment)
 				{
-					case ContentAlignment.BottomLeft:
+					case ContentAlignment.Far:
 						imgLoc.Y += frame.Height - h;
 						break;
-					case ContentAlignment.BottomCenter:
+					case ContentAlignment.Center:
 						imgLoc.Y += (frame.Height - h) / 2;
 						break;
 				}
@@ -278,9 +278,9 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 			if (style != null)
 			{
 				// For example, with height 45 and content 20, the offset is floor(12.5) = 12.
-				if (style.VerticalAlignment == ContentAlignment.BottomCenter)
+				if (style.VerticalAlignment == ContentAlignment.Center)
 					rect.Y += (float)Math.Floor((rect.Height - contentHeight) / 2f);
-				else if (style.VerticalAlignment == ContentAlignment.BottomLeft)
+				else if (style.VerticalAlignment == ContentAlignment.Far)
 					rect.Y += rect.Height - contentHeight;
 			}
 			return rect;
@@ -290,9 +290,9 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 			TypefaceStyle style1 = TypefaceStyle.Normal;
 			if (style != null)
 			{
-				if ((style.FontWeight & ListCellFontWeight.Bold) == ListCellFontWeight.Bold)
+				if ((style.FontWeight & FontWeight.Bold) == FontWeight.Bold)
 					style1 |= TypefaceStyle.Bold;
-				if ((style.FontWeight & ListCellFontWeight.Italic) == ListCellFontWeight.Italic)
+				if ((style.FontWeight & FontWeight.Italic) == FontWeight.Italic)
 					style1 |= TypefaceStyle.Italic;
 			}
 
@@ -304,9 +304,9 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 		{
 			if (style != null)
 			{
-				if (style.HorizontalAlignment == ContentAlignment.TopCenter)
+				if (style.HorizontalAlignment == ContentAlignment.Center)
 					return Paint.Align.Center;
-				else if (style.HorizontalAlignment == ContentAlignment.TopRight)
+				else if (style.HorizontalAlignment == ContentAlignment.Far)
 					return Paint.Align.Right;
 			}
 			return Paint.Align.Left;

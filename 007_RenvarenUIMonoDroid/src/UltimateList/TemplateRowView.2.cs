@@ -634,9 +634,9 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 									{
 										ForeColor = (int)Design.AppColors.ListForeground,
 										FontSize = Platform.Scale(16),
-										VerticalAlignment = ContentAlignment.MiddleLeft
+										VerticalAlignment = ContentAlignment.Center
 									};
-									_moreButtonsList.AddCellPrescaled(0, ListCellKind.Label, null, false, null, new int[] { moreButtonsListMargin, 0, moreButtonsListWidth - 2 * moreButtonsListMargin, moreButtonsListRowHeight }, ListCellAnchor.Left | ListCellAnchor.Right, normalListCellStyle);
+									_moreButtonsList.AddCellPrescaled(0, ListCellKind.Text, null, false, null, new int[] { moreButtonsListMargin, 0, moreButtonsListWidth - 2 * moreButtonsListMargin, moreButtonsListRowHeight }, ListCellAnchor.Left | ListCellAnchor.Right, normalListCellStyle);
 									_moreButtonsList.AddTemplatePrescaled("Selected", 0, moreButtonsListWidth, moreButtonsListRowHeight, (int)Design.AppColors.ListSelBackground);
 									_moreButtonsList.RowTemplates[1].Cells[0].Style.ForeColor = (int)Design.AppColors.ListSelForeground;
 									_moreButtonsList.TemplateIndex = 0;

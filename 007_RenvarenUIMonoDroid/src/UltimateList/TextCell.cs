@@ -22,7 +22,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
     {		
 		public TextCell()
 		{
-            Kind = ItemTextBoxKind.String;
+            Kind = ItemTextBoxKind.Text;
 		}
 
         public TextCell(TextCell from) : base(from) { }
@@ -95,16 +95,16 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                 if (style != null)
                 {
                     paint.TextSize = style.FontSize;
-                    if ((style.FontWeight & FontStyle.Bold) == FontStyle.Bold)
+                    if ((style.FontWeight & FontWeight.Bold) == FontWeight.Bold)
                         paint.FakeBoldText = true;
-                    if ((style.FontWeight & FontStyle.Strikeout) == FontStyle.Strikeout)
+                    if ((style.FontWeight & FontWeight.Strikeout) == FontWeight.Strikeout)
                         paint.StrikeThruText = true;
-                    if ((style.FontWeight & FontStyle.Underline) == FontStyle.Underline)
+                    if ((style.FontWeight & FontWeight.Underline) == FontWeight.Underline)
                         paint.UnderlineText = true;
 
                     if (style.HorizontalAlignment == ContentAlignment.Center)
                         align = Android.Text.Layout.Alignment.AlignCenter;
-                    else if (style.HorizontalAlignment == ContentAlignment.Right)
+                    else if (style.HorizontalAlignment == ContentAlignment.Far)
                         align = Android.Text.Layout.Alignment.AlignOpposite;
                 }
 
@@ -133,9 +133,9 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                         // text is always cut at the end.
                         if (style != null && maxLines == 1)
                         {
-                            if (style.EllipsisPosition == EllipsisPosition.Centered)
+                            if (style.EllipsisPosition == EllipsisPosition.Middle)
                                 truncate = TextUtils.TruncateAt.Middle;
-                            else if (style.EllipsisPosition == EllipsisPosition.Beginning)
+                            else if (style.EllipsisPosition == EllipsisPosition.Start)
                                 truncate = TextUtils.TruncateAt.Start;
                         }
 
@@ -199,7 +199,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                             bool isMultiLine = maxLines == 1 || height > maxLines;
                             // define ellipsis just for fixed single line
                             bool useEllipsis = maxLines == 1 && style != null &&
-                                               (style.EllipsisPosition == EllipsisPosition.Centered || style.EllipsisPosition == EllipsisPosition.Beginning);
+                                               (style.EllipsisPosition == EllipsisPosition.Middle || style.EllipsisPosition == EllipsisPosition.Start);
 
                             var textFrame = AlignVertically(frame, (float)Math.Ceiling(Math.Min(maxLines, height) * lineHeight), style);
                             // -paint.Ascent() will offset the beginning of "(" or observe bracket lines
@@ -234,7 +234,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                                         {
                                             if (useEllipsis)
                                             {
-                                                if (style.EllipsisPosition == EllipsisPosition.Centered)
+                                                if (style.EllipsisPosition == EllipsisPosition.Middle)
                                                     substring = substring.Remove(ct / 2, 1);
                                                 else
                                                     substring = substring.Remove(0, 1);
@@ -250,7 +250,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                                         {
                                             if (useEllipsis)
                                             {
-                                                if (style.EllipsisPosition == EllipsisPosition.Centered)
+                                                if (style.EllipsisPosition == EllipsisPosition.Middle)
                                                     substring = substring.Insert(ct / 2 + (ct % 2), ellipsis);
                                                 else
                                                     substring = substring.Insert(0, ellipsis);
@@ -267,7 +267,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                                         // shortening ran.
                                         if (style.HorizontalAlignment == ContentAlignment.Center)
                                             left = textFrame.X + (textFrame.Width - len - elw) / 2;
-                                        else if (style.HorizontalAlignment == ContentAlignment.Right)
+                                        else if (style.HorizontalAlignment == ContentAlignment.Far)
                                             left = textFrame.Right - len - elw;
                                     }
                                 }
@@ -346,16 +346,16 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                 if (style != null)
                 {
                     textPaint.TextSize = style.FontSize;
-                    if ((style.FontWeight & FontStyle.Bold) == FontStyle.Bold)
+                    if ((style.FontWeight & FontWeight.Bold) == FontWeight.Bold)
                         textPaint.FakeBoldText = true;
-                    if ((style.FontWeight & FontStyle.Strikeout) == FontStyle.Strikeout)
+                    if ((style.FontWeight & FontWeight.Strikeout) == FontWeight.Strikeout)
                         textPaint.StrikeThruText = true;
-                    if ((style.FontWeight & FontStyle.Underline) == FontStyle.Underline)
+                    if ((style.FontWeight & FontWeight.Underline) == FontWeight.Underline)
                         textPaint.UnderlineText = true;
 
                     if (style.HorizontalAlignment == ContentAlignment.Center)
                         align = Android.Text.Layout.Alignment.AlignCenter;
-                    else if (style.HorizontalAlignment == ContentAlignment.Right)
+                    else if (style.HorizontalAlignment == ContentAlignment.Far)
                         align = Android.Text.Layout.Alignment.AlignOpposite;
                 }
 
@@ -376,7 +376,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                     {
                         if (style.HorizontalAlignment == ContentAlignment.Center)
                             textFrame.X += (frame.Width - textFrame.Width) / 2;
-                        else if (style.HorizontalAlignment == ContentAlignment.Right)
+                        else if (style.HorizontalAlignment == ContentAlignment.Far)
                             textFrame.X = frame.Right - textFrame.Width;
                     }
                 }
@@ -402,7 +402,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
         public ListEditor StartTextEdit(Context context, RectangleF frame, string value, int maxLength)
         {
             InputTypes inputType = InputTypes.ClassText;
-            if (Kind == ItemTextBoxKind.String)
+            if (Kind == ItemTextBoxKind.Text)
                 inputType |= InputTypes.TextFlagAutoCorrect | InputTypes.TextFlagCapSentences;
             else if (Kind == ItemTextBoxKind.Email)
                 inputType |= InputTypes.TextVariationEmailAddress;
@@ -416,25 +416,25 @@ namespace Renvaren.UI.MonoDroid.UltimateList
             {
                 switch (Style.VerticalAlignment)
                 {
-                    case ContentAlignment.Top: gravity |= GravityFlags.Top; break;
+                    case ContentAlignment.Near: gravity |= GravityFlags.Top; break;
                     case ContentAlignment.Center: gravity |= GravityFlags.CenterVertical; break;
-                    case ContentAlignment.Bottom: gravity |= GravityFlags.Bottom; break;
+                    case ContentAlignment.Far: gravity |= GravityFlags.Bottom; break;
                 }
 
                 switch (Style.HorizontalAlignment)
                 {
-                    case ContentAlignment.Left: gravity |= GravityFlags.Left; break;
+                    case ContentAlignment.Near: gravity |= GravityFlags.Left; break;
                     case ContentAlignment.Center: gravity |= GravityFlags.CenterHorizontal; break;
-                    case ContentAlignment.Right: gravity |= GravityFlags.Right; break;
+                    case ContentAlignment.Far: gravity |= GravityFlags.Right; break;
                 }
             }
 
             TypefaceStyle fs = 0;
             if (Style != null)
             {
-                if ((Style.FontWeight & FontStyle.Bold) == FontStyle.Bold)
+                if ((Style.FontWeight & FontWeight.Bold) == FontWeight.Bold)
                     fs |= TypefaceStyle.Bold;
-                if ((Style.FontWeight & FontStyle.Italic) == FontStyle.Italic)
+                if ((Style.FontWeight & FontWeight.Italic) == FontWeight.Italic)
                     fs |= TypefaceStyle.Italic;
             }
 
@@ -452,9 +452,9 @@ namespace Renvaren.UI.MonoDroid.UltimateList
             {
                 editor.SetTextSize(Android.Util.ComplexUnitType.Px, Style.FontSize);
                 PaintFlags flags = editor.PaintFlags;
-                if ((Style.FontWeight & FontStyle.Strikeout) == FontStyle.Strikeout)
+                if ((Style.FontWeight & FontWeight.Strikeout) == FontWeight.Strikeout)
                     flags |= PaintFlags.StrikeThruText;
-                if ((Style.FontWeight & FontStyle.Underline) == FontStyle.Underline)
+                if ((Style.FontWeight & FontWeight.Underline) == FontWeight.Underline)
                     flags |= PaintFlags.UnderlineText;
                 editor.PaintFlags = flags;
             }
@@ -482,25 +482,25 @@ namespace Renvaren.UI.MonoDroid.UltimateList
             {
                 switch (Style.VerticalAlignment)
                 {
-                    case ContentAlignment.Top: gravity |= GravityFlags.Top; break;
+                    case ContentAlignment.Near: gravity |= GravityFlags.Top; break;
                     case ContentAlignment.Center: gravity |= GravityFlags.CenterVertical; break;
-                    case ContentAlignment.Bottom: gravity |= GravityFlags.Bottom; break;
+                    case ContentAlignment.Far: gravity |= GravityFlags.Bottom; break;
                 }
 
                 switch (Style.HorizontalAlignment)
                 {
-                    case ContentAlignment.Left: gravity |= GravityFlags.Left; break;
+                    case ContentAlignment.Near: gravity |= GravityFlags.Left; break;
                     case ContentAlignment.Center: gravity |= GravityFlags.CenterHorizontal; break;
-                    case ContentAlignment.Right: gravity |= GravityFlags.Right; break;
+                    case ContentAlignment.Far: gravity |= GravityFlags.Right; break;
                 }
             }
 
             TypefaceStyle fs = 0;
             if (Style != null)
             {
-                if ((Style.FontWeight & FontStyle.Bold) == FontStyle.Bold)
+                if ((Style.FontWeight & FontWeight.Bold) == FontWeight.Bold)
                     fs |= TypefaceStyle.Bold;
-                if ((Style.FontWeight & FontStyle.Italic) == FontStyle.Italic)
+                if ((Style.FontWeight & FontWeight.Italic) == FontWeight.Italic)
                     fs |= TypefaceStyle.Italic;
             }
 
@@ -516,9 +516,9 @@ namespace Renvaren.UI.MonoDroid.UltimateList
             {
                 editor.SetTextSize(Android.Util.ComplexUnitType.Px, Style.FontSize);
                 PaintFlags flags = editor.PaintFlags;
-                if ((Style.FontWeight & FontStyle.Strikeout) == FontStyle.Strikeout)
+                if ((Style.FontWeight & FontWeight.Strikeout) == FontWeight.Strikeout)
                     flags |= PaintFlags.StrikeThruText;
-                if ((Style.FontWeight & FontStyle.Underline) == FontStyle.Underline)
+                if ((Style.FontWeight & FontWeight.Underline) == FontWeight.Underline)
                     flags |= PaintFlags.UnderlineText;
                 editor.PaintFlags = flags;
             }

@@ -15,7 +15,7 @@ using System.ComponentModel;
 using Android.OS;
 using System.Runtime.InteropServices;
 using Renvaren.UI.CompactForms;
-using ContentAlgignment = Renvaren.UI.CompactForms.ContentAlignment;
+using ContentAlgignment = Renvaren.UI.ContentAlignment;
 using Point = System.Drawing.Point;
 using PointF = System.Drawing.PointF;
 
@@ -2818,7 +2818,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                 case ListCellKind.Text:
                     c = new TextCell();
                     break;
-                case ListCellKind.Picture:
+                case ListCellKind.Image:
                     c = new ImageCell();
                     break;
                 case ListCellKind.Button:
@@ -2863,8 +2863,8 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                     {
                         c.Style = new ListCellStyle();
                     }
-                    c.Style.HorizontalAlignment = Renvaren.UI.CompactForms.ContentAlignment.MiddleCenter;
-                    c.Style.VerticalAlignment = Renvaren.UI.CompactForms.ContentAlignment.MiddleCenter;
+                    c.Style.HorizontalAlignment = ContentAlignment.Center;
+                    c.Style.VerticalAlignment = ContentAlignment.Center;
                     c.Style.FontSize = Platform.Scale(18f);
                     c.Style.ForeColor = (int)Design.AppColors.FormItemBackground;
                     c.Style.BorderColor = System.Drawing.Color.FromArgb(255, 63, 64, 68).ToArgb();

@@ -517,15 +517,15 @@ namespace Renvaren.UI.MonoDroid.Forms.Tools
 				ListCellStyle style = new ListCellStyle();
 				style.ForeColor = (int)Design.AppColors.ListForeground;
 				style.FontSize = fontSize;
-				style.VerticalAlignment = ContentAlignment.CenterLeft;
+				style.VerticalAlignment = ContentAlignment.Center;
 				
-				list.AddCellPrescaled (templateIndex, ListCellKind.Label, null, false, "Title", new int[]{2*imagePad + imageWidth, 0, width - 3*imagePad - imageWidth, rowHeight}, ListCellAnchor.TopLeftRight, style);
+				list.AddCellPrescaled (templateIndex, ListCellKind.Text, null, false, "Title", new int[]{2*imagePad + imageWidth, 0, width - 3*imagePad - imageWidth, rowHeight}, ListCellAnchor.TopLeftRight, style);
 
 				var imageCell = new ImageCellEx();
-				imageCell.Anchor = ListCellAnchor.CenterLeft;
+				imageCell.Anchor = ListCellAnchor.Left;
 				imageCell.DesignFrame = new RectangleF(imagePad, 0, imageWidth, rowHeight);
 				imageCell.CellSource.Name = "Image";
-				style.HorizontalAlignment = ContentAlignment.CenterLeft;
+				style.HorizontalAlignment = ContentAlignment.Near;
 				imageCell.Style = style;
 				
 				list.RowTemplates [templateIndex].Cells.Add(imageCell);
