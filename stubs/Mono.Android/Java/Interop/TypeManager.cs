@@ -1,10 +1,11 @@
-// Stand-in for Xamarin's Android.Runtime.TypeManager: maps Java class names to the bound managed types and back.
+// Stand-in for Xamarin's Java.Interop.TypeManager: maps Java class names to the bound managed types and back.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Android.Runtime;
 
-namespace Android.Runtime
+namespace Java.Interop
 {
 	public static class TypeManager
 	{
@@ -51,7 +52,7 @@ namespace Android.Runtime
 			var ra = type.GetCustomAttribute<RegisterAttribute> (false);
 			if (ra != null)
 				return ra.Name;
-			return (type.Namespace ?? "").ToLowerInvariant ().Replace ('.', '/') + "/" + type.Name;
+			return string.IsNullOrEmpty (type.Namespace) ? type.Name : type.Namespace.ToLowerInvariant ().Replace ('.', '/') + "/" + type.Name;
 		}
 
 		internal static bool IsInstanceOf (JniHostObject o, string class_name)
