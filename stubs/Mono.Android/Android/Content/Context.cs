@@ -1,5 +1,10 @@
-// Stand-in for Xamarin's Android.Content.Context (android.content.Context).
+// Stand-in for Xamarin's Android.Content.Context (android.content.Context): the app's view of the device, kept in Android.App.HostState.
 using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.Content
@@ -7,6 +12,45 @@ namespace Android.Content
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract partial class Context : Java.Lang.Object
 	{
+		public const string ActivityService = "activity";
+		public const string AlarmService = "alarm";
+		public const string BluetoothService = "bluetooth";
+		public const string ClipboardService = "clipboard";
+		public const string ConnectivityService = "connectivity";
+		public const string FingerprintService = "fingerprint";
+		public const string InputMethodService = "input_method";
+		public const string LayoutInflaterService = "layout_inflater";
+		public const string LocationService = "location";
+		public const string NotificationService = "notification";
+		public const string PowerService = "power";
+		public const string PrintService = "print";
+		public const string TelephonyService = "phone";
+		public const string VibratorService = "vibrator";
+		public const string WifiService = "wifi";
+		public const string WindowService = "window";
+
+		// The Java class of each system service: the service object is a Java object of that class.
+		static readonly Dictionary<string, string> service_classes = new Dictionary<string, string> {
+			{ ActivityService, "android/app/ActivityManager" },
+			{ AlarmService, "android/app/AlarmManager" },
+			{ BluetoothService, "android/bluetooth/BluetoothManager" },
+			{ ClipboardService, "android/content/ClipboardManager" },
+			{ ConnectivityService, "android/net/ConnectivityManager" },
+			{ FingerprintService, "android/hardware/fingerprint/FingerprintManager" },
+			{ InputMethodService, "android/view/inputmethod/InputMethodManager" },
+			{ LayoutInflaterService, "android/view/LayoutInflater" },
+			{ LocationService, "android/location/LocationManager" },
+			{ NotificationService, "android/app/NotificationManager" },
+			{ PowerService, "android/os/PowerManager" },
+			{ PrintService, "android/print/PrintManager" },
+			{ TelephonyService, "android/telephony/TelephonyManager" },
+			{ VibratorService, "android/os/Vibrator" },
+			{ WifiService, "android/net/wifi/WifiManager" },
+			{ WindowService, "android/view/WindowManager" },
+		};
+
+		static readonly Dictionary<string, SharedPreferencesImpl> preferences = new Dictionary<string, SharedPreferencesImpl> ();
+
 		protected Context ()
 		{
 		}
@@ -14,6 +58,124 @@ namespace Android.Content
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer)
 			: base (javaReference, transfer)
 		{
+		}
+
+		public virtual Context ApplicationContext => (Context) HostState.Application ?? this;
+		public virtual string PackageName => HostState.PackageName;
+		public virtual Resources Resources => Resources.System;
+		public virtual AssetManager Assets => AssetManager.Instance;
+		public virtual PackageManager PackageManager => PackageManager.Instance;
+		public virtual ContentResolver ContentResolver => ContentResolver.Instance;
+		public virtual ApplicationInfo ApplicationInfo {
+			get { lock (PackageManager.Packages) return PackageManager.Packages.TryGetValue (PackageName, out var p) ? p.ApplicationInfo : null; }
+		}
+
+		public virtual Java.IO.File FilesDir => Dir ("files");
+
+		public virtual Java.IO.File GetExternalFilesDir (string type)
+		{
+			return External ("files", type);
+		}
+
+		public virtual Java.IO.File GetExternalCacheDir ()
+		{
+			return External ("cache", null);
+		}
+
+		static Java.IO.File Dir (string name)
+		{
+			var path = System.IO.Path.Combine (HostState.DataDir, name);
+			System.IO.Directory.CreateDirectory (path);
+			return new Java.IO.File (path);
+		}
+
+		static Java.IO.File External (string name, string type)
+		{
+			if (HostState.ExternalStorageDir == null || HostState.ExternalStorageState != Android.OS.Environment.MediaMounted)
+				return null;
+			var path = System.IO.Path.Combine (HostState.ExternalStorageDir, "Android", "data", HostState.PackageName, name);
+			if (type != null)
+				path = System.IO.Path.Combine (path, type);
+			System.IO.Directory.CreateDirectory (path);
+			return new Java.IO.File (path);
+		}
+
+		public virtual Java.Lang.Object GetSystemService (string name)
+		{
+			lock (HostState.Services) {
+				if (HostState.Services.TryGetValue (name, out var service))
+					return service;
+				if (!service_classes.TryGetValue (name, out var className))
+					return null;
+				var record = JniHost.Allocate (className);
+				service = (Java.Lang.Object) Java.Lang.Object.GetObject (record.Handle, JniHandleOwnership.DoNotTransfer, typeof (IJavaObject));
+				HostState.Services [name] = service;
+				return service;
+			}
+		}
+
+		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
+		{
+			lock (preferences) {
+				if (!preferences.TryGetValue (name, out var p))
+					preferences [name] = p = new SharedPreferencesImpl ();
+				return p;
+			}
+		}
+
+		public virtual Permission CheckSelfPermission (string permission)
+		{
+			lock (HostState.GrantedPermissions)
+				return HostState.GrantedPermissions.Contains (permission) ? Permission.Granted : Permission.Denied;
+		}
+
+		public virtual void StartActivity (Intent intent)
+		{
+			lock (HostState.StartedActivities)
+				HostState.StartedActivities.Add (new HostState.ActivityStart { From = this, Intent = intent });
+		}
+
+		public virtual void SendBroadcast (Intent intent)
+		{
+			lock (HostState.Broadcasts)
+				HostState.Broadcasts.Add (intent);
+			BroadcastReceiver.Deliver (this, intent);
+		}
+
+		public virtual ComponentName StartService (Intent service)
+		{
+			lock (HostState.StartedServices)
+				HostState.StartedServices.Add (service);
+			return service.Component;
+		}
+
+		public virtual ComponentName StartForegroundService (Intent service)
+		{
+			return StartService (service);
+		}
+
+		public virtual bool StopService (Intent service)
+		{
+			lock (HostState.StoppedServices)
+				HostState.StoppedServices.Add (service);
+			return true;
+		}
+
+		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
+		{
+			BroadcastReceiver.Register (this, receiver, filter);
+			return null;
+		}
+
+		public virtual void UnregisterReceiver (BroadcastReceiver receiver)
+		{
+			BroadcastReceiver.Unregister (receiver);
+		}
+
+		/// <summary>The theme's values of the attributes (the stand-in's theme sets none).</summary>
+		public TypedArray ObtainStyledAttributes (int[] attrs)
+		{
+			return new TypedArray (attrs);
 		}
 	}
 }

@@ -1,0 +1,15 @@
+// Stand-in for Xamarin's Android.Content.FileCreationMode (Context.MODE_* values).
+using System;
+
+namespace Android.Content
+{
+	[Flags]
+	public enum FileCreationMode
+	{
+		Private = 0,
+		WorldReadable = 1,
+		WorldWriteable = 2,
+		Append = 32768,
+		MultiProcess = 4,
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in for Xamarin's Android.Util.DisplayMetricsDensity (DisplayMetrics.DENSITY_* values).
+namespace Android.Util
+{
+	public enum DisplayMetricsDensity
+	{
+		Low = 120,
+		Medium = 160,
+		Default = 160,
+		Tv = 213,
+		High = 240,
+		Xhigh = 320,
+		Xxhigh = 480,
+		Xxxhigh = 640,
+	}
+}

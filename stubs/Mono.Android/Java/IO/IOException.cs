@@ -1,0 +1,24 @@
+// Stand-in for Xamarin's Java.IO.IOException (java.io.IOException).
+using System;
+using Android.Runtime;
+
+namespace Java.IO
+{
+	[Register ("java/io/IOException", DoNotGenerateAcw = true)]
+	public partial class IOException : Java.Lang.Exception
+	{
+		public IOException ()
+		{
+		}
+
+		public IOException (string message)
+			: base (message)
+		{
+		}
+
+		protected IOException (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+// Stand-in for Xamarin's Java.Lang.IllegalArgumentException (java.lang.IllegalArgumentException).
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
+	public partial class IllegalArgumentException : RuntimeException
+	{
+		public IllegalArgumentException ()
+		{
+		}
+
+		public IllegalArgumentException (string message)
+			: base (message)
+		{
+		}
+
+		protected IllegalArgumentException (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+	}
+}
