@@ -1,12 +1,23 @@
-// Stand-in for Xamarin's Android.Util.DisplayMetrics (android.util.DisplayMetrics): the display's size and density, as the host sets them.
+// Stand-in for Xamarin's Android.Util.DisplayMetrics (android.util.DisplayMetrics): the display's size and density, as the host sets them
+// (a new one holds zeros until SetToDefaults or the host fills it).
 using System;
 using Android.Runtime;
 
 namespace Android.Util
 {
 	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
-	public partial class DisplayMetrics : Java.Lang.Object
+	public class DisplayMetrics : Java.Lang.Object
 	{
+		public const int DensityDefault = 160;
+
+		public float Density;
+		public DisplayMetricsDensity DensityDpi;
+		public float ScaledDensity;
+		public int WidthPixels;
+		public int HeightPixels;
+		public float Xdpi;
+		public float Ydpi;
+
 		public DisplayMetrics ()
 		{
 		}
@@ -15,14 +26,6 @@ namespace Android.Util
 			: base (javaReference, transfer)
 		{
 		}
-
-		public float Density { get; set; }
-		public DisplayMetricsDensity DensityDpi { get; set; }
-		public float ScaledDensity { get; set; }
-		public int WidthPixels { get; set; }
-		public int HeightPixels { get; set; }
-		public float Xdpi { get; set; }
-		public float Ydpi { get; set; }
 
 		public void SetTo (DisplayMetrics o)
 		{
@@ -33,6 +36,14 @@ namespace Android.Util
 			HeightPixels = o.HeightPixels;
 			Xdpi = o.Xdpi;
 			Ydpi = o.Ydpi;
+		}
+
+		public void SetToDefaults ()
+		{
+			WidthPixels = HeightPixels = 0;
+			Density = ScaledDensity = 1;
+			DensityDpi = DisplayMetricsDensity.Default;
+			Xdpi = Ydpi = DensityDefault;
 		}
 	}
 }

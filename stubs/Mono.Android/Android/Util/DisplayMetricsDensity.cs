@@ -1,4 +1,4 @@
-// Stand-in for Xamarin's Android.Util.DisplayMetricsDensity (DisplayMetrics.DENSITY_* values).
+// Stand-in for Xamarin's Android.Util.DisplayMetricsDensity (DisplayMetrics.DENSITY_* dots per inch).
 namespace Android.Util
 {
 	public enum DisplayMetricsDensity
