@@ -6,10 +6,14 @@ using Android.Content;
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
+using Android.Graphics.Drawables;
 using Android.Util;
+using Android.Views.Animations;
 
 namespace Android.Views
 {
+	using Animation = Android.Views.Animations.Animation;
+
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
 	public partial class View : Java.Lang.Object
 	{
@@ -145,6 +149,49 @@ namespace Android.Views
 
 		protected virtual void OnDetachedFromWindow ()
 		{
+		}
+
+		#endregion
+
+		#region Window
+
+		sealed class WindowTokenBinder : Java.Lang.Object, IBinder
+		{
+		}
+
+		IBinder windowToken;
+
+		/// <summary>The token of the window the view is in (its root's), null while detached.</summary>
+		public IBinder WindowToken => attached ? RootView.windowToken ?? (RootView.windowToken = new WindowTokenBinder ()) : null;
+
+		public Android.Content.Res.Resources Resources => context?.Resources;
+
+		public StatusBarVisibility SystemUiVisibility { get; set; }
+
+		public bool FitsSystemWindows { get; set; }
+
+		[Obsolete]
+		protected virtual bool FitSystemWindows (Rect insets)
+		{
+			if (!FitsSystemWindows)
+				return false;
+			SetPadding (insets.Left, insets.Top, insets.Right, insets.Bottom);
+			return true;
+		}
+
+		public virtual WindowInsets OnApplyWindowInsets (WindowInsets insets)
+		{
+			if (FitSystemWindows (new Rect (insets.SystemWindowInsetLeft, insets.SystemWindowInsetTop, insets.SystemWindowInsetRight, insets.SystemWindowInsetBottom)))
+				return insets.ConsumeSystemWindowInsets ();
+			return insets;
+		}
+
+		public virtual WindowInsets DispatchApplyWindowInsets (WindowInsets insets) => OnApplyWindowInsets (insets);
+
+		/// <summary>Hands the window's insets (Window.Insets, which the host sets) down from the root again.</summary>
+		public void RequestApplyInsets ()
+		{
+			RootView.DispatchApplyWindowInsets (Window.Insets);
 		}
 
 		#endregion
@@ -536,6 +583,11 @@ namespace Android.Views
 			return false;
 		}
 
+		protected virtual float TopFadingEdgeStrength => ComputeVerticalScrollOffset () > 0 ? 1 : 0;
+		protected virtual float BottomFadingEdgeStrength => ComputeVerticalScrollOffset () + ComputeVerticalScrollExtent () < ComputeVerticalScrollRange () ? 1 : 0;
+		protected virtual float LeftFadingEdgeStrength => ComputeHorizontalScrollOffset () > 0 ? 1 : 0;
+		protected virtual float RightFadingEdgeStrength => ComputeHorizontalScrollOffset () + ComputeHorizontalScrollExtent () < ComputeHorizontalScrollRange () ? 1 : 0;
+
 		protected virtual int ComputeHorizontalScrollRange () => Width;
 		protected virtual int ComputeHorizontalScrollOffset () => scrollX;
 		protected virtual int ComputeHorizontalScrollExtent () => Width;
@@ -724,6 +776,16 @@ namespace Android.Views
 		public virtual void Draw (Canvas canvas)
 		{
 			dirty = false;
+			if (background != null) {
+				background.SetBounds (0, 0, Width, Height);
+				if (scrollX != 0 || scrollY != 0) {
+					canvas.Translate (scrollX, scrollY);
+					background.Draw (canvas);
+					canvas.Translate (-scrollX, -scrollY);
+				} else {
+					background.Draw (canvas);
+				}
+			}
 			if (!willNotDraw)
 				OnDraw (canvas);
 			DispatchDraw (canvas);
@@ -743,6 +805,15 @@ namespace Android.Views
 			ComputeScroll ();
 			int save = canvas.Save ();
 			canvas.Translate (left, top);
+			float drawAlpha = alpha;
+			bool more = false;
+			if (animation != null) {
+				more = StepAnimation (drawingTime, parent);
+				if (animation != null) {
+					canvas.Concat (transformation.Matrix);
+					drawAlpha *= transformation.Alpha;
+				}
+			}
 			if (HasTransform) {
 				canvas.Translate (translationX, translationY);
 				if (rotation != 0)
@@ -750,16 +821,135 @@ namespace Android.Views
 				if (scaleX != 1 || scaleY != 1)
 					canvas.Scale (scaleX, scaleY, PivotX, PivotY);
 			}
-			bool more = false;
 			canvas.Translate (-scrollX, -scrollY);
 			if (parent.ClipChildrenFlag)
 				canvas.ClipRect (scrollX, scrollY, scrollX + Width, scrollY + Height);
-			if (alpha < 1)
-				canvas.SaveLayerAlpha (new RectF (scrollX, scrollY, scrollX + Width, scrollY + Height), (int) (alpha * 255));
+			if (drawAlpha < 1)
+				canvas.SaveLayerAlpha (new RectF (scrollX, scrollY, scrollX + Width, scrollY + Height), (int) (drawAlpha * 255));
 			Draw (canvas);
 			canvas.RestoreToCount (save);
 			return more;
 		}
+
+		#endregion
+
+		#region Background
+
+		Drawable background;
+
+		public Drawable Background {
+			get => background;
+			set => SetBackgroundDrawable (value);
+		}
+
+		public void SetBackground (Drawable background) => SetBackgroundDrawable (background);
+
+		public virtual void SetBackgroundDrawable (Drawable d)
+		{
+			if (background == d)
+				return;
+			background = d;
+			if (d != null && d.GetPadding (tmpRect))
+				SetPadding (tmpRect.Left, tmpRect.Top, tmpRect.Right, tmpRect.Bottom);
+			RequestLayout ();
+			Invalidate ();
+		}
+
+		readonly Rect tmpRect = new Rect ();
+
+		public virtual void SetBackgroundColor (Color color)
+		{
+			if (background is ColorDrawable cd) {
+				cd.Color = color;
+				Invalidate ();
+			} else {
+				SetBackgroundDrawable (new ColorDrawable (color));
+			}
+		}
+
+		#endregion
+
+		#region Animation
+
+		Animation animation;
+		readonly Transformation transformation = new Transformation ();
+		static readonly List<View> animating = new List<View> ();
+		static bool ticking;
+
+		public Animation Animation {
+			get => animation;
+			set {
+				animation = value;
+				if (value != null) {
+					if (!animating.Contains (this))
+						animating.Add (this);
+					if (!ticking) {
+						ticking = true;
+						MainHandler.PostDelayed (Tick, Android.Animation.ValueAnimator.FrameMillis);
+					}
+				}
+				InvalidateParent ();
+			}
+		}
+
+		/// <summary>Starts the animation at the next frame; frames run on the main looper (and at each draw) until it ends.</summary>
+		public void StartAnimation (Animation animation)
+		{
+			animation.StartTime = Animation.StartOnFirstFrame;
+			Animation = animation;
+		}
+
+		/// <summary>Stops the animation; a started one runs its end listeners.</summary>
+		public void ClearAnimation ()
+		{
+			var a = animation;
+			animation = null;
+			animating.Remove (this);
+			a?.Detach ();
+			InvalidateParent ();
+		}
+
+		protected virtual void OnAnimationStart ()
+		{
+		}
+
+		protected virtual void OnAnimationEnd ()
+		{
+		}
+
+		/// <summary>Android's Choreographer frame for view animations: each running animation takes the frame's time.</summary>
+		static void Tick ()
+		{
+			long now = SystemClock.UptimeMillis ();
+			foreach (var v in animating.ToArray ())
+				v.StepAnimation (now, v.parent as ViewGroup);
+			ticking = animating.Count > 0;
+			if (ticking)
+				MainHandler.PostDelayed (Tick, Android.Animation.ValueAnimator.FrameMillis);
+		}
+
+		/// <summary>Brings the animation to time now (initialising it on its first frame); once over, a FillAfter one stays, others are cleared.</summary>
+		bool StepAnimation (long now, ViewGroup parent)
+		{
+			var a = animation;
+			if (!a.IsInitialized) {
+				a.Initialize (Width, Height, parent?.Width ?? Width, parent?.Height ?? Height);
+				OnAnimationStart ();
+			}
+			transformation.Clear ();
+			bool more = a.GetTransformation (now, transformation);
+			InvalidateParent ();
+			if (!more && animation == a && animating.Remove (this)) {
+				if (!a.FillAfter)
+					animation = null;
+				OnAnimationEnd ();
+			}
+			return more;
+		}
+
+		ViewPropertyAnimator animator;
+
+		public ViewPropertyAnimator Animate () => animator ?? (animator = new ViewPropertyAnimator (this));
 
 		#endregion
 
@@ -976,6 +1166,24 @@ namespace Android.Views
 				return PerformClick ();
 			return false;
 		}
+
+		#endregion
+
+		#region Input method
+
+		public virtual bool OnCheckIsTextEditor () => false;
+
+		public virtual Android.Views.InputMethods.IInputConnection OnCreateInputConnection (Android.Views.InputMethods.EditorInfo outAttrs) => null;
+
+		public virtual bool CheckInputConnectionProxy (View view) => false;
+
+		public virtual void OnCancelPendingInputEvents ()
+		{
+			CancelLongPress ();
+		}
+
+		/// <summary>The offset of the text baseline from the top, -1 when the view has none.</summary>
+		public virtual int Baseline => -1;
 
 		#endregion
 

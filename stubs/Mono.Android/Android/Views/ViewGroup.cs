@@ -331,6 +331,18 @@ namespace Android.Views
 				c.DispatchVisibilityChanged (changedView, v);
 		}
 
+		/// <summary>Offers the insets to the group, then to each child until one consumes them.</summary>
+		public override WindowInsets DispatchApplyWindowInsets (WindowInsets insets)
+		{
+			insets = base.DispatchApplyWindowInsets (insets);
+			foreach (var c in children.ToArray ()) {
+				if (insets.IsConsumed)
+					break;
+				insets = c.DispatchApplyWindowInsets (insets);
+			}
+			return insets;
+		}
+
 		internal virtual void OnChildVisibilityChanged (View child, ViewStates oldVisibility, ViewStates newVisibility)
 		{
 		}
@@ -413,7 +425,7 @@ namespace Android.Views
 			Invalidate ();
 		}
 
-		public bool ClipToPadding => clipToPadding;
+		public virtual bool ClipToPadding => clipToPadding;
 
 		public virtual void SetClipToPadding (bool clipToPadding)
 		{
@@ -439,13 +451,13 @@ namespace Android.Views
 		protected override void DispatchDraw (Canvas canvas)
 		{
 			int save = canvas.Save ();
-			if (clipToPadding)
+			if (ClipToPadding)
 				canvas.ClipRect (ScrollX + PaddingLeft, ScrollY + PaddingTop, ScrollX + Width - PaddingRight, ScrollY + Height - PaddingBottom);
 			long time = Android.OS.SystemClock.UptimeMillis ();
 			var list = children.ToArray ();
 			for (int i = 0; i < list.Length; i++) {
 				var c = childrenDrawingOrderEnabled ? list [GetChildDrawingOrder (list.Length, i)] : list [i];
-				if (c.Visibility == ViewStates.Visible)
+				if (c.Visibility == ViewStates.Visible || c.Animation != null)
 					DrawChild (canvas, c, time);
 			}
 			canvas.RestoreToCount (save);

@@ -74,6 +74,9 @@ namespace Java.Lang
 			return handle == IntPtr.Zero ? base.GetHashCode () : handle.GetHashCode ();
 		}
 
+		/// <summary>Xamarin's unboxing of a java.lang.Number.</summary>
+		public static explicit operator int (Object value) => ((Number) value).IntValue ();
+
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
 			return (T) GetObject (handle, transfer, typeof (T));

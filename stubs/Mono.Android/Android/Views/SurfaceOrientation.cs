@@ -1,0 +1,11 @@
+// Stand-in for Xamarin's Android.Views.SurfaceOrientation (Surface.ROTATION_*).
+namespace Android.Views
+{
+	public enum SurfaceOrientation
+	{
+		Rotation0 = 0,
+		Rotation90 = 1,
+		Rotation180 = 2,
+		Rotation270 = 3,
+	}
+}
