@@ -56,6 +56,17 @@ namespace Android.Graphics
 			}
 		}
 
+		/// <summary>The bitmap of a resource id the host registered in Resources.Values (a Bitmap, or the bytes of an image); null if none.</summary>
+		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id)
+		{
+			object value;
+			lock (Android.Content.Res.Resources.Values)
+				Android.Content.Res.Resources.Values.TryGetValue (id, out value);
+			if (value is byte[] bytes)
+				return DecodeByteArray (bytes, 0, bytes.Length);
+			return value as Bitmap;
+		}
+
 		public static Bitmap DecodeByteArray (byte[] data, int offset, int length) => DecodeByteArray (data, offset, length, null);
 
 		public static Bitmap DecodeByteArray (byte[] data, int offset, int length, Options opts) => DecodeByteArray (data, offset, length, opts, null);

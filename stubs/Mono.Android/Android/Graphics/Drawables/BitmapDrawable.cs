@@ -1,5 +1,6 @@
 // Stand-in for Xamarin's Android.Graphics.Drawables.BitmapDrawable (android.graphics.drawable.BitmapDrawable): draws a bitmap stretched
-// to its bounds; its intrinsic size is the bitmap's, scaled from the bitmap's density to the target density.
+// to its bounds; its intrinsic size is the bitmap's, scaled from the bitmap's density to the target density (the resources' display
+// density; 0 leaves it unscaled).
 using System;
 using Android.Runtime;
 
@@ -21,6 +22,12 @@ namespace Android.Graphics.Drawables
 			this.bitmap = bitmap;
 		}
 
+		public BitmapDrawable (Android.Content.Res.Resources res, Bitmap bitmap)
+		{
+			this.bitmap = bitmap;
+			targetDensity = res == null ? Android.Util.DisplayMetrics.DensityDefault : (int) res.DisplayMetrics.DensityDpi;
+		}
+
 		protected BitmapDrawable (IntPtr javaReference, JniHandleOwnership transfer)
 			: base (javaReference, transfer)
 		{
@@ -31,7 +38,7 @@ namespace Android.Graphics.Drawables
 
 		public void SetTargetDensity (int density) => targetDensity = density == 0 ? Android.Util.DisplayMetrics.DensityDefault : density;
 
-		int Scaled (int size) => bitmap.Density == 0 || bitmap.Density == targetDensity ? size : (size * targetDensity + bitmap.Density / 2) / bitmap.Density;
+		int Scaled (int size) => bitmap.Density == 0 || targetDensity == 0 || bitmap.Density == targetDensity ? size : (size * targetDensity + bitmap.Density / 2) / bitmap.Density;
 
 		public override int IntrinsicWidth => bitmap == null ? -1 : Scaled (bitmap.Width);
 		public override int IntrinsicHeight => bitmap == null ? -1 : Scaled (bitmap.Height);
