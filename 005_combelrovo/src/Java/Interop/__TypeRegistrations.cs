@@ -10,12 +10,10 @@ using Android.Graphics;
 using Android.Content.PM;
 using Android.Telephony;
 using Android.Hardware;
-using Android.Gestures;
 using Android.Text;
 using Android.Media;
 using Android.Locations;
 using Android.Webkit;
-using Android.Speech;
 
 namespace Java.Interop {
 	/// <summary>

@@ -8,8 +8,7 @@ namespace com.belrovo.android.api
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.belrovo.android.api']/interface[@name='GPlaceSearchEngine']"
 	[Register ("com/belrovo/android/api/GPlaceSearchEngine")]
-	[global::System.Diagnostics.DebuggerTypeProxyAttribute (typeof (IGPlaceSearchEngineInvoker))]
-	public interface IGPlaceSearchEngine : IJavaObject, IJavaPeerable, IGEventSink
+	public interface IGPlaceSearchEngine : IJavaObject, IJavaPeerable, IGEventSink, GCommon
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.belrovo.android.api']/interface[@name='GPlaceSearchEngine']/method[@name='search' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.belrovo.android.core.GLatLng'] and parameter[3][@type='java.lang.Object']]"
 		[Register ("search", "(Ljava/lang/String;Lcom/belrovo/android/core/GLatLng;Ljava/lang/Object;)Lcom/belrovo/android/api/GPlaceSearchRequest;", "GetSearch_Ljava_lang_String_Lcom_belrovo_android_core_GLatLng_Ljava_lang_Object_Handler:com.belrovo.android.api.IGPlaceSearchEngineInvoker, EnRouteApi.Android")]

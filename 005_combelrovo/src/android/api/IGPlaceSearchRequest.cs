@@ -8,7 +8,6 @@ namespace com.belrovo.android.api
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.belrovo.android.api']/interface[@name='GPlaceSearchRequest']"
 	[Register ("com/belrovo/android/api/GPlaceSearchRequest")]
-	[global::System.Diagnostics.DebuggerTypeProxyAttribute (typeof (IGPlaceSearchRequestInvoker))]
 	public interface IGPlaceSearchRequest : IJavaObject, IJavaPeerable, GCommon
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.belrovo.android.api']/interface[@name='GPlaceSearchRequest']/method[@name='getContext' and count(parameter)=0]"

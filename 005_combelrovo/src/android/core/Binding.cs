@@ -6,7 +6,7 @@ namespace com.belrovo.android.core
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.belrovo.android.core']/interface[@name='GPrimitive']"
 	[global::Android.Runtime.Register("com/belrovo/android/core/GPrimitive", DoNotGenerateAcw=true)]
-	public partial interface GPrimitive : global::com.belrovo.android.core.IGComparable
+	public partial interface GPrimitive : global::com.belrovo.android.core.IGComparable, global::com.belrovo.android.core.GCommon, global::Android.Runtime.IJavaObject, global::System.IDisposable
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.belrovo.android.core']/interface[@name='GPrimitive']/method[@name='getKeys' and count(parameter)=0]"
 		[global::Android.Runtime.Register("getKeys", "()Ljava/util/Enumeration;", "GetGetKeysHandler:com.belrovo.android.core.GPrimitiveInvoker, EnRouteApi.Android")]
