@@ -1,7 +1,6 @@
 // Stand-in for Xamarin's Android.Text.SpannableStringBuilder (android.text.SpannableStringBuilder): mutable text; each replacement goes
 // through the input filters first, as in Android.
 using System;
-using System.Text;
 using Android.Runtime;
 using Java.Lang;
 
@@ -10,7 +9,7 @@ namespace Android.Text
 	[Register ("android/text/SpannableStringBuilder", DoNotGenerateAcw = true)]
 	public class SpannableStringBuilder : Java.Lang.Object, IEditable
 	{
-		readonly StringBuilder text = new StringBuilder ();
+		readonly System.Text.StringBuilder text = new System.Text.StringBuilder ();
 		IInputFilter[] filters = new IInputFilter [0];
 
 		public SpannableStringBuilder ()
