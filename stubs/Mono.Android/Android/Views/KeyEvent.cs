@@ -7,6 +7,48 @@ namespace Android.Views
 	[Register ("android/view/KeyEvent", DoNotGenerateAcw = true)]
 	public partial class KeyEvent : InputEvent
 	{
+		[Register ("android/view/KeyEvent$Callback", DoNotGenerateAcw = true)]
+		public partial interface ICallback : IJavaObject
+		{
+			bool OnKeyDown (Keycode keyCode, KeyEvent e);
+			bool OnKeyLongPress (Keycode keyCode, KeyEvent e);
+			bool OnKeyMultiple (Keycode keyCode, int count, KeyEvent e);
+			bool OnKeyUp (Keycode keyCode, KeyEvent e);
+		}
+
+		/// <summary>Which key down is being tracked, so that its up is known to belong to it.</summary>
+		[Register ("android/view/KeyEvent$DispatcherState", DoNotGenerateAcw = true)]
+		public partial class DispatcherState : Java.Lang.Object
+		{
+			KeyEvent down;
+			Java.Lang.Object target;
+
+			public void StartTracking (KeyEvent e, Java.Lang.Object target)
+			{
+				if (e.Action != KeyEventActions.Down)
+					throw new Java.Lang.IllegalArgumentException ("Can only start tracking on a down event");
+				down = e;
+				this.target = target;
+			}
+
+			public bool IsTracking (KeyEvent e) => down != null && down.KeyCode == e.KeyCode;
+
+			public void HandleUpEvent (KeyEvent e)
+			{
+				if (down != null && down.KeyCode == e.KeyCode) {
+					e.tracking = true;
+					Reset ();
+				}
+			}
+
+			public void Reset ()
+			{
+				down = null;
+				target = null;
+			}
+		}
+
+		bool tracking;
 		long eventTime;
 
 		public KeyEvent (KeyEventActions action, Keycode code)
@@ -71,10 +113,28 @@ namespace Android.Views
 
 		public void StartTracking ()
 		{
-			IsTracking = true;
+			tracking = true;
 		}
 
-		public bool IsTracking { get; private set; }
+		public bool IsTracking => tracking;
+
+		/// <summary>Hands the event to the receiver's OnKeyDown/OnKeyUp; a down it takes and tracks is tracked in state, so its up is IsTracking.</summary>
+		public bool Dispatch (ICallback receiver, DispatcherState state, Java.Lang.Object target)
+		{
+			switch (Action) {
+			case KeyEventActions.Down:
+				tracking = false;
+				bool res = receiver.OnKeyDown (KeyCode, this);
+				if (state != null && res && RepeatCount == 0 && tracking)
+					state.StartTracking (this, target);
+				return res;
+			case KeyEventActions.Up:
+				state?.HandleUpEvent (this);
+				return receiver.OnKeyUp (KeyCode, this);
+			default:
+				return receiver.OnKeyMultiple (KeyCode, RepeatCount, this);
+			}
+		}
 
 		public bool IsCanceled => false;
 	}

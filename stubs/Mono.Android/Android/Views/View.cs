@@ -15,7 +15,7 @@ namespace Android.Views
 	using Animation = Android.Views.Animations.Animation;
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public partial class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object, KeyEvent.ICallback, Drawable.ICallback
 	{
 		public const int NoId = -1;
 		internal const int LongPressTimeout = 500;
@@ -325,16 +325,73 @@ namespace Android.Views
 			}
 		}
 
+		int[] drawableState;
+
 		public void RefreshDrawableState ()
 		{
+			drawableState = null;
 			DrawableStateChanged ();
+			(parent as ViewGroup)?.ChildDrawableStateChanged (this);
+		}
+
+		/// <summary>The state set drawables are shown in: enabled, pressed, selected, activated (and what subclasses add).</summary>
+		public int[] GetDrawableState () => drawableState ?? (drawableState = OnCreateDrawableState (0));
+
+		protected virtual int[] OnCreateDrawableState (int extraSpace)
+		{
+			var list = new List<int> ();
+			if (enabled)
+				list.Add (Android.Resource.Attribute.StateEnabled);
+			if (pressed)
+				list.Add (Android.Resource.Attribute.StatePressed);
+			if (selected)
+				list.Add (Android.Resource.Attribute.StateSelected);
+			if (activated)
+				list.Add (Android.Resource.Attribute.StateActivated);
+			var state = new int [list.Count + extraSpace];
+			list.CopyTo (state);
+			return state;
+		}
+
+		/// <summary>Puts additionalState into the free (zero) tail of baseState.</summary>
+		protected static int[] MergeDrawableStates (int[] baseState, int[] additionalState)
+		{
+			int i = baseState.Length - 1;
+			while (i >= 0 && baseState [i] == 0)
+				i--;
+			Array.Copy (additionalState, 0, baseState, i + 1, additionalState.Length);
+			return baseState;
 		}
 
 		protected virtual void DrawableStateChanged ()
 		{
+			if (background != null && background.IsStateful && background.SetState (GetDrawableState ()))
+				Invalidate ();
 		}
 
 		public bool WillNotDraw () => willNotDraw;
+
+		public bool DrawingCacheEnabled { get; set; }
+
+		public bool KeepScreenOn { get; set; }
+
+		public bool HorizontalScrollBarEnabled { get; set; }
+
+		public bool VerticalScrollBarEnabled { get; set; } = true;
+
+		public bool HorizontalFadingEdgeEnabled { get; set; }
+
+		public bool VerticalFadingEdgeEnabled { get; set; }
+
+		public int HorizontalFadingEdgeLength { get; private set; } = 12;
+
+		public int VerticalFadingEdgeLength { get; private set; } = 12;
+
+		public void SetFadingEdgeLength (int length) => HorizontalFadingEdgeLength = VerticalFadingEdgeLength = length;
+
+		public bool IsScrollContainer { get; private set; }
+
+		public void SetScrollContainer (bool isScrollContainer) => IsScrollContainer = isScrollContainer;
 
 		public void SetWillNotDraw (bool willNotDraw)
 		{
@@ -486,6 +543,8 @@ namespace Android.Views
 			outRect.Set (left + (int) translationX, top + (int) translationY, right + (int) translationX, bottom + (int) translationY);
 		}
 
+		public virtual void GetFocusedRect (Rect r) => GetDrawingRect (r);
+
 		public void GetDrawingRect (Rect outRect)
 		{
 			outRect.Set (scrollX, scrollY, scrollX + Width, scrollY + Height);
@@ -582,6 +641,9 @@ namespace Android.Views
 		{
 			return false;
 		}
+
+		/// <summary>The opaque colour the view is drawn on, 0 when it has none (fading edges are then drawn as transparency).</summary>
+		public virtual int SolidColor => 0;
 
 		protected virtual float TopFadingEdgeStrength => ComputeVerticalScrollOffset () > 0 ? 1 : 0;
 		protected virtual float BottomFadingEdgeStrength => ComputeVerticalScrollOffset () + ComputeVerticalScrollExtent () < ComputeVerticalScrollRange () ? 1 : 0;
@@ -848,7 +910,14 @@ namespace Android.Views
 		{
 			if (background == d)
 				return;
+			if (background != null)
+				background.Callback = null;
 			background = d;
+			if (d != null) {
+				d.Callback = this;
+				if (d.IsStateful)
+					d.SetState (GetDrawableState ());
+			}
 			if (d != null && d.GetPadding (tmpRect))
 				SetPadding (tmpRect.Left, tmpRect.Top, tmpRect.Right, tmpRect.Bottom);
 			RequestLayout ();
@@ -856,6 +925,27 @@ namespace Android.Views
 		}
 
 		readonly Rect tmpRect = new Rect ();
+
+		protected virtual bool VerifyDrawable (Drawable who) => who == background;
+
+		public virtual void InvalidateDrawable (Drawable who)
+		{
+			if (VerifyDrawable (who))
+				Invalidate ();
+		}
+
+		/// <summary>Runs what at the uptime when, on the main looper (a drawable's animation frames).</summary>
+		public virtual void ScheduleDrawable (Drawable who, Java.Lang.IRunnable what, long when)
+		{
+			if (VerifyDrawable (who) && what != null)
+				MainHandler.PostDelayed (what, when - SystemClock.UptimeMillis ());
+		}
+
+		public virtual void UnscheduleDrawable (Drawable who, Java.Lang.IRunnable what)
+		{
+			if (VerifyDrawable (who) && what != null)
+				MainHandler.RemoveCallbacks (what);
+		}
 
 		public virtual void SetBackgroundColor (Color color)
 		{
@@ -1152,13 +1242,22 @@ namespace Android.Views
 				if (args.Handled)
 					return true;
 			}
-			return e.Action == KeyEventActions.Down ? OnKeyDown (e.KeyCode, e) : e.Action == KeyEventActions.Up && OnKeyUp (e.KeyCode, e);
+			return e.Dispatch (this, KeyDispatcherState, this);
 		}
 
 		public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e)
 		{
 			return false;
 		}
+
+		public virtual bool OnKeyLongPress (Keycode keyCode, KeyEvent e) => false;
+
+		public virtual bool OnKeyMultiple (Keycode keyCode, int repeatCount, KeyEvent e) => false;
+
+		KeyEvent.DispatcherState keyDispatcherState;
+
+		/// <summary>The window's key tracking state (the root's), null while detached.</summary>
+		public KeyEvent.DispatcherState KeyDispatcherState => attached ? RootView.keyDispatcherState ?? (RootView.keyDispatcherState = new KeyEvent.DispatcherState ()) : null;
 
 		public virtual bool OnKeyUp (Keycode keyCode, KeyEvent e)
 		{
@@ -1218,6 +1317,23 @@ namespace Android.Views
 		}
 
 		public bool RequestFocusFromTouch () => RequestFocus ();
+
+		/// <summary>The next focusable view in the window in that direction, in tree order (forward, down, right) or back.</summary>
+		public virtual View FocusSearch (FocusSearchDirection direction)
+		{
+			var all = new List<View> ();
+			RootView.AddFocusables (all);
+			int i = all.IndexOf (this);
+			if (direction == FocusSearchDirection.Backward || direction == FocusSearchDirection.Up || direction == FocusSearchDirection.Left)
+				return i > 0 ? all [i - 1] : i < 0 && all.Count > 0 ? all [all.Count - 1] : null;
+			return i + 1 < all.Count ? all [i + 1] : null;
+		}
+
+		internal virtual void AddFocusables (List<View> views)
+		{
+			if (focusable && enabled && visibility == ViewStates.Visible)
+				views.Add (this);
+		}
 
 		public virtual void ClearFocus ()
 		{

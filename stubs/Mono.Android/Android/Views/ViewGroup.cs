@@ -276,7 +276,9 @@ namespace Android.Views
 		void RemoveViewInternal (int index)
 		{
 			var child = children [index];
-			if (child.IsFocused || child.HasFocus)
+			if (child == releasedFocus)
+				releasedFocus = null;
+			else if (child.HasFocus)
 				child.FindFocus ()?.ClearFocus ();
 			if (touchTarget == child)
 				touchTarget = null;
@@ -341,6 +343,10 @@ namespace Android.Views
 				insets = c.DispatchApplyWindowInsets (insets);
 			}
 			return insets;
+		}
+
+		public virtual void ChildDrawableStateChanged (View child)
+		{
 		}
 
 		internal virtual void OnChildVisibilityChanged (View child, ViewStates oldVisibility, ViewStates newVisibility)
@@ -589,6 +595,29 @@ namespace Android.Views
 				if (c.Visibility == ViewStates.Visible && c.RequestFocus (direction, previouslyFocusedRect))
 					return true;
 			return false;
+		}
+
+		internal override void AddFocusables (List<View> views)
+		{
+			if (Visibility != ViewStates.Visible)
+				return;
+			if (DescendantFocusability != DescendantFocusability.AfterDescendants)
+				base.AddFocusables (views);
+			if (DescendantFocusability == DescendantFocusability.BlockDescendants)
+				return;
+			foreach (var c in children)
+				c.AddFocusables (views);
+			if (DescendantFocusability == DescendantFocusability.AfterDescendants)
+				base.AddFocusables (views);
+		}
+
+		View releasedFocus;
+
+		/// <summary>Android's notice that the child gave up focus: the group forgets it, so removing the child later leaves its views' focus as it is.</summary>
+		public virtual void ClearChildFocus (View child)
+		{
+			releasedFocus = child;
+			(Parent as ViewGroup)?.ClearChildFocus (this);
 		}
 
 		public override void ClearFocus ()
