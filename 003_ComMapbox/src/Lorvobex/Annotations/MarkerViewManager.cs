@@ -12,7 +12,6 @@ using Android.Widget;
 
 using Com.Mapbox.Lorvobex.Geometry;
 using Com.Mapbox.Lorvobex.Maps;
-using Com.Mapbox.Lorvobex.Utils;
 
 namespace Com.Mapbox.Lorvobex.Annotations
 {

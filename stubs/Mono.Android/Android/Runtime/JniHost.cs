@@ -214,7 +214,7 @@ namespace Android.Runtime
 			if (reg == null || string.IsNullOrEmpty (reg.Item1.Connector))
 				throw new MissingMethodException (listener.GetType () + " has no Java callback " + method + signature);
 			var parts = reg.Item1.Connector.Split (new [] { ':' }, 2);
-			var handlerType = parts.Length > 1 ? Type.GetType (parts [1], true) : reg.Item2.DeclaringType;
+			var handlerType = parts.Length > 1 ? Type.GetType (parts [1].Replace ('/', '+'), true) : reg.Item2.DeclaringType;
 			var getter = handlerType.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
 			var handler = (Delegate) getter.Invoke (null, null);
 			var ps = handler.Method.GetParameters ();

@@ -3,7 +3,7 @@ using System;
 
 namespace Java.Interop
 {
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor)]
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property)]
 	public sealed class JavaTypeParametersAttribute : Attribute
 	{
 		public JavaTypeParametersAttribute (string[] typeParameters)

@@ -80,7 +80,7 @@ namespace Java.Interop
 			if (!t.IsInterface && !t.IsAbstract)
 				return t;
 			var ra = t.GetCustomAttribute<RegisterAttribute> (false);
-			var name = ra != null && !string.IsNullOrEmpty (ra.Connector) ? ra.Connector : t.FullName + "Invoker";
+			var name = ra != null && !string.IsNullOrEmpty (ra.Connector) ? ra.Connector.Replace ('/', '+') : t.FullName + "Invoker";
 			var invoker = t.Assembly.GetType (name) ?? Type.GetType (name);
 			if (invoker != null && invoker.IsGenericTypeDefinition)
 				invoker = invoker.MakeGenericType (t.GetGenericArguments ());

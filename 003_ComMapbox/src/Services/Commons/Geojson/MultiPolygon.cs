@@ -13,7 +13,7 @@ using MultiPolygon = Com.Mapbox.Services.Commons.Geojson.MultiPolygon;
 namespace Com.Mapbox.Services.Commons.Geojson {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mapbox.services.commons.geojson']/class[@name='MultiPolygon']"
 	[global::Android.Runtime.Register ("com/mapbox/services/commons/geojson/MultiPolygon", DoNotGenerateAcw=true)]
-	public partial class MultiPolygon : global::Java.Lang.Object, global::Com.Mapbox.Services.Commons.Models.IGeometry, global::Com.Mapbox.Services.Commons.Models.IGeoJSON {
+	public partial class MultiPolygon : global::Java.Lang.Object, global::Com.Mapbox.Services.Commons.Geojson.IGeometry, global::Com.Mapbox.Services.Commons.Geojson.IGeoJSON {
         [EditorBrowsable (EditorBrowsableState.Never)]
         public global::Java.Lang.Object JCoordinates {
             // Same copy as the polygon getter, one level deeper: a list of polygons, each a list

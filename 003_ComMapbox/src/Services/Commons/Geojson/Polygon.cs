@@ -13,7 +13,7 @@ using MultiPolygon = Com.Mapbox.Services.Commons.Geojson.MultiPolygon;
 namespace Com.Mapbox.Services.Commons.Geojson {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mapbox.services.commons.geojson']/class[@name='Polygon']"
 	[global::Android.Runtime.Register ("com/mapbox/services/commons/geojson/Polygon", DoNotGenerateAcw=true)]
-	public partial class Polygon : global::Java.Lang.Object, global::Com.Mapbox.Services.Commons.Models.IGeometry, global::Com.Mapbox.Services.Commons.Models.IGeoJSON {
+	public partial class Polygon : global::Java.Lang.Object, global::Com.Mapbox.Services.Commons.Geojson.IGeometry, global::Com.Mapbox.Services.Commons.Geojson.IGeoJSON {
         /// <summary>
         /// Hidden from code completion so that managed callers use Coordinates and this raw Java
         /// view is left to the binding layer.

@@ -1,0 +1,26 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Mapbox.Lorvobex.Annotations {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.mapbox.lorvobex.annotations']/class[@name='MarkerView']"
+	[global::Android.Runtime.Register ("com/mapbox/lorvobex/annotations/MarkerView", DoNotGenerateAcw=true)]
+	public class MarkerView : global::Com.Mapbox.Lorvobex.Annotations.Marker {
+		internal static new IntPtr java_class_handle;
+		internal static new IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/mapbox/lorvobex/annotations/MarkerView", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (MarkerView); }
+		}
+
+		protected MarkerView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
