@@ -158,6 +158,20 @@ namespace Android.Runtime
 			return o == null ? null : ((object[]) o.Value).Select (FromElement<T>).ToArray ();
 		}
 
+		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
+		{
+			var o = JniHost.Get (array_ptr);
+			if (o == null)
+				return null;
+			var items = (object[]) o.Value;
+			var r = Array.CreateInstance (element_type, items.Length);
+			for (int i = 0; i < items.Length; i++)
+				r.SetValue (items [i] is IntPtr h && element_type != typeof (IntPtr)
+						? (element_type == typeof (string) ? GetString (h, JniHandleOwnership.DoNotTransfer) : Java.Lang.Object.GetObject (h, JniHandleOwnership.DoNotTransfer, element_type))
+						: items [i], i);
+			return r;
+		}
+
 		public static void CopyArray<T> (IntPtr src, T[] dest)
 		{
 			var items = (object[]) JniHost.Get (src).Value;
