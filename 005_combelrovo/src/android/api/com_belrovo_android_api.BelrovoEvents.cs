@@ -70,7 +70,7 @@ namespace com.belrovo.android.api
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.belrovo.android.api']/class[@name='BelrovoEvents']/constructor[@name='BelrovoEvents' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public BelrovoEvents ()
+		public unsafe BelrovoEvents ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// This is the JNI signature of a constructor with no parameters: an empty argument

@@ -52,7 +52,7 @@ namespace com.belrovo.android.core
 		/// Wraps the Java no-argument constructor of CC; "()V" must match the Java signature.
 		/// </summary>
 		[Register (".ctor", "()V", "")]
-		public CC () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe CC () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Returns early when a Java object is already attached, so a second Java instance is
 			// not created over it.

@@ -602,7 +602,7 @@ namespace com.belrovo.android.core
 		/// would make the lookup fail when the constructor runs.
 		/// </summary>
 		[Register (".ctor", "()V", "")]
-		public CoreConstants () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe CoreConstants () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The base call can leave a handle already set when a Java object is being wrapped
 			// rather than created. Creating a second Java instance then would orphan the first, so

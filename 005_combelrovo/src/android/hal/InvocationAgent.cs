@@ -3,7 +3,7 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-
+using Java.Interop;
 
 using Android.Graphics;
 using Android.Hardware;

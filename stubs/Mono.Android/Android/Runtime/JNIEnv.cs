@@ -158,6 +158,13 @@ namespace Android.Runtime
 			return o == null ? null : ((object[]) o.Value).Select (FromElement<T>).ToArray ();
 		}
 
+		/// <summary>The array's elements as a managed array of the element type.</summary>
+		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
+		{
+			var getArray = typeof (JNIEnv).GetMethod (nameof (GetArray), 1, new [] { typeof (IntPtr) });
+			return (Array) getArray.MakeGenericMethod (element_type).Invoke (null, new object [] { array_ptr });
+		}
+
 		public static void CopyArray<T> (IntPtr src, T[] dest)
 		{
 			var items = (object[]) JniHost.Get (src).Value;

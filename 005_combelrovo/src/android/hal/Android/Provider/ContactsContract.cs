@@ -45,7 +45,7 @@ namespace Com.Belrovo.Android.Hal.Android.Provider
 		}
 
 		[Register (".ctor", "()V", "")]
-		public ContactsContract ()
+		public unsafe ContactsContract ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A subclass constructor may already have created the Java peer, and creating a second
@@ -135,7 +135,7 @@ namespace Com.Belrovo.Android.Hal.Android.Provider
 			}
 
 			[Register (".ctor", "()V", "")]
-			public DisplayPhoto ()
+			public unsafe DisplayPhoto ()
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
@@ -205,7 +205,7 @@ namespace Com.Belrovo.Android.Hal.Android.Provider
 			}
 
 			[Register (".ctor", "()V", "")]
-			public Profile ()
+			public unsafe Profile ()
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
