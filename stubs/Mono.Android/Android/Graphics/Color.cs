@@ -43,6 +43,29 @@ namespace Android.Graphics
 		public override int GetHashCode () => argb;
 		public override string ToString () => "Color [A=" + A + ", R=" + R + ", G=" + G + ", B=" + B + "]";
 
+		/// <summary>Hue in degrees, saturation and brightness (0-1) of the HSL model, as System.Drawing.Color gives them.</summary>
+		public float GetHue ()
+		{
+			if (R == G && G == B)
+				return 0;
+			float r = R / 255f, g = G / 255f, b = B / 255f;
+			float max = System.Math.Max (r, System.Math.Max (g, b)), min = System.Math.Min (r, System.Math.Min (g, b)), delta = max - min;
+			float hue = r == max ? (g - b) / delta : g == max ? 2 + (b - r) / delta : 4 + (r - g) / delta;
+			hue *= 60;
+			return hue < 0 ? hue + 360 : hue;
+		}
+
+		public float GetSaturation ()
+		{
+			float max = System.Math.Max (R, System.Math.Max (G, B)) / 255f, min = System.Math.Min (R, System.Math.Min (G, B)) / 255f;
+			if (max == min)
+				return 0;
+			float l = (max + min) / 2;
+			return l <= 0.5f ? (max - min) / (max + min) : (max - min) / (2 - max - min);
+		}
+
+		public float GetBrightness () => (System.Math.Max (R, System.Math.Max (G, B)) + System.Math.Min (R, System.Math.Min (G, B))) / 510f;
+
 		internal SKColor ToSK () => new SKColor ((uint) argb);
 
 		public static Color Transparent => new Color (0);

@@ -263,6 +263,19 @@ namespace Android.Graphics
 			};
 		}
 
+		public int GetFontMetricsInt (FontMetricsInt fmi)
+		{
+			var m = GetFontMetricsInt ();
+			if (fmi != null) {
+				fmi.Top = m.Top;
+				fmi.Ascent = m.Ascent;
+				fmi.Descent = m.Descent;
+				fmi.Bottom = m.Bottom;
+				fmi.Leading = m.Leading;
+			}
+			return m.Descent - m.Ascent + m.Leading;
+		}
+
 		public float FontSpacing => GetFontMetrics (null);
 		public float Ascent () => GetFontMetrics ().Ascent;
 		public float Descent () => GetFontMetrics ().Descent;

@@ -55,6 +55,7 @@ namespace Android.Graphics
 		public void Set (Rect r) => Set (r.Left, r.Top, r.Right, r.Bottom);
 		public void SetEmpty () => Set (0, 0, 0, 0);
 		public void Offset (float dx, float dy) => Set (Left + dx, Top + dy, Right + dx, Bottom + dy);
+		public void OffsetTo (float x, float y) => Set (x, y, x + Width (), y + Height ());
 		public void Inset (float dx, float dy) => Set (Left + dx, Top + dy, Right - dx, Bottom - dy);
 		public bool Contains (float x, float y) => Left < Right && Top < Bottom && x >= Left && x < Right && y >= Top && y < Bottom;
 

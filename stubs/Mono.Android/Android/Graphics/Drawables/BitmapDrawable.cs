@@ -58,6 +58,8 @@ namespace Android.Graphics.Drawables
 
 		public override int Opacity => bitmap == null || bitmap.HasAlpha || paint.Alpha < 255 ? (int) Format.Translucent : (int) Format.Opaque;
 
+		public override ConstantState GetConstantState () => new State (() => new BitmapDrawable (bitmap) { targetDensity = targetDensity });
+
 		public override void Draw (Canvas canvas)
 		{
 			if (bitmap != null && !bitmap.IsRecycled)

@@ -48,6 +48,8 @@ namespace Android.Graphics.Drawables
 
 		public override int Opacity => Color.A == 0xFF ? (int) Format.Opaque : Color.A == 0 ? (int) Format.Transparent : (int) Format.Translucent;
 
+		public override ConstantState GetConstantState () => new State (() => new ColorDrawable (color) { Alpha = alpha });
+
 		public override void Draw (Canvas canvas)
 		{
 			if (Color.A == 0 && paint.ColorFilter == null)

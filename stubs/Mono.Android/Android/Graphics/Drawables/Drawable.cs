@@ -124,6 +124,27 @@ namespace Android.Graphics.Drawables
 
 		public virtual Drawable Mutate () => this;
 
+		/// <summary>What new drawables like this one are made from; null for a drawable that cannot be copied so.</summary>
+		[Register ("android/graphics/drawable/Drawable$ConstantState", DoNotGenerateAcw = true)]
+		public abstract class ConstantState : Java.Lang.Object
+		{
+			public abstract Drawable NewDrawable ();
+		}
+
+		internal sealed class State : ConstantState
+		{
+			readonly Func<Drawable> make;
+
+			public State (Func<Drawable> make)
+			{
+				this.make = make;
+			}
+
+			public override Drawable NewDrawable () => make ();
+		}
+
+		public virtual ConstantState GetConstantState () => null;
+
 		public ICallback Callback {
 			get => callback != null && callback.TryGetTarget (out ICallback cb) ? cb : null;
 			set => callback = value == null ? null : new WeakReference<ICallback> (value);

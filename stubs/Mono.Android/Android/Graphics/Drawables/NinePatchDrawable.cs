@@ -47,6 +47,14 @@ namespace Android.Graphics.Drawables
 
 		public override int Opacity => (int) Format.Translucent;
 
+		public override ConstantState GetConstantState () => new State (() => new NinePatchDrawable (ninePatch, padding));
+
+		NinePatchDrawable (NinePatch ninePatch, Rect padding)
+		{
+			this.ninePatch = ninePatch;
+			this.padding = padding;
+		}
+
 		public override void Draw (Canvas canvas) => ninePatch.Draw (canvas, Bounds, paint);
 	}
 }

@@ -29,6 +29,16 @@ namespace Android.Graphics.Drawables
 		public Paint Paint => paint;
 		public Shape Shape { get; set; }
 
+		readonly Rect padding = new Rect ();
+
+		public void SetPadding (int left, int top, int right, int bottom) => padding.Set (left, top, right, bottom);
+
+		public override bool GetPadding (Rect padding)
+		{
+			padding.Set (this.padding);
+			return (padding.Left | padding.Top | padding.Right | padding.Bottom) != 0;
+		}
+
 		public void SetIntrinsicWidth (int width) => intrinsicWidth = width;
 		public void SetIntrinsicHeight (int height) => intrinsicHeight = height;
 		public override int IntrinsicWidth => intrinsicWidth;
