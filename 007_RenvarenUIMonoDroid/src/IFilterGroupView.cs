@@ -3,7 +3,6 @@ using System;
 namespace Renvaren.UI.MonoDroid
 {
     using Android.Views;
-    using Common;
 
     /// <summary>
     /// A view tied to one FilterGroup, whose caption changes are announced through
