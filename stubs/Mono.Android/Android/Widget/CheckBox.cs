@@ -34,7 +34,7 @@ namespace Android.Widget
 			if (PaddingLeft < size)
 				x = ScrollX + (Width - size) / 2f;
 			using (var p = new Paint (PaintFlags.AntiAlias) { Color = new Color (CurrentTextColor), StrokeWidth = Math.Max (1, size / 8) }) {
-				p.SetStyle (Checked ? Paint.Style.FillAndStroke : Paint.Style.Stroke);
+				p.SetStyle (Checked ? Android.Graphics.Paint.Style.FillAndStroke : Android.Graphics.Paint.Style.Stroke);
 				canvas.DrawRect (x, y, x + size, y + size, p);
 			}
 		}

@@ -56,6 +56,46 @@ namespace Android.Widget
 			return all;
 		}
 
+		public override bool OnCheckIsTextEditor () => true;
+
+		/// <summary>The input method's channel: committed text and deletions edit at the selection as typed keys do.</summary>
+		public override IInputConnection OnCreateInputConnection (EditorInfo outAttrs)
+		{
+			outAttrs.ImeOptions = ImeOptions;
+			return new Connection (this);
+		}
+
+		class Connection : Java.Lang.Object, IInputConnection
+		{
+			readonly EditText editor;
+
+			public Connection (EditText editor)
+			{
+				this.editor = editor;
+			}
+
+			public bool CommitText (Java.Lang.ICharSequence text, int newCursorPosition)
+			{
+				int start = Math.Min (editor.SelectionStart, editor.SelectionEnd), end = Math.Max (editor.SelectionStart, editor.SelectionEnd);
+				editor.UserReplace (start, end, text?.ToString () ?? "");
+				int at = newCursorPosition > 0 ? editor.SelectionEnd + newCursorPosition - 1 : start + newCursorPosition;
+				editor.SetSelection (Math.Max (0, Math.Min (editor.Length (), at)));
+				return true;
+			}
+
+			public bool DeleteSurroundingText (int beforeLength, int afterLength)
+			{
+				int start = Math.Min (editor.SelectionStart, editor.SelectionEnd), end = Math.Max (editor.SelectionStart, editor.SelectionEnd);
+				if (afterLength > 0)
+					editor.UserReplace (end, Math.Min (editor.Length (), end + afterLength), "");
+				if (beforeLength > 0)
+					editor.UserReplace (Math.Max (0, start - beforeLength), start, "");
+				return true;
+			}
+
+			public bool SendKeyEvent (KeyEvent e) => editor.DispatchKeyEvent (e);
+		}
+
 		bool MultiLine => (InputType & InputTypes.TextFlagMultiLine) != 0;
 
 		public override bool OnKeyDown (Keycode keyCode, KeyEvent e)

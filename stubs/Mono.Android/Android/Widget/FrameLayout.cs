@@ -57,6 +57,11 @@ namespace Android.Widget
 		{
 		}
 
+		public FrameLayout (Context context, IAttributeSet attrs, int defStyleAttr)
+			: this (context)
+		{
+		}
+
 		protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer)
 			: base (javaReference, transfer)
 		{

@@ -5,7 +5,7 @@ using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
-using Android.Views.Animations;
+
 
 namespace Android.Widget
 {
@@ -31,8 +31,8 @@ namespace Android.Widget
 		{
 		}
 
-		public Animation InAnimation { get; set; }
-		public Animation OutAnimation { get; set; }
+		public Android.Views.Animations.Animation InAnimation { get; set; }
+		public Android.Views.Animations.Animation OutAnimation { get; set; }
 
 		public void SetAnimateFirstView (bool animate) => animateFirstTime = animate;
 
