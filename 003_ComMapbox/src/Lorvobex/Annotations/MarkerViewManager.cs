@@ -6,13 +6,11 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 
 using Com.Mapbox.Lorvobex.Geometry;
 using Com.Mapbox.Lorvobex.Maps;
-using Com.Mapbox.Lorvobex.Utils;
 
 namespace Com.Mapbox.Lorvobex.Annotations
 {
