@@ -8,6 +8,7 @@ namespace Android
 			public const int ProgressBarStyleHorizontal = 16842872;
 			public const int ProgressBarStyleSmall = 16842873;
 			public const int ProgressBarStyleLarge = 16842874;
+			public const int StateFocused = 16842908;
 			public const int StateEnabled = 16842910;
 			public const int StateChecked = 16842912;
 			public const int StateSelected = 16842913;

@@ -228,6 +228,9 @@ namespace Android.Views
 		{
 		}
 
+		/// <summary>Whether the window keeps the screen on while this view is shown.</summary>
+		public bool KeepScreenOn { get; set; }
+
 		public bool IsShown {
 			get {
 				View v = this;
@@ -332,6 +335,35 @@ namespace Android.Views
 
 		protected virtual void DrawableStateChanged ()
 		{
+			if (background != null && background.IsStateful && background.SetState (GetDrawableState ()))
+				Invalidate ();
+		}
+
+		/// <summary>The state set that drawables are drawn in: enabled, focused, selected, pressed, activated, and what a subclass adds.</summary>
+		public int[] GetDrawableState () => OnCreateDrawableState (0);
+
+		protected virtual int[] OnCreateDrawableState (int extraSpace)
+		{
+			var state = new List<int> ();
+			if (Enabled)
+				state.Add (Android.Resource.Attribute.StateEnabled);
+			if (IsFocused)
+				state.Add (Android.Resource.Attribute.StateFocused);
+			if (Selected)
+				state.Add (Android.Resource.Attribute.StateSelected);
+			if (Pressed)
+				state.Add (Android.Resource.Attribute.StatePressed);
+			if (Activated)
+				state.Add (Android.Resource.Attribute.StateActivated);
+			return state.ToArray ();
+		}
+
+		protected static int[] MergeDrawableStates (int[] baseState, int[] additionalState)
+		{
+			var merged = new int [baseState.Length + additionalState.Length];
+			baseState.CopyTo (merged, 0);
+			additionalState.CopyTo (merged, baseState.Length);
+			return merged;
 		}
 
 		public bool WillNotDraw () => willNotDraw;
@@ -1196,6 +1228,26 @@ namespace Android.Views
 		public virtual bool HasFocus => focused;
 
 		public bool IsFocusable => focusable;
+
+		/// <summary>The next (or, backward and up, the previous) focusable view of the window in tree order.</summary>
+		public virtual View FocusSearch (FocusSearchDirection direction)
+		{
+			var views = new List<View> ();
+			void Collect (View v)
+			{
+				if (v.Visibility != ViewStates.Visible)
+					return;
+				if (v.IsFocusable && v.Enabled)
+					views.Add (v);
+				if (v is ViewGroup g)
+					for (int i = 0; i < g.ChildCount; i++)
+						Collect (g.GetChildAt (i));
+			}
+			Collect (RootView);
+			bool back = direction == FocusSearchDirection.Backward || direction == FocusSearchDirection.Up || direction == FocusSearchDirection.Left;
+			int at = views.IndexOf (this) + (back ? -1 : 1);
+			return views.IndexOf (this) >= 0 && at >= 0 && at < views.Count ? views [at] : null;
+		}
 
 		public virtual View FindFocus () => focused ? this : null;
 

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Android.Content;
-using Android.Print;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
@@ -147,23 +146,6 @@ namespace Android.Webkit
 		{
 			lock (httpAuth)
 				return httpAuth.TryGetValue (host + "\n" + realm, out var up) ? up : null;
-		}
-
-		public virtual PrintDocumentAdapter CreatePrintDocumentAdapter () => CreatePrintDocumentAdapter (Url);
-
-		public virtual PrintDocumentAdapter CreatePrintDocumentAdapter (string documentName) => new WebPrintAdapter (this, documentName);
-
-		/// <summary>Prints the page: the document is the page's URL and the scripts it ran, as lines of text, since no page is rendered.</summary>
-		class WebPrintAdapter : PrintDocumentAdapter
-		{
-			readonly WebView view;
-			readonly string name;
-
-			public WebPrintAdapter (WebView view, string name)
-			{
-				this.view = view;
-				this.name = name;
-			}
 		}
 
 		public virtual void Destroy ()

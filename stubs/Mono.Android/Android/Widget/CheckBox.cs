@@ -1,4 +1,4 @@
-// Stand-in for Xamarin's Android.Widget.CheckBox (android.widget.CheckBox): a CompoundButton; without a button drawable it draws a plain box, filled when checked.
+// Stand-in for Xamarin's Android.Widget.CheckBox (android.widget.CheckBox): a CompoundButton; without a button drawable it draws a plain box at its left, filled when checked.
 using System;
 using Android.Content;
 using Android.Graphics;
@@ -30,9 +30,7 @@ namespace Android.Widget
 			base.OnDraw (canvas);
 			if (ButtonDrawable != null)
 				return;
-			float size = TextSize, x = ScrollX + PaddingLeft / 2f - size / 2, y = ScrollY + (Height - size) / 2f;
-			if (PaddingLeft < size)
-				x = ScrollX + (Width - size) / 2f;
+			float size = TextSize, x = ScrollX + 1, y = ScrollY + (Height - size) / 2f;
 			using (var p = new Paint (PaintFlags.AntiAlias) { Color = new Color (CurrentTextColor), StrokeWidth = Math.Max (1, size / 8) }) {
 				p.SetStyle (Checked ? Android.Graphics.Paint.Style.FillAndStroke : Android.Graphics.Paint.Style.Stroke);
 				canvas.DrawRect (x, y, x + size, y + size, p);

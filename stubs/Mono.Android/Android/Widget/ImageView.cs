@@ -50,9 +50,10 @@ namespace Android.Widget
 			SetImageDrawable (bm == null ? null : new BitmapDrawable (Context?.Resources, bm));
 		}
 
+		/// <summary>The image of the resource id from the app's resource table (none there: no image).</summary>
 		public virtual void SetImageResource (int resId)
 		{
-			SetImageDrawable (Context.GetDrawable (resId));
+			SetImageBitmap (BitmapFactory.DecodeResource (Context?.Resources, resId));
 		}
 
 		public ScaleType GetScaleType () => scaleType;

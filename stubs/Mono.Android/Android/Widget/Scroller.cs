@@ -31,7 +31,9 @@ namespace Android.Widget
 		public Scroller (Context context, IInterpolator interpolator)
 		{
 			this.interpolator = interpolator;
-			float density = context?.Resources?.DisplayMetrics?.Density ?? 1f;
+			float density = context?.Resources?.DisplayMetrics?.Density ?? 0;
+			if (density <= 0)
+				density = 1;
 			// gravity (m/s2) * inches per meter * pixels per inch * tuning, as Android's fling physics
 			physicalCoef = 9.80665 * 39.37 * (density * 160f) * 0.84;
 		}
