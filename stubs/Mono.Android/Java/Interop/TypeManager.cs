@@ -79,12 +79,24 @@ namespace Java.Interop
 				return typeof (Java.Lang.Object);
 			if (!t.IsInterface && !t.IsAbstract)
 				return t;
+			return GetInvokerType (t) ?? throw new NotSupportedException ("No invoker type for " + t.FullName);
+		}
+
+		/// <summary>The invoker that wraps a Java object seen as the interface or abstract class, or null.</summary>
+		static Type GetInvokerType (Type t)
+		{
 			var ra = t.GetCustomAttribute<RegisterAttribute> (false);
 			var name = ra != null && !string.IsNullOrEmpty (ra.Connector) ? ra.Connector : t.FullName + "Invoker";
 			var invoker = t.Assembly.GetType (name) ?? Type.GetType (name);
 			if (invoker != null && invoker.IsGenericTypeDefinition)
 				invoker = invoker.MakeGenericType (t.GetGenericArguments ());
-			return invoker ?? throw new NotSupportedException ("No invoker type for " + t.FullName);
+			return invoker;
+		}
+
+		/// <summary>True when a Java object can be wrapped as the type: a class, or a type with an invoker.</summary>
+		static bool CanWrap (Type t)
+		{
+			return !t.IsInterface && !t.IsAbstract || GetInvokerType (t) != null;
 		}
 
 		static void Scan ()
@@ -107,8 +119,9 @@ namespace Java.Interop
 						var ra = t.GetCustomAttribute<RegisterAttribute> (false);
 						if (ra == null || ra.Name == null || t.Name.EndsWith ("Invoker", StringComparison.Ordinal))
 							continue;
-						if (!registered.ContainsKey (ra.Name))
-							registered.Add (ra.Name, t);
+						// Where two bound types name one Java class, the one that can wrap its objects wins.
+						if (!registered.TryGetValue (ra.Name, out var had) || (!CanWrap (had) && CanWrap (t)))
+							registered [ra.Name] = t;
 					}
 			}
 		}
