@@ -142,10 +142,12 @@ namespace Android.Content
 			BroadcastReceiver.Deliver (this, intent);
 		}
 
+		/// <summary>Records the intent; a service of this app that it names is created (once) and given the command.</summary>
 		public virtual ComponentName StartService (Intent service)
 		{
 			lock (HostState.StartedServices)
 				HostState.StartedServices.Add (service);
+			Service.Start (service);
 			return service.Component;
 		}
 
@@ -154,11 +156,12 @@ namespace Android.Content
 			return StartService (service);
 		}
 
+		/// <summary>Records the intent and destroys the running service it names; false when none ran.</summary>
 		public virtual bool StopService (Intent service)
 		{
 			lock (HostState.StoppedServices)
 				HostState.StoppedServices.Add (service);
-			return true;
+			return Service.Stop (service.Component?.Type);
 		}
 
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)

@@ -141,6 +141,14 @@ namespace Android.Content
 		public IList<string> GetStringArrayListExtra (string name) => extras?.Get<IList<string>> (name, null);
 		public IParcelable[] GetParcelableArrayExtra (string name) => extras?.Get<IParcelable[]> (name, null);
 
+		/// <summary>Whether the two intents are the same for intent resolution: action, data, type, package, component and categories (not the extras).</summary>
+		public bool FilterEquals (Intent other)
+		{
+			return other != null && Action == other.Action && Equals (Data, other.Data) && Type == other.Type && Package == other.Package
+				&& Component?.PackageName == other.Component?.PackageName && Component?.ClassName == other.Component?.ClassName
+				&& Categories.Count == other.Categories.Count && System.Linq.Enumerable.All (Categories, other.Categories.Contains);
+		}
+
 		public static Intent CreateChooser (Intent target, string title)
 		{
 			var chooser = new Intent (ActionChooser);

@@ -50,14 +50,19 @@ namespace Android.Runtime
 
 		internal static IntPtr FindClass (string name)
 		{
+			JniHostObject c;
 			lock (sync) {
-				if (!classes.TryGetValue (name, out var c)) {
-					c = Allocate (name);
-					c.IsClass = true;
-					classes.Add (name, c);
-				}
-				return c.Handle;
+				if (classes.TryGetValue (name, out c))
+					return c.Handle;
+				c = Allocate (name);
+				c.IsClass = true;
+				classes.Add (name, c);
 			}
+			// Loading a class runs its static initializer: a stand-in's static constructor sets its static fields here.
+			var t = Java.Interop.TypeManager.GetJavaToManagedType (name);
+			if (t != null)
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor (t.TypeHandle);
+			return c.Handle;
 		}
 
 		internal static IntPtr GetMemberId (IntPtr jclass, string name, string signature, bool isStatic, bool isField)

@@ -1,0 +1,82 @@
+// Stand-in for Xamarin's Android.App.Service (android.app.Service): a component the system creates when an intent names it, hands each start
+// command to, and destroys when it is stopped.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.App
+{
+	[Register ("android/app/Service", DoNotGenerateAcw = true)]
+	public abstract partial class Service : ContextWrapper
+	{
+		static readonly Dictionary<Type, Service> running = new Dictionary<Type, Service> ();
+		int lastStartId;
+
+		protected Service ()
+			: base (null)
+		{
+		}
+
+		protected Service (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+
+		public Application Application => HostState.Application;
+
+		public virtual void OnCreate () { }
+		public virtual void OnDestroy () { }
+		public abstract IBinder OnBind (Intent intent);
+
+		public virtual StartCommandResult OnStartCommand (Intent intent, [GeneratedEnum] StartCommandFlags flags, int startId)
+		{
+			return StartCommandResult.Sticky;
+		}
+
+		/// <summary>Stops the service unless a later start command came in after <paramref name="startId"/>.</summary>
+		public bool StopSelfResult (int startId)
+		{
+			if (startId != lastStartId)
+				return false;
+			Stop (GetType ());
+			return true;
+		}
+
+		public void StopSelf (int startId) => StopSelfResult (startId);
+		public void StopSelf () => Stop (GetType ());
+
+		/// <summary>The system's part of StartService: creates the named service on its first start, then gives it the command.</summary>
+		internal static void Start (Intent intent)
+		{
+			var type = intent.Component?.Type;
+			if (type == null || !typeof (Service).IsAssignableFrom (type))
+				return;
+			Service s;
+			bool created = false;
+			lock (running) {
+				if (!running.TryGetValue (type, out s)) {
+					running [type] = s = (Service) Activator.CreateInstance (type, true);
+					created = true;
+				}
+			}
+			if (created)
+				s.OnCreate ();
+			s.OnStartCommand (intent, 0, ++s.lastStartId);
+		}
+
+		/// <summary>Destroys the running service of the type; false when none runs.</summary>
+		internal static bool Stop (Type type)
+		{
+			Service s;
+			lock (running) {
+				if (type == null || !running.TryGetValue (type, out s))
+					return false;
+				running.Remove (type);
+			}
+			s.OnDestroy ();
+			return true;
+		}
+	}
+}

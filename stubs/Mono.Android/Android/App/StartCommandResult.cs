@@ -1,0 +1,11 @@
+// Stand-in for Xamarin's Android.App.StartCommandResult (Service.START_* values).
+namespace Android.App
+{
+	public enum StartCommandResult
+	{
+		StickyCompatibility = 0,
+		Sticky = 1,
+		NotSticky = 2,
+		RedeliverIntent = 3,
+	}
+}

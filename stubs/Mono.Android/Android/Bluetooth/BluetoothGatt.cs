@@ -1,0 +1,109 @@
+// Stand-in for Xamarin's Android.Bluetooth.BluetoothGatt (android.bluetooth.BluetoothGatt): the app's GATT client to a remote device.
+// It keeps what the app asks (Requests, for the host to answer through Callback) and the remote's services, which the host sets.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Runtime;
+using Java.Util;
+
+namespace Android.Bluetooth
+{
+	[Register ("android/bluetooth/BluetoothGatt", DoNotGenerateAcw = true)]
+	public sealed partial class BluetoothGatt : Java.Lang.Object
+	{
+		static readonly List<BluetoothGatt> open = new List<BluetoothGatt> ();
+		readonly List<string> requests = new List<string> ();
+		readonly List<BluetoothGattService> services = new List<BluetoothGattService> ();
+		bool closed, disconnected;
+
+		BluetoothGatt (BluetoothDevice device, BluetoothGattCallback callback)
+		{
+			Device = device;
+			Callback = callback;
+		}
+
+		internal BluetoothGatt (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+
+		internal static BluetoothGatt Open (BluetoothDevice device, BluetoothGattCallback callback)
+		{
+			var g = new BluetoothGatt (device, callback);
+			lock (open)
+				open.Add (g);
+			return g;
+		}
+
+		/// <summary>Host side: the clients the app has open, the callback each reports to, and what the app asked of each, in order.</summary>
+		public static IReadOnlyList<BluetoothGatt> Opened {
+			get { lock (open) return open.ToArray (); }
+		}
+		public BluetoothGattCallback Callback { get; }
+		public IReadOnlyList<string> Requests => requests.ToArray ();
+
+		public BluetoothDevice Device { get; }
+		/// <summary>The remote's services; the host fills them before it reports OnServicesDiscovered.</summary>
+		public IList<BluetoothGattService> Services => services;
+
+		public BluetoothGattService GetService (UUID uuid) => services.FirstOrDefault (s => s.Uuid.Equals (uuid));
+
+		bool Request (string what)
+		{
+			if (closed || disconnected)
+				return false;
+			requests.Add (what);
+			return true;
+		}
+
+		public bool Connect ()
+		{
+			disconnected = false;
+			return Request ("connect");
+		}
+
+		public void Disconnect ()
+		{
+			Request ("disconnect");
+			disconnected = true;
+		}
+
+		public void Close ()
+		{
+			closed = true;
+			lock (open)
+				open.Remove (this);
+		}
+
+		public bool DiscoverServices () => Request ("discoverServices");
+		public bool ReadRemoteRssi () => Request ("readRemoteRssi");
+		public bool RequestMtu (int mtu) => Request ("requestMtu " + mtu);
+
+		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable)
+		{
+			return !closed && characteristic != null;
+		}
+
+		/// <summary>Starts a write of the characteristic's value; false when the characteristic cannot be written.</summary>
+		public bool WriteCharacteristic (BluetoothGattCharacteristic characteristic)
+		{
+			if ((characteristic.Properties & (GattProperty.Write | GattProperty.WriteNoResponse)) == 0 || characteristic.GetValue () == null)
+				return false;
+			return Request ("writeCharacteristic " + characteristic.Uuid + " " + BitConverter.ToString (characteristic.GetValue ()));
+		}
+
+		public bool ReadCharacteristic (BluetoothGattCharacteristic characteristic)
+		{
+			if ((characteristic.Properties & GattProperty.Read) == 0)
+				return false;
+			return Request ("readCharacteristic " + characteristic.Uuid);
+		}
+
+		public bool WriteDescriptor (BluetoothGattDescriptor descriptor)
+		{
+			if (descriptor.GetValue () == null)
+				return false;
+			return Request ("writeDescriptor " + descriptor.Uuid + " " + BitConverter.ToString (descriptor.GetValue ()));
+		}
+	}
+}
