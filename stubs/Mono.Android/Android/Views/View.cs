@@ -342,6 +342,8 @@ namespace Android.Views
 			var list = new List<int> ();
 			if (enabled)
 				list.Add (Android.Resource.Attribute.StateEnabled);
+			if (focused)
+				list.Add (Android.Resource.Attribute.StateFocused);
 			if (pressed)
 				list.Add (Android.Resource.Attribute.StatePressed);
 			if (selected)
@@ -1350,6 +1352,7 @@ namespace Android.Views
 		protected virtual void OnFocusChanged (bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect)
 		{
 			FocusChange?.Invoke (this, new FocusChangeEventArgs (gainFocus));
+			RefreshDrawableState ();
 			Invalidate ();
 		}
 
