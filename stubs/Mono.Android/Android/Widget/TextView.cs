@@ -86,7 +86,7 @@ namespace Android.Widget
 		public void SetText (string text, BufferType type)
 		{
 			ReplaceText (0, buffer.Length (), text ?? "", filters);
-			selStart = selEnd = buffer.Length ();
+			selStart = selEnd = 0;
 		}
 
 		public string Hint {
@@ -192,11 +192,11 @@ namespace Android.Widget
 				(Context?.GetSystemService (Context.InputMethodService) as InputMethodManager)?.HideSoftInputFromWindow (WindowToken, 0);
 		}
 
+		internal void RaiseEditorAction (EditorActionEventArgs e) => EditorAction?.Invoke (this, e);
+
 		IKeyListener keyListener;
 
 		/// <summary>Set, it gives the input type, and (being an input filter, as NumberKeyListener is) filters what the user types.</summary>
-		internal void RaiseEditorAction (EditorActionEventArgs e) => EditorAction?.Invoke (this, e);
-
 		public IKeyListener KeyListener {
 			get { return keyListener; }
 			set {
