@@ -109,9 +109,9 @@ namespace Android.Views
 				inLongPress = deferConfirmSingleTap = false;
 				if (IsLongpressEnabled) {
 					handler.RemoveCallbacks (longPress);
-					PostAt (longPress, currentDown.DownTime + ViewConfiguration.TapTimeout + ViewConfiguration.LongPressTimeout);
+					PostAt (longPress, currentDown.EventTime + ViewConfiguration.TapTimeout + ViewConfiguration.LongPressTimeout);
 				}
-				PostAt (showPress, currentDown.DownTime + ViewConfiguration.TapTimeout);
+				PostAt (showPress, currentDown.EventTime + ViewConfiguration.TapTimeout);
 				handled |= listener.OnDown (ev);
 				break;
 			case MotionEventActions.Move:

@@ -52,6 +52,26 @@ namespace Android.Views
 
 		public float RawY => ys [0];
 
+		System.Collections.Generic.List<(long t, float[] xs, float[] ys)> history;
+
+		/// <summary>The earlier samples batched into this move (oldest first), see AddBatch.</summary>
+		public int HistorySize => history?.Count ?? 0;
+
+		public float GetHistoricalX (int pointerIndex, int pos) => history [pos].xs [pointerIndex] + offsetX;
+
+		public float GetHistoricalY (int pointerIndex, int pos) => history [pos].ys [pointerIndex] + offsetY;
+
+		public long GetHistoricalEventTime (int pos) => history [pos].t;
+
+		/// <summary>Android's addBatch: the current sample becomes history and (x, y) the current one.</summary>
+		public void AddBatch (long eventTime, float x, float y, float pressure, float size, MetaKeyStates metaState)
+		{
+			(history ?? (history = new System.Collections.Generic.List<(long, float[], float[])> ())).Add ((this.eventTime, xs, ys));
+			this.eventTime = eventTime;
+			xs = new [] { x - offsetX };
+			ys = new [] { y - offsetY };
+		}
+
 		public void OffsetLocation (float deltaX, float deltaY)
 		{
 			offsetX += deltaX;
@@ -87,7 +107,7 @@ namespace Android.Views
 		{
 			return new MotionEvent {
 				DownTime = other.DownTime, eventTime = other.eventTime, Action = other.Action, MetaState = other.MetaState,
-				ids = other.ids, xs = other.xs, ys = other.ys, offsetX = other.offsetX, offsetY = other.offsetY,
+				ids = other.ids, xs = other.xs, ys = other.ys, offsetX = other.offsetX, offsetY = other.offsetY, history = other.history,
 			};
 		}
 

@@ -644,6 +644,11 @@ namespace Android.Views
 			return false;
 		}
 
+		/// <summary>Android reads the scroll-bar styling from the attributes; the stand-in draws no scroll bars, so nothing is kept.</summary>
+		protected void InitializeScrollbars (Android.Content.Res.TypedArray a)
+		{
+		}
+
 		/// <summary>The opaque colour the view is drawn on, 0 when it has none (fading edges are then drawn as transparency).</summary>
 		public virtual int SolidColor => 0;
 
