@@ -36,7 +36,7 @@ namespace Renvaren.UI.MonoDroid
 			m_weekCalendar = new WeekCalendar(context) 
 			{ 
 				ShowAllDay = true,
-				AllDayText = Platform.GetLocalizedString("Calendar.AllDay"),
+				AllDayText = Renvaren.UI.Platform.GetLocalizedString("Calendar.AllDay"),
 				NonBusinessHoursEnabled = false
 			};
 			m_weekCalendar.AppointmentClicked += weekCalendar_AppointmentClicked;

@@ -3,9 +3,9 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
-using CDataSeries = Renvaren.Controls.CommonControls.DataSeries;
-using CDataSeriesCollection = Renvaren.Controls.CommonControls.DataSeriesCollection;
-using CLabelSeries = Renvaren.Controls.CommonControls.LabelSeries;
+using CDataSeries = Renvaren.UI.MonoDroid.DataSeries;
+using CDataSeriesCollection = Renvaren.UI.MonoDroid.DataSeriesCollection;
+using CLabelSeries = Renvaren.UI.MonoDroid.LabelSeries;
 
 namespace Renvaren.UI.MonoDroid
 {

@@ -301,7 +301,7 @@ namespace Renvaren.UI.MonoDroid
 						end = MaximumDate.Value.Date.AddDays(1);
 				}
 
-				IEnumerable<object> appointments = DataSource.GetAppointments(_startDate, end);
+				IEnumerable<object> appointments = DataSource.GetAppointments(_startDate, end).Cast<object>();
 				foreach (object appointment in appointments)
 				{
 					DateTime appointmentStart, appointmentEnd;

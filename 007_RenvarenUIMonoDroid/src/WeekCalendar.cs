@@ -2833,7 +2833,7 @@ namespace Renvaren.UI.MonoDroid
 					date = Date.Date; // we need a new beginning of the visible range
 					// The query covers from Date's midnight to the last second of the span.
 					DateTime toDate = date.AddDays(GetNumberOfVisibleDays(false)).AddSeconds(-1);
-					IEnumerable<object> values = DataSource.GetAppointments(date, toDate);
+					IEnumerable<object> values = DataSource.GetAppointments(date, toDate).Cast<object>();
 					foreach (object value in values)
 					{
 						DateTime start, end;
@@ -3841,7 +3841,7 @@ namespace Renvaren.UI.MonoDroid
 					// spread over a week.
 					DateTime toDate = fromDate.AddDays(visibleDays).AddSeconds(-1);
 					// get source and detect all daay appointment
-					IEnumerable<object> values = CalendarDataSource.GetAppointments(fromDate, toDate);
+					IEnumerable<object> values = CalendarDataSource.GetAppointments(fromDate, toDate).Cast<object>();
 					foreach (object value in values)
 					{
 						DateTime start, end;
