@@ -22,6 +22,14 @@ namespace Renvaren.UI
         /// </summary>
         public int RelativeTextFontSize { get; set; }
         public bool IsMultiLine { get; set; }
+        /// <summary>
+        /// A single-line text editor wraps long text onto more lines instead of scrolling it.
+        /// </summary>
+        public bool WrapText { get; set; }
+        /// <summary>
+        /// Keyboard correction of text editors: on, off, or null for the keyboard's own default.
+        /// </summary>
+        public bool? AutoCorrect { get; set; }
 
         public int ErrorColor { get; set; }
         public int LinkColor { get; set; }

@@ -35,7 +35,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 
 				// Scales the switch by the ratio of the platform density to the device DPI so it
 				// keeps a consistent size.
-				float scale = (float)Platform.Instance.ScreenDensity / (float)context.Resources.DisplayMetrics.DensityDpi;
+				float scale = (float)Renvaren.UI.Platform.Instance.ScreenDensity / (float)context.Resources.DisplayMetrics.DensityDpi;
 				checkBox.ScaleX = scale;
 				checkBox.ScaleY = scale;
 				int padding = Platform.Scale (3);
@@ -91,10 +91,10 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				IImageProvider provider = BaseForm.ImageProvider;
 				if (provider != null)
 				{
-					Bitmap cb = provider.GetImage ("Controls", "CheckBox.png");
+					Bitmap cb = provider.GetImage ("Controls", "CheckBox.png", ImageFormat.NoChange);
 					if (cb != null)
 					{
-						Bitmap cbChecked = provider.GetImage ("Controls", "CheckBoxChecked.png");
+						Bitmap cbChecked = provider.GetImage ("Controls", "CheckBoxChecked.png", ImageFormat.NoChange);
 						if (cbChecked != null)
 						{
 							// Order matters: the enabled states are added first so the disabled
@@ -105,13 +105,13 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 							states.AddState (new int[] { Android.Resource.Attribute.StateEnabled },
 								new BitmapDrawable (context.Resources, cb));
 
-							Bitmap cbCheckedDisabled = provider.GetImage ("Controls", "CheckBoxCheckedDisable.png");
+							Bitmap cbCheckedDisabled = provider.GetImage ("Controls", "CheckBoxCheckedDisable.png", ImageFormat.NoChange);
 							if (cbCheckedDisabled != null)
 							{
 								states.AddState (new int[] { Android.Resource.Attribute.StateChecked },
 									new BitmapDrawable (context.Resources, cbCheckedDisabled));
 							}
-							Bitmap cbDisabled = provider.GetImage ("Controls", "CheckBoxDisable.png");
+							Bitmap cbDisabled = provider.GetImage ("Controls", "CheckBoxDisable.png", ImageFormat.NoChange);
 							if (cbDisabled != null)
 							{
 								states.AddState (new int[] { },

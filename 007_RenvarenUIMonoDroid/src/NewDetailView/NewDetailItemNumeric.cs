@@ -13,7 +13,6 @@ using Color = Android.Graphics.Color;
 using Rectangle = System.Drawing.Rectangle;
 using Point = System.Drawing.Point;
 using Java.Lang;
-using Renvaren.Controls.CommonControls;
 
 namespace Renvaren.UI.MonoDroid.NewDetailView
 {
@@ -32,7 +31,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			_editor = new EditText (context);
 			_editor.SetBackgroundDrawable (null);
 			_editor.SetPadding (0, 0, 0, 0);
-			_editor.Hint = Platform.GetLocalizedString ("Cmd.None");
+			_editor.Hint = Renvaren.UI.Platform.GetLocalizedString ("Cmd.None");
 			_editor.SetSingleLine ();
 			_editor.RemoveCursorDrawable ();
 

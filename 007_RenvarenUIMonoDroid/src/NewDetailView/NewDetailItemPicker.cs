@@ -15,13 +15,7 @@ using Android.Widget;
 using Android.Views;
 using Android.Views.Animations;
 
-using Renvaren.UI.Data;
-using Renvaren.UI.Design;
-using Renvaren.UI.Calendar;
 using Renvaren.UI.MonoDroid.NewDetailView;
-using Renvaren.UI.MonoDroid.Controls;
-using Renvaren.UI.CommonControls;
-using Renvaren.UI.Data.NewDetail;
 
 namespace Renvaren.UI.MonoDroid.NewDetailView
 {

@@ -1,8 +1,6 @@
 using Android.Content;
 using Android.Graphics;
 
-using Renvaren.UI.NewDetailView;
-
 namespace Renvaren.UI.MonoDroid.NewDetailView
 {
     // Class introduced for correct WebServices NewDetail control class storage only (control stub storage)
