@@ -86,10 +86,18 @@ namespace Android.App
 			Window.SetContentView (view, @params);
 		}
 
+		public IWindowManager WindowManager => (IWindowManager) GetSystemService (WindowService);
+
+		/// <summary>Runs the action now on the UI (main) thread, else posts it to the main looper.</summary>
 		public void RunOnUiThread (Action action)
 		{
-			action ();
+			if (Looper.MainLooper.IsCurrentThread)
+				action ();
+			else
+				new Handler (Looper.MainLooper).Post (action);
 		}
+
+		public void RunOnUiThread (Java.Lang.IRunnable action) => RunOnUiThread (action.Run);
 
 		public virtual void StartActivityForResult (Intent intent, int requestCode)
 		{
@@ -118,13 +126,12 @@ namespace Android.App
 				resultTo.DispatchActivityResult (resultRequestCode, resultCode, resultData);
 		}
 
-		/// <summary>Asks the user (the host's grant list) for the permissions; the answer comes to OnRequestPermissionsResult.</summary>
+		/// <summary>Asks the user (the host's grant list) for the permissions; the answer comes to OnRequestPermissionsResult from the main looper.</summary>
 		public void RequestPermissions (string[] permissions, int requestCode)
 		{
 			lock (HostState.PermissionRequests)
 				HostState.PermissionRequests.Add (new HostState.PermissionRequest { Activity = this, Permissions = permissions, RequestCode = requestCode });
-			var results = Array.ConvertAll (permissions, CheckSelfPermission);
-			OnRequestPermissionsResult (requestCode, permissions, results);
+			new Handler (Looper.MainLooper).Post (() => OnRequestPermissionsResult (requestCode, permissions, Array.ConvertAll (permissions, CheckSelfPermission)));
 		}
 	}
 }

@@ -17,5 +17,8 @@ namespace Android.App
 			: base (javaReference, transfer)
 		{
 		}
+
+		/// <summary>The application context (Xamarin's Application.Context): the host's application.</summary>
+		public static Context Context => HostState.Application;
 	}
 }

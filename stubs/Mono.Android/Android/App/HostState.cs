@@ -1,6 +1,8 @@
 // The Android host's side of the stand-in device (no Android type): what the app hands to the system, and what the host sets for it to read.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Android.Content;
 
 namespace Android.App
@@ -46,6 +48,22 @@ namespace Android.App
 			public Activity Activity;
 			public string[] Permissions;
 			public int RequestCode;
+		}
+
+		/// <summary>The manifest's components of the kind (as declared by attributes) whose intent filter names the action.</summary>
+		internal static IEnumerable<Type> ManifestComponents (Type kind, Func<Type, bool> declared, string action)
+		{
+			foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
+				Type[] types;
+				try {
+					types = a.GetTypes ();
+				} catch (ReflectionTypeLoadException e) {
+					types = e.Types.Where (t => t != null).ToArray ();
+				}
+				foreach (var t in types)
+					if (kind.IsAssignableFrom (t) && !t.IsAbstract && declared (t) && t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (action)))
+						yield return t;
+			}
 		}
 
 		/// <summary>Answers an activity's StartActivityForResult, as the started activity would.</summary>

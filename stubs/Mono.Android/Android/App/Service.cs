@@ -2,6 +2,7 @@
 // command to, and destroys when it is stopped.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -47,10 +48,12 @@ namespace Android.App
 		public void StopSelf (int startId) => StopSelfResult (startId);
 		public void StopSelf () => Stop (GetType ());
 
-		/// <summary>The system's part of StartService: creates the named service on its first start, then gives it the command.</summary>
+		/// <summary>The system's part of StartService: creates the service the intent names (or whose manifest filter takes its action)
+		/// on its first start, then gives it the command.</summary>
 		internal static void Start (Intent intent)
 		{
-			var type = intent.Component?.Type;
+			var type = intent.Component?.Type ?? (intent.Action == null ? null
+				: HostState.ManifestComponents (typeof (Service), t => t.IsDefined (typeof (ServiceAttribute), false), intent.Action).FirstOrDefault ());
 			if (type == null || !typeof (Service).IsAssignableFrom (type))
 				return;
 			Service s;

@@ -25,6 +25,8 @@ namespace Android.Bluetooth
 
 		public UUID Uuid { get; }
 		public GattServiceType Type { get; }
+		/// <summary>Tells services of one UUID apart on a device (the host numbers the remote's).</summary>
+		public int InstanceId { get; set; }
 		public IList<BluetoothGattCharacteristic> Characteristics => characteristics.AsReadOnly ();
 
 		public bool AddCharacteristic (BluetoothGattCharacteristic characteristic)

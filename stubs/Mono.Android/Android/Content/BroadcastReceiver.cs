@@ -55,23 +55,7 @@ namespace Android.Content
 
 		static IEnumerable<Type> ManifestReceivers (Intent intent)
 		{
-			foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
-				Type[] types;
-				try {
-					types = a.GetTypes ();
-				} catch (ReflectionTypeLoadException e) {
-					types = e.Types.Where (t => t != null).ToArray ();
-				}
-				foreach (var t in types) {
-					if (!typeof (BroadcastReceiver).IsAssignableFrom (t) || t.IsAbstract)
-						continue;
-					var ra = t.GetCustomAttribute<BroadcastReceiverAttribute> ();
-					if (ra == null || !ra.Enabled)
-						continue;
-					if (t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action)))
-						yield return t;
-				}
-			}
+			return HostState.ManifestComponents (typeof (BroadcastReceiver), t => t.GetCustomAttribute<BroadcastReceiverAttribute> () is BroadcastReceiverAttribute ra && ra.Enabled, intent.Action);
 		}
 	}
 }

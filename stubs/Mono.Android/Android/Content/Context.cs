@@ -139,15 +139,15 @@ namespace Android.Content
 		{
 			lock (HostState.Broadcasts)
 				HostState.Broadcasts.Add (intent);
-			BroadcastReceiver.Deliver (this, intent);
+			new Handler (Looper.MainLooper).Post (() => BroadcastReceiver.Deliver (this, intent));
 		}
 
-		/// <summary>Records the intent; a service of this app that it names is created (once) and given the command.</summary>
+		/// <summary>Records the intent; a service of this app that it names is created (once) and given the command, from the main looper.</summary>
 		public virtual ComponentName StartService (Intent service)
 		{
 			lock (HostState.StartedServices)
 				HostState.StartedServices.Add (service);
-			Service.Start (service);
+			new Handler (Looper.MainLooper).Post (() => Service.Start (service));
 			return service.Component;
 		}
 

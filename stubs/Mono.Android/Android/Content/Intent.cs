@@ -51,6 +51,11 @@ namespace Android.Content
 			Component = new ComponentName (packageContext, type);
 		}
 
+		public Intent (Context packageContext, Java.Lang.Class cls)
+			: this (packageContext, cls.Type)
+		{
+		}
+
 		protected Intent (IntPtr javaReference, JniHandleOwnership transfer)
 			: base (javaReference, transfer)
 		{
@@ -132,6 +137,7 @@ namespace Android.Content
 		public Intent PutExtra (string name, long value) => Put (name, value);
 		public Intent PutExtra (string name, bool value) => Put (name, value);
 		public Intent PutExtra (string name, IParcelable value) => Put (name, value);
+		public Intent PutExtra (string name, IParcelable[] value) => Put (name, value);
 		public Intent PutStringArrayListExtra (string name, IList<string> value) => Put (name, value);
 		public Intent PutParcelableArrayListExtra (string name, IList<IParcelable> value) => Put (name, value);
 

@@ -23,5 +23,16 @@ namespace Android.Locations
 		public string Provider { get; set; }
 		public double Latitude { get; set; }
 		public double Longitude { get; set; }
+		public long Time { get; set; }
+		public bool HasAccuracy { get; private set; }
+
+		float accuracy;
+		public float Accuracy {
+			get => accuracy;
+			set {
+				accuracy = value;
+				HasAccuracy = true;
+			}
+		}
 	}
 }

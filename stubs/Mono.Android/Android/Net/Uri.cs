@@ -8,7 +8,7 @@ using Android.Runtime;
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract partial class Uri : Java.Lang.Object
+	public abstract partial class Uri : Java.Lang.Object, Android.OS.IParcelable
 	{
 		static readonly Regex parts = new Regex (@"^(?:([^:/?#]+):)?(?://([^/?#]*))?([^?#]*)(?:\?([^#]*))?(?:#(.*))?$", RegexOptions.Singleline);
 
@@ -119,6 +119,13 @@ namespace Android.Net
 		public override bool Equals (object obj)
 		{
 			return obj is Uri u && u.ToString () == ToString ();
+		}
+
+		public int DescribeContents () => 0;
+
+		public void WriteToParcel (Android.OS.Parcel dest, Android.OS.ParcelableWriteFlags flags)
+		{
+			throw new NotSupportedException ("Uri is not written to a parcel in the stand-in.");
 		}
 
 		public override int GetHashCode ()

@@ -27,6 +27,11 @@ namespace Android.OS
 			return new ParcelFileDescriptor (file.AbsolutePath);
 		}
 
+		public Java.IO.FileDescriptor FileDescriptor => new Java.IO.FileDescriptor (FilePath);
+
+		/// <summary>A descriptor of a file the system opened for the app (e.g. a print job's output).</summary>
+		internal static ParcelFileDescriptor ForPath (string path) => new ParcelFileDescriptor (path);
+
 		public void Close ()
 		{
 		}

@@ -19,6 +19,11 @@ namespace Java.IO
 		{
 		}
 
+		public File (string parent, string child)
+			: this (System.IO.Path.Combine (parent, child))
+		{
+		}
+
 		protected File (IntPtr javaReference, JniHandleOwnership transfer)
 			: base (javaReference, transfer)
 		{
@@ -35,6 +40,31 @@ namespace Java.IO
 		public bool Exists () => IsFile || IsDirectory;
 		public long Length () => IsFile ? new FileInfo (Path).Length : 0;
 		public long LastModified () => Exists () ? new DateTimeOffset (System.IO.File.GetLastWriteTimeUtc (Path)).ToUnixTimeMilliseconds () : 0;
+
+		/// <summary>Creates the file when it does not exist yet; false when it does.</summary>
+		public bool CreateNewFile ()
+		{
+			try {
+				using (new FileStream (Path, FileMode.CreateNew))
+					return true;
+			} catch (System.IO.IOException) when (Exists ()) {
+				return false;
+			}
+		}
+
+		/// <summary>A new empty file named prefix + random + suffix (".tmp" when null) in the app's cache folder (Java's temporary folder on Android).</summary>
+		public static File CreateTempFile (string prefix, string suffix)
+		{
+			if (prefix == null || prefix.Length < 3)
+				throw new Java.Lang.IllegalArgumentException ("Prefix string too short");
+			var dir = System.IO.Path.Combine (Android.App.HostState.DataDir, "cache");
+			Directory.CreateDirectory (dir);
+			while (true) {
+				var f = new File (System.IO.Path.Combine (dir, prefix + Random.Shared.NextInt64 (long.MaxValue) + (suffix ?? ".tmp")));
+				if (f.CreateNewFile ())
+					return f;
+			}
+		}
 
 		public bool Mkdirs ()
 		{
@@ -60,6 +90,7 @@ namespace Java.IO
 		}
 
 		/// <summary>Sets the read (write) permission for the owner, or for everybody when ownerOnly is false.</summary>
+		public bool SetReadable (bool readable) => SetReadable (readable, true);
 		public bool SetReadable (bool readable, bool ownerOnly) => SetMode (readable, ownerOnly, UnixFileMode.UserRead, UnixFileMode.GroupRead | UnixFileMode.OtherRead);
 		public bool SetWritable (bool writable, bool ownerOnly) => SetMode (writable, ownerOnly, UnixFileMode.UserWrite, UnixFileMode.GroupWrite | UnixFileMode.OtherWrite);
 

@@ -77,6 +77,9 @@ namespace Java.Lang
 		/// <summary>Xamarin's unboxing of a java.lang.Number.</summary>
 		public static explicit operator int (Object value) => ((Number) value).IntValue ();
 
+		/// <summary>Xamarin's conversion of a Java object to its string (null stays null).</summary>
+		public static explicit operator string (Object value) => value?.ToString ();
+
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
 			return (T) GetObject (handle, transfer, typeof (T));

@@ -37,9 +37,22 @@ namespace Java.Lang
 				action?.Invoke ();
 		}
 
+		System.Threading.Thread thread;
+		volatile bool interrupted;
+
 		public virtual void Start ()
 		{
-			new System.Threading.Thread (Run) { IsBackground = true }.Start ();
+			thread = new System.Threading.Thread (Run) { IsBackground = true };
+			thread.Start ();
 		}
+
+		/// <summary>Sets the thread's interrupt flag; a wait it is blocked in ends with an interruption.</summary>
+		public virtual void Interrupt ()
+		{
+			interrupted = true;
+			thread?.Interrupt ();
+		}
+
+		public bool IsInterrupted => interrupted;
 	}
 }

@@ -1,0 +1,20 @@
+// Stand-in for Xamarin's Java.Interop.ExportAttribute: exports a managed method to Java under a name.
+using System;
+
+namespace Java.Interop
+{
+	[AttributeUsage (AttributeTargets.Method | AttributeTargets.Constructor, AllowMultiple = false)]
+	public sealed partial class ExportAttribute : Attribute
+	{
+		public ExportAttribute ()
+		{
+		}
+
+		public ExportAttribute (string name)
+		{
+			Name = name;
+		}
+
+		public string Name { get; }
+	}
+}
