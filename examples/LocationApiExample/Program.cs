@@ -8,6 +8,7 @@ using Android.Content;
 using Android.Locations;
 using Android.Runtime;
 using Com.Elrevex.Android.Lost.Api;
+using ILocationListener = Com.Elrevex.Android.Lost.Api.ILocationListener;
 
 class LocationPrinter : Java.Lang.Object, ILocationListener
 {

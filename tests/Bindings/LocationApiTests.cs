@@ -2,6 +2,7 @@ using System.Linq;
 using Android.Locations;
 using Android.Runtime;
 using Com.Elrevex.Android.Lost.Api;
+using ILocationListener = Com.Elrevex.Android.Lost.Api.ILocationListener;
 using Xunit;
 
 namespace Renvaren.Tests.Bindings
