@@ -417,6 +417,18 @@ namespace Android.Views
 			base.ForceLayout ();
 		}
 
+		/// <summary>Moves rect from the descendant's coordinates into this group's: each view on the way adds its frame's origin less its scroll.</summary>
+		public void OffsetDescendantRectToMyCoords (View descendant, Rect rect)
+		{
+			View v = descendant;
+			while (v != this) {
+				if (v == null)
+					throw new Java.Lang.IllegalArgumentException ("parameter must be a descendant of this view");
+				rect.Offset (v.Left - v.ScrollX, v.Top - v.ScrollY);
+				v = v.Parent as View;
+			}
+		}
+
 		#endregion
 
 		#region Draw
@@ -438,6 +450,9 @@ namespace Android.Views
 			this.clipToPadding = clipToPadding;
 			Invalidate ();
 		}
+
+		/// <summary>Android's drawing-cache hint for the children; the stand-in draws them each time.</summary>
+		protected bool AlwaysDrawnWithCacheEnabled { get; set; } = true;
 
 		protected bool ChildrenDrawingOrderEnabled {
 			get => childrenDrawingOrderEnabled;
