@@ -1,14 +1,19 @@
 // Stand-in for Xamarin's Android.Webkit.WebView (android.webkit.WebView): no page is rendered here. It records the URLs loaded and
 // the scripts run, and calls its WebViewClient as a load starts and finishes (on the host's looper); the host plays the page: it
 // answers scripts (AnswerScript), follows links (FollowLink), asks for HTTP credentials (RequestHttpAuth), changes the zoom
-// (ChangeScale) and calls the objects added with AddJavascriptInterface (CallFromPage), as page scripts would.
+// (ChangeScale) and calls the objects added with AddJavascriptInterface (CallFromPage), as page scripts would. Printed, it is its own drawing.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Print;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
+using SkiaSharp;
 
 namespace Android.Webkit
 {
@@ -146,6 +151,39 @@ namespace Android.Webkit
 		{
 			lock (httpAuth)
 				return httpAuth.TryGetValue (host + "\n" + realm, out var up) ? up : null;
+		}
+
+		public virtual PrintDocumentAdapter CreatePrintDocumentAdapter () => CreatePrintDocumentAdapter (Url);
+
+		public virtual PrintDocumentAdapter CreatePrintDocumentAdapter (string documentName) => new PrintAdapter (this, documentName);
+
+		/// <summary>Prints the view as it draws (no page is rendered here) on one PDF page.</summary>
+		class PrintAdapter : PrintDocumentAdapter
+		{
+			readonly WebView view;
+			readonly string name;
+
+			public PrintAdapter (WebView view, string name)
+			{
+				this.view = view;
+				this.name = name;
+			}
+
+			public override void OnLayout (PrintAttributes oldAttributes, PrintAttributes newAttributes, CancellationSignal cancellationSignal, LayoutResultCallback callback, Bundle extras)
+			{
+				callback.OnLayoutFinished (new PrintDocumentInfo.Builder (name).SetContentType (PrintContentType.Document).SetPageCount (1).Build (), true);
+			}
+
+			public override void OnWrite (PageRange[] pages, ParcelFileDescriptor destination, CancellationSignal cancellationSignal, WriteResultCallback callback)
+			{
+				using (var stream = File.Create (destination.FilePath))
+				using (var document = SKDocument.CreatePdf (stream)) {
+					var canvas = new Canvas { SK = document.BeginPage (Math.Max (1, view.Width), Math.Max (1, view.Height)) };
+					view.Draw (canvas);
+					document.EndPage ();
+				}
+				callback.OnWriteFinished (new [] { new PageRange (0, 0) });
+			}
 		}
 
 		public virtual void Destroy ()
