@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Views.Animations;
 
 using Matrix = Android.Graphics.Matrix;
+using Reporting = Renvaren.UI.MonoDroid;
 
 namespace Renvaren.UI.MonoDroid
 {
@@ -188,7 +189,7 @@ namespace Renvaren.UI.MonoDroid
 		}
 
 		#region IForm
-		public Reporting.IForm Form { get; set; }
+		public IForm Form { get; set; }
 		#endregion
 		#region IFlipView
 
@@ -286,7 +287,7 @@ namespace Renvaren.UI.MonoDroid
 		}
 		public event EventHandler CaptionFilterGroupChanged;
 
-		public Reporting.FilterGroup FilterGroup
+		public FilterGroup FilterGroup
 		{
 			get
 			{

@@ -12,6 +12,7 @@ using Android.Graphics.Drawables;
 using Android.Graphics;
 using Renvaren.UI.MonoDroid.Forms.Tools;
 using JavaObject = Java.Lang.Object;
+using Color = Android.Graphics.Color;
 
 namespace Renvaren.UI.MonoDroid
 {

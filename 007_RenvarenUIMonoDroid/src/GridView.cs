@@ -771,8 +771,8 @@ namespace Renvaren.UI.MonoDroid
             if (_bitmapBackgroundOriginal == null) return; //Prevents crashes
 
             //convert its coordinates to the background image coordinates and reshape it
-            var viewHeight = Platform.Instance.ScreenHeight;
-            var viewWidth = Platform.Instance.ScreenWidth;
+            var viewHeight = Renvaren.UI.Platform.Instance.ScreenHeight;
+            var viewWidth = Renvaren.UI.Platform.Instance.ScreenWidth;
             
             double scaleFactorH = ((double)viewHeight / (double)_bitmapBackgroundOriginal.Height);
             // Fits the whole image on the screen while keeping its aspect ratio: the smaller of

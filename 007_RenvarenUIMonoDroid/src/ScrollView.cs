@@ -14,6 +14,7 @@ using Android.Runtime;
 using JValue = Android.Runtime.JValue;
 using Point = System.Drawing.Point;
 using Color = Android.Graphics.Color;
+using Renvaren.UI.MonoDroid.Controls;
 
 namespace Renvaren.UI.MonoDroid {
 

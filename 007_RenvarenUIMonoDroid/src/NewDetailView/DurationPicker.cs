@@ -6,7 +6,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 
-using Renvaren.Controls.TimePickers;
 
 using Debug = System.Diagnostics.Debug;
 

@@ -8,7 +8,6 @@ using Android.Views.Animations;
 using Android.Runtime;
 using Color = Android.Graphics.Color;
 using Math = System.Math;
-using Renvaren.Controls.ComboBox;
 using Android.Graphics.Drawables;
 using Key = Android.Views.Keycode;
 
@@ -106,7 +105,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			_paintBold.TextSize = _textSize;
 			_paintBold.SetTypeface(FontFactory.DefaultBold);
 			_paintBold.SetStyle(Paint.Style.FillAndStroke);
-			SetForegroundColor((int)Renvaren.UI.Design.AppColors.FormItemForeground);
+			SetForegroundColor((int)Design.AppColors.FormItemForeground);
 
 			Paint.FontMetrics fontMetrics = _paintNormal.GetFontMetrics();
 			_textHeight = (int)Math.Ceiling(fontMetrics.Bottom - fontMetrics.Top);

@@ -4,6 +4,7 @@ using System.Drawing;
 using Android.Content;
 using Android.Graphics;
 using Android.Views;
+using Color = Android.Graphics.Color;
 
 namespace Renvaren.UI.MonoDroid.UltimateList
 {

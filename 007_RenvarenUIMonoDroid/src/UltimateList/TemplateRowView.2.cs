@@ -47,7 +47,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 
 			// MoreButton is static and shared by every row, so each construction refreshes its
 			// title for the current locale.
-			MoreButton.Title = Platform.GetLocalizedString("Buttons.More");
+			MoreButton.Title = Renvaren.UI.Platform.GetLocalizedString("Buttons.More");
 			ViewConfiguration configuration = ViewConfiguration.Get(context);
 			_touchSlop = configuration.ScaledTouchSlop;
 			_scroller = new Android.Widget.Scroller(context, new DecelerateInterpolator(2.5f));

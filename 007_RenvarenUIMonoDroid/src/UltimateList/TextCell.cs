@@ -46,7 +46,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
             }
             // A style set on the row's cell style takes precedence over the cell's own style.
             ListCellStyle style = cellStyle != null && cellStyle.Style != null ? cellStyle.Style : Style;
-            if (style != null && ((style.BackgroundStyle & (CellBackgroundStyle.FixedHeight | CellBackgroundStyle.TextOnly)) != 0))
+            if (style != null && ((style.BackgroundStyle & (ListCellBackgroundStyle.FitToContent | ListCellBackgroundStyle.ContentOnly)) != 0))
             {
                 string text = GetText(data, style);
                 // With a FixedHeight or TextOnly background style, an empty value gets no
@@ -56,7 +56,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                     return;
                 }
 
-                if ((style.BackgroundStyle & CellBackgroundStyle.TextOnly) != 0)
+                if ((style.BackgroundStyle & ListCellBackgroundStyle.ContentOnly) != 0)
                 {
                     // TextOnly narrows the background to the area the text actually covers, not
                     // the whole cell.

@@ -14,7 +14,6 @@ using Renvaren.UI.DalveRo;
 using System.ComponentModel;
 using Android.OS;
 using System.Runtime.InteropServices;
-using Renvaren.UI.CompactForms;
 using ContentAlgignment = Renvaren.UI.ContentAlignment;
 using Point = System.Drawing.Point;
 using PointF = System.Drawing.PointF;

@@ -464,6 +464,17 @@ namespace Android.Views
 
 		public void SetScaleY (float scaleY) => ScaleY = scaleY;
 
+		/// <summary>The view's transform: translation, then rotation and scale about the pivot.</summary>
+		public Android.Graphics.Matrix Matrix {
+			get {
+				var m = new Android.Graphics.Matrix ();
+				m.PostScale (scaleX, scaleY, PivotX, PivotY);
+				m.PostRotate (rotation, PivotX, PivotY);
+				m.PostTranslate (translationX, translationY);
+				return m;
+			}
+		}
+
 		internal bool HasTransform => translationX != 0 || translationY != 0 || scaleX != 1 || scaleY != 1 || rotation != 0;
 
 		void InvalidateParent ()
@@ -649,6 +660,34 @@ namespace Android.Views
 		protected virtual void OnOverScrolled (int scrollX, int scrollY, bool clampedX, bool clampedY)
 		{
 		}
+
+		public bool IsScrollContainer { get; private set; }
+
+		public void SetScrollContainer (bool isScrollContainer) => IsScrollContainer = isScrollContainer;
+
+		/// <summary>Reads the scroll-bar attributes of the array; the host's theme gives none, so the bars keep their defaults.</summary>
+		protected void InitializeScrollbars (Android.Content.Res.TypedArray a)
+		{
+		}
+
+		public bool HorizontalScrollBarEnabled { get; set; }
+
+		public bool VerticalScrollBarEnabled { get; set; }
+
+		public bool HorizontalFadingEdgeEnabled { get; set; }
+
+		public bool VerticalFadingEdgeEnabled { get; set; }
+
+		int fadingEdgeLength;
+
+		public int HorizontalFadingEdgeLength => HorizontalFadingEdgeEnabled ? fadingEdgeLength : 0;
+
+		public int VerticalFadingEdgeLength => VerticalFadingEdgeEnabled ? fadingEdgeLength : 0;
+
+		public void SetFadingEdgeLength (int length) => fadingEdgeLength = length;
+
+		/// <summary>The solid colour behind the view that fading edges blend into; 0 when it has none.</summary>
+		public virtual int SolidColor => 0;
 
 		#endregion
 
