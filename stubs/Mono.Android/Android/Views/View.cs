@@ -693,33 +693,10 @@ namespace Android.Views
 		{
 		}
 
-		public bool IsScrollContainer { get; private set; }
-
-		public void SetScrollContainer (bool isScrollContainer) => IsScrollContainer = isScrollContainer;
-
 		/// <summary>Reads the scroll-bar attributes of the array; the host's theme gives none, so the bars keep their defaults.</summary>
 		protected void InitializeScrollbars (Android.Content.Res.TypedArray a)
 		{
 		}
-
-		public bool HorizontalScrollBarEnabled { get; set; }
-
-		public bool VerticalScrollBarEnabled { get; set; }
-
-		public bool HorizontalFadingEdgeEnabled { get; set; }
-
-		public bool VerticalFadingEdgeEnabled { get; set; }
-
-		int fadingEdgeLength;
-
-		public int HorizontalFadingEdgeLength => HorizontalFadingEdgeEnabled ? fadingEdgeLength : 0;
-
-		public int VerticalFadingEdgeLength => VerticalFadingEdgeEnabled ? fadingEdgeLength : 0;
-
-		public void SetFadingEdgeLength (int length) => fadingEdgeLength = length;
-
-		/// <summary>The solid colour behind the view that fading edges blend into; 0 when it has none.</summary>
-		public virtual int SolidColor => 0;
 
 		#endregion
 

@@ -628,11 +628,6 @@ namespace Android.Views
 				FindFocus ()?.ClearFocus ();
 		}
 
-		/// <summary>A child gives up focus; focus is each view's own state here, so the group holds nothing to clear.</summary>
-		public virtual void ClearChildFocus (View child)
-		{
-		}
-
 		/// <summary>Keys go to the focused child, else to the group itself.</summary>
 		public override bool DispatchKeyEvent (KeyEvent e)
 		{
