@@ -698,11 +698,6 @@ namespace Android.Views
 		{
 		}
 
-		/// <summary>Reads the scroll-bar attributes of the array; the host's theme gives none, so the bars keep their defaults.</summary>
-		protected void InitializeScrollbars (Android.Content.Res.TypedArray a)
-		{
-		}
-
 		#endregion
 
 		#region Measure and layout
