@@ -14,10 +14,6 @@ using Android.Graphics;
 using Android.Widget;
 using Android.Views.InputMethods;
 
-using Renvaren.Controls.AdvancedList;
-using Renvaren.Controls.AdvancedTree;
-using Renvaren.Controls.DetailView;
-using Renvaren.Controls.MonoDroid.Mapbox;
 using Renvaren.UI.MonoDroid.Forms.Tools;
 
 namespace Renvaren.UI.MonoDroid
@@ -926,17 +922,17 @@ namespace Renvaren.UI.MonoDroid
 				// expanded splitter panel.
 				if (!filterPickerShowed && !Renvaren.UI.Platform.Instance.IsMultiPanel)
 				{
-					Controls.MonoDroid.AdvancedList.GridView gridView = filterView as Controls.MonoDroid.AdvancedList.GridView;
+					GridView gridView = filterView as GridView;
 					if (gridView == null)
 					{
 						FlipView flipView = filterView as FlipView;
 						if (flipView != null)
-							gridView = flipView.SelectedView as Controls.MonoDroid.AdvancedList.GridView;
+							gridView = flipView.SelectedView as GridView;
                         else
                         {
                             SplitterView splitterView = filterView as SplitterView;
                             if (splitterView != null && (splitterView.IsFirstCollapsed != splitterView.IsSecondCollapsed))
-                                gridView = (splitterView.IsFirstCollapsed ? splitterView.SecondPanel : splitterView.FirstPanel) as Controls.MonoDroid.AdvancedList.GridView;
+                                gridView = (splitterView.IsFirstCollapsed ? splitterView.SecondPanel : splitterView.FirstPanel) as GridView;
 						}
 					}
 					if (gridView != null && gridView.IsFlexible)
@@ -1648,7 +1644,7 @@ namespace Renvaren.UI.MonoDroid
 			else if (viewType == typeof(IMapView))
 				v = new MapView(Renvaren.UI.Platform.MapProvider, Context) { Form = this };
 			else if (viewType == typeof(IGridView) || viewType == typeof(IFlexiGridView))
-				v = new Controls.MonoDroid.AdvancedList.GridView(Context) { Form = this };
+				v = new GridView(Context) { Form = this };
 			else if (viewType == typeof(IChartView))
 				v = new ChartView(Context) { Form = this };
 			else if (viewType == typeof(IFlipView))

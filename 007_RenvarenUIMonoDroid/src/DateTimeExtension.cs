@@ -18,7 +18,7 @@ namespace Renvaren.UI.MonoDroid
 		/// </summary>
 		public static int GetWeekOfYear(this DateTime dt)
 		{
-			Calendar cal = System.Globalization.CultureInfo.CurrentCulture.Calendar;
+			System.Globalization.Calendar cal = System.Globalization.CultureInfo.CurrentCulture.Calendar;
 			System.DayOfWeek firstDay = System.Globalization.DateTimeFormatInfo.CurrentInfo.FirstDayOfWeek;
 			System.Globalization.CalendarWeekRule rule = System.Globalization.CalendarWeekRule.FirstDay;
 

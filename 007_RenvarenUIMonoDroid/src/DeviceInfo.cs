@@ -1,5 +1,4 @@
 using System;
-using Renvaren.IO;
 using Android.OS;
 using Android.Bluetooth;
 

@@ -22,7 +22,7 @@ namespace Renvaren.UI.MonoDroid
 			// Reads AppForm.Instance.Context, so AppForm.Instance must exist before this runs.
 			BaseForm.ImageProvider = new ImageFactory(imageResourcePath, AppForm.Instance.Context);
 			Renvaren.UI.FormFactory.Create = () => new BaseForm(AppForm.Instance.Context);
-			Renvaren.UI.FormFactory.ShowToastInfo = (text, imageName) => AppForm.Instance.ShowToastInfo(text, (int) ToastLength.Long, imageName);
+			Renvaren.UI.FormFactory.ShowToastInfo = (text, imageName) => AppForm.Instance.ShowToastInfo(text, (int) ToastLength.Long, imageName, null, null);
 		}
 
 		/// <summary>

@@ -4,7 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using Renvaren.Controls;
 
 namespace Renvaren.UI.MonoDroid
 {

@@ -18,7 +18,6 @@ using Android.Telephony;
 using Android.Util;
 using Android.Webkit;
 using Android.Widget;
-using Renvaren.Camera;
 using Debug = System.Diagnostics.Debug;
 using Environment = Android.OS.Environment;
 using Uri = Android.Net.Uri;
@@ -230,7 +229,7 @@ namespace Renvaren.UI.MonoDroid
 
 		private static bool ImageExists(string name)
 		{
-			return Renvaren.UI.BaseForm.ImageProvider.GetImage(name, 0) != null;
+			return BaseForm.ImageProvider.GetImage(name, 0) != null;
 		}
 
 		/// <summary>
@@ -531,7 +530,7 @@ namespace Renvaren.UI.MonoDroid
 				_CustomImagePath = value;
 				// Cached images may have been resolved from the old path, so the cache is emptied
 				// whenever the path changes.
-				Renvaren.UI.BaseForm.ImageProvider.ClearCache();
+				BaseForm.ImageProvider.ClearCache();
 			}
 		}
 

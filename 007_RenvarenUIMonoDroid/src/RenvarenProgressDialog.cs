@@ -6,8 +6,6 @@ using Android.Net.Wifi;
 using Android.Views;
 using Android.Widget;
 
-using Renvaren.Controls.SmartFormsDesign;
-using Renvaren.Design;
 
 namespace Renvaren.UI.MonoDroid
 {

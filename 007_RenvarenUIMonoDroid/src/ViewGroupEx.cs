@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Util;
 using Android.Views;
 
-using Renvaren.Controls;
 
 namespace Renvaren.UI.MonoDroid
 {

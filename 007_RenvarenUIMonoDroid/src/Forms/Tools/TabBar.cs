@@ -54,7 +54,7 @@ namespace Renvaren.UI.MonoDroid.Forms.Tools
                     _moreItem.Selected = moreSel;
                     if (_items[value].Visibility == ViewStates.Gone)
                         _moreItem.Title = _items[value].Title;
-                    else _moreItem.Title = Platform.GetLocalizedString("Buttons.More");
+                    else _moreItem.Title = Renvaren.UI.Platform.GetLocalizedString("Buttons.More");
                 }
             }
         }
@@ -149,7 +149,7 @@ namespace Renvaren.UI.MonoDroid.Forms.Tools
 					_moreItem.Selected = isMoreSel;
 					if (isMoreSel)
 						_moreItem.Title = _items[SelectedIndex].Title;
-					else _moreItem.Title = Platform.GetLocalizedString("Buttons.More");
+					else _moreItem.Title = Renvaren.UI.Platform.GetLocalizedString("Buttons.More");
 				}
 
 				// 尺寸計算
