@@ -130,9 +130,6 @@ namespace Android.Views
 
 		public bool IsAttachedToWindow => attached;
 
-		/// <summary>Whether the view scrolls its content (set by the view or its layout).</summary>
-		public bool IsScrollContainer { get; set; }
-
 		internal virtual void DispatchAttachedToWindow ()
 		{
 			attached = true;
