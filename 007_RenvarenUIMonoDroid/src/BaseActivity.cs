@@ -24,6 +24,7 @@ namespace Renvaren.UI.MonoDroid
 
 	using Java.Lang;
 	using Java.Text;
+	using Activity = Android.App.Activity;
 
 
 	/// <summary>

@@ -107,7 +107,7 @@ namespace Renvaren.Tests.Start
 			AppHost.Run(activity);
 			Text(AppForm.Instance, "Confirm your fingerprint to sign in.");
 
-			auth.OnAuthenticationSucceeded(new FingerprintManager.AuthenticationResult(new FingerprintManager.CryptoObject(new Javax.Crypto.Cipher(aes.CreateDecryptor()))));
+			auth.OnAuthenticationSucceeded(new FingerprintManager.AuthenticationResult(new FingerprintManager.CryptoObject(new Javax.Crypto.Cipher(aes, false))));
 			Assert.Equal("user", name);
 			Assert.Equal("secret", result);
 		}
