@@ -491,6 +491,17 @@ namespace Android.Views
 
 		public void SetScaleY (float scaleY) => ScaleY = scaleY;
 
+		/// <summary>The view's transform: translation, then rotation and scale about the pivot.</summary>
+		public Android.Graphics.Matrix Matrix {
+			get {
+				var m = new Android.Graphics.Matrix ();
+				m.PostScale (scaleX, scaleY, PivotX, PivotY);
+				m.PostRotate (rotation, PivotX, PivotY);
+				m.PostTranslate (translationX, translationY);
+				return m;
+			}
+		}
+
 		internal bool HasTransform => translationX != 0 || translationY != 0 || scaleX != 1 || scaleY != 1 || rotation != 0;
 
 		void InvalidateParent ()
