@@ -103,7 +103,7 @@ namespace Renvaren.UI
 		/// Runs the action on the UI thread with the given parameter after the delay; views should
 		/// only be touched from that thread.
 		/// </summary>
-		void InvokeOnUIThread(Action<object> action, object parameter, Int32 delay);
+		void InvokeOnUIThread(Action<object> action, object parameter, Int32 delay = 0);
 
 		/// <summary>
 		/// Show message box.
@@ -123,7 +123,7 @@ namespace Renvaren.UI
 		/// <summary>
 		/// Dispose the returned object to hide the wait indicator.
 		/// </summary>
-		IDisposable ShowPleaseWait(String caption);
+		IDisposable ShowPleaseWait(String caption = null);
 
 		/// <summary>
 		/// Gets or sets the index of the currently displayed child view.

@@ -38,7 +38,7 @@ namespace Renvaren.UI
 		/// <summary>
 		/// The script result arrives asynchronously through resultCallback.
 		/// </summary>
-		void InvokeScript(String jsScript, Action<Object> resultCallback);
+		void InvokeScript(String jsScript, Action<Object> resultCallback = null);
 
 		/// <summary>
 		/// Builds a URL the web content can load for a local content path.

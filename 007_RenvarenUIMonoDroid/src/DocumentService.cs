@@ -102,7 +102,7 @@ namespace Renvaren.UI.MonoDroid
 		private void OnDocumentReady(string path, string mimeType)
 		{
 			if (DocumentReady != null)
-				DocumentReady(this, new DocumentReadyEventArgs(path, mimeType));
+				DocumentReady(this, new DocumentReadyEventArgs(path, mimeType, null));
 		}
 
 		public bool IsDisposed { get; set; }

@@ -937,7 +937,7 @@ namespace Renvaren.UI.MonoDroid
 
 		private void OnDocumentReady(object sender, DocumentReadyEventArgs args)
 		{
-			string filePath = args.FilePath;
+			string filePath = args.FileName;
 			if (!string.IsNullOrEmpty(filePath) && File.Exists(filePath)) 
 			{
 				_filePath = filePath;
@@ -960,7 +960,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			if (_bitmap != null)
 			{
-				_documentService.PrintDocument(_bitmap, FileName, autoRotate: false);
+				_documentService.PrintDocument(_bitmap, FileName, landscape: false);
 			}
 			else if (_documentView is InkBox)
 			{
@@ -971,11 +971,11 @@ namespace Renvaren.UI.MonoDroid
 					outStream.Position = 0;
 					cachePath = ((DocumentService)DocumentService).CreateTempFile("signature.png", outStream);
 				}
-                _documentService.PrintDocument(cachePath, "Signature print", autoRotate: false);
+                _documentService.PrintDocument(cachePath, "Signature print", landscape: false);
             }
 			else 
 				// PDF or HTML print
-				_documentService.PrintDocument(_documentView as WebView, _filePath, _mimeType, FileName, autoRotate: false);				
+				_documentService.PrintDocument(_documentView as WebView, _filePath, _mimeType, FileName, landscape: false);				
 		}
 
 		#endregion

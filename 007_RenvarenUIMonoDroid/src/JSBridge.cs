@@ -10,6 +10,7 @@ using Android.Runtime;
 using Android.Webkit;
 using Android.Util;
 using Android.Content;
+using Reporting = Renvaren.UI.MonoDroid;
 
 namespace Renvaren.UI.MonoDroid
 {

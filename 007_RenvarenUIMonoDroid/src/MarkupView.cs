@@ -6,7 +6,6 @@ using Android.Graphics;
 using Android.Util;
 using Android.Webkit;
 using Java.Interop;
-using Renvaren.Controls.MarkupBox;
 using System.Diagnostics;
 using Android.Content.Res;
 using Android.Graphics.Drawables;
@@ -58,7 +57,7 @@ namespace Renvaren.UI.MonoDroid
 				{
 					((WSInkBox)_documentView).LoadMarkup(bitmap);
 				}
-				Renvaren.Controls.MarkupBox.MarkupViewUtils.Bitmap = bitmap;
+				MarkupViewUtils.Bitmap = bitmap;
 
 				DisplayMetrics metrics = new DisplayMetrics();
 				Activity.WindowManager.DefaultDisplay.GetMetrics(metrics);

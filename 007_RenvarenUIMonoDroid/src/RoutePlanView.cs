@@ -5,6 +5,7 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
+using LorvoBex = Renvaren.UI;
 
 namespace Renvaren.UI.MonoDroid
 {

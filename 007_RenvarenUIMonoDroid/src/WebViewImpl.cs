@@ -7,7 +7,7 @@ using Android.Webkit;
 using Android.Graphics;
 using Android.Graphics.Drawables.Shapes;
 using Renvaren.UI.MonoDroid.Forms.Tools;
-using DocumentView;
+using static Renvaren.UI.MonoDroid.DocumentView;
 using Point = System.Drawing.Point;
 
 namespace Renvaren.UI.MonoDroid

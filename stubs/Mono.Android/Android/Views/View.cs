@@ -852,6 +852,8 @@ namespace Android.Views
 
 		public void PostInvalidateOnAnimation () => Post (Invalidate);
 
+		public void PostInvalidateOnAnimation (int left, int top, int right, int bottom) => Post (Invalidate);
+
 		/// <summary>Draws the background, then OnDraw, then the children (DispatchDraw), in the view's scrolled coordinates.</summary>
 		public virtual void Draw (Canvas canvas)
 		{
