@@ -66,6 +66,9 @@ namespace Android.Animation
 
 		public float AnimatedFraction { get; private set; }
 
+		/// <summary>Milliseconds played since the start (after the start delay); 0 when not started.</summary>
+		public long CurrentPlayTime => started ? Math.Max (0, SystemClock.UptimeMillis () - startTime - StartDelay) : 0;
+
 		public override bool IsRunning => running;
 
 		public override bool IsStarted => started;

@@ -611,6 +611,16 @@ namespace Android.Views
 				base.AddFocusables (views);
 		}
 
+		/// <summary>Offsets a rectangle in a descendant's coordinates into this group's: each view's position less its scroll, up to this group.</summary>
+		public void OffsetDescendantRectToMyCoords (View descendant, Rect rect)
+		{
+			for (View v = descendant; v != this; v = v.Parent as View) {
+				if (v == null)
+					throw new ArgumentException ("parameter must be a descendant of this view");
+				rect.Offset (v.Left - v.ScrollX, v.Top - v.ScrollY);
+			}
+		}
+
 		View releasedFocus;
 
 		/// <summary>Android's notice that the child gave up focus: the group forgets it, so removing the child later leaves its views' focus as it is.</summary>
