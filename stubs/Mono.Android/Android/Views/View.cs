@@ -491,6 +491,17 @@ namespace Android.Views
 
 		public void SetScaleY (float scaleY) => ScaleY = scaleY;
 
+		/// <summary>The view's transform: translation, then rotation and scale about the pivot.</summary>
+		public Android.Graphics.Matrix Matrix {
+			get {
+				var m = new Android.Graphics.Matrix ();
+				m.PostScale (scaleX, scaleY, PivotX, PivotY);
+				m.PostRotate (rotation, PivotX, PivotY);
+				m.PostTranslate (translationX, translationY);
+				return m;
+			}
+		}
+
 		internal bool HasTransform => translationX != 0 || translationY != 0 || scaleX != 1 || scaleY != 1 || rotation != 0;
 
 		void InvalidateParent ()
@@ -642,6 +653,11 @@ namespace Android.Views
 		protected virtual bool AwakenScrollBars ()
 		{
 			return false;
+		}
+
+		/// <summary>Android reads the scroll-bar styling from the attributes; the stand-in draws no scroll bars, so nothing is kept.</summary>
+		protected void InitializeScrollbars (Android.Content.Res.TypedArray a)
+		{
 		}
 
 		/// <summary>The opaque colour the view is drawn on, 0 when it has none (fading edges are then drawn as transparency).</summary>
