@@ -31,6 +31,9 @@ namespace Android.App
 		public Application Application => HostState.Application;
 		public virtual Window Window => window ??= new Window (this);
 		public virtual bool IsFinishing { get; private set; }
+		public virtual ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
+		/// <summary>The window features asked for before the content was set (for the host).</summary>
+		public System.Collections.Generic.ISet<WindowFeatures> RequestedFeatures { get; } = new System.Collections.Generic.HashSet<WindowFeatures> ();
 		public virtual bool IsDestroyed { get; private set; }
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
@@ -75,6 +78,8 @@ namespace Android.App
 			resultTo = caller;
 			resultRequestCode = requestCode;
 		}
+
+		public bool RequestWindowFeature (WindowFeatures featureId) => RequestedFeatures.Add (featureId);
 
 		public virtual void SetContentView (View view)
 		{

@@ -175,6 +175,8 @@ namespace Android.Content
 			BroadcastReceiver.Unregister (receiver);
 		}
 
+		public Android.Graphics.Drawables.Drawable GetDrawable (int id) => Resources.GetDrawable (id);
+
 		/// <summary>The theme's values of the attributes (the stand-in's theme sets none).</summary>
 		public TypedArray ObtainStyledAttributes (int[] attrs)
 		{

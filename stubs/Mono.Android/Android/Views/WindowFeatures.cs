@@ -1,0 +1,9 @@
+// Stand-in for Xamarin's Android.Views.WindowFeatures (Window.FEATURE_* values).
+namespace Android.Views
+{
+	public enum WindowFeatures
+	{
+		OptionsPanel = 0,
+		NoTitle = 1,
+	}
+}
