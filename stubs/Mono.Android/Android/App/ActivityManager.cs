@@ -19,8 +19,6 @@ namespace Android.App
 		{
 			outInfo.AvailMem = Memory.AvailMem;
 			outInfo.Threshold = Memory.Threshold;
-			outInfo.TotalMem = Memory.TotalMem;
-			outInfo.LowMemory = Memory.LowMemory;
 		}
 
 		[Register ("android/app/ActivityManager$MemoryInfo", DoNotGenerateAcw = true)]
@@ -32,8 +30,6 @@ namespace Android.App
 
 			public long AvailMem { get; set; }
 			public long Threshold { get; set; }
-			public long TotalMem { get; set; }
-			public bool LowMemory { get; set; }
 		}
 	}
 }

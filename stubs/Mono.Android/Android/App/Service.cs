@@ -37,7 +37,7 @@ namespace Android.App
 		}
 
 		/// <summary>Stops the service unless a later start command came in after <paramref name="startId"/>.</summary>
-		public bool StopSelfResult (int startId)
+		bool StopSelfResult (int startId)
 		{
 			if (startId != lastStartId)
 				return false;

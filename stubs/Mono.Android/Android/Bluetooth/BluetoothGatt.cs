@@ -56,12 +56,6 @@ namespace Android.Bluetooth
 			return true;
 		}
 
-		public bool Connect ()
-		{
-			disconnected = false;
-			return Request ("connect");
-		}
-
 		public void Disconnect ()
 		{
 			Request ("disconnect");
@@ -76,8 +70,6 @@ namespace Android.Bluetooth
 		}
 
 		public bool DiscoverServices () => Request ("discoverServices");
-		public bool ReadRemoteRssi () => Request ("readRemoteRssi");
-		public bool RequestMtu (int mtu) => Request ("requestMtu " + mtu);
 
 		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable)
 		{
@@ -90,13 +82,6 @@ namespace Android.Bluetooth
 			if ((characteristic.Properties & (GattProperty.Write | GattProperty.WriteNoResponse)) == 0 || characteristic.GetValue () == null)
 				return false;
 			return Request ("writeCharacteristic " + characteristic.Uuid + " " + BitConverter.ToString (characteristic.GetValue ()));
-		}
-
-		public bool ReadCharacteristic (BluetoothGattCharacteristic characteristic)
-		{
-			if ((characteristic.Properties & GattProperty.Read) == 0)
-				return false;
-			return Request ("readCharacteristic " + characteristic.Uuid);
 		}
 
 		public bool WriteDescriptor (BluetoothGattDescriptor descriptor)

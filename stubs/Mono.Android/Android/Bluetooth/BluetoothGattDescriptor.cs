@@ -11,7 +11,6 @@ namespace Android.Bluetooth
 	{
 		public static IList<byte> DisableNotificationValue => new byte[] { 0, 0 };
 		public static IList<byte> EnableIndicationValue => new byte[] { 2, 0 };
-		public static IList<byte> EnableNotificationValue => new byte[] { 1, 0 };
 
 		byte[] value;
 

@@ -19,13 +19,10 @@ namespace Android.Content
 		public const string ConnectivityService = "connectivity";
 		public const string FingerprintService = "fingerprint";
 		public const string InputMethodService = "input_method";
-		public const string LayoutInflaterService = "layout_inflater";
 		public const string LocationService = "location";
 		public const string NotificationService = "notification";
-		public const string PowerService = "power";
 		public const string PrintService = "print";
 		public const string TelephonyService = "phone";
-		public const string VibratorService = "vibrator";
 		public const string WifiService = "wifi";
 		public const string WindowService = "window";
 
@@ -38,13 +35,10 @@ namespace Android.Content
 			{ ConnectivityService, "android/net/ConnectivityManager" },
 			{ FingerprintService, "android/hardware/fingerprint/FingerprintManager" },
 			{ InputMethodService, "android/view/inputmethod/InputMethodManager" },
-			{ LayoutInflaterService, "android/view/LayoutInflater" },
 			{ LocationService, "android/location/LocationManager" },
 			{ NotificationService, "android/app/NotificationManager" },
-			{ PowerService, "android/os/PowerManager" },
 			{ PrintService, "android/print/PrintManager" },
 			{ TelephonyService, "android/telephony/TelephonyManager" },
-			{ VibratorService, "android/os/Vibrator" },
 			{ WifiService, "android/net/wifi/WifiManager" },
 			{ WindowService, "android/view/WindowManager" },
 		};

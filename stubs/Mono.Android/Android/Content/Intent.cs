@@ -141,7 +141,6 @@ namespace Android.Content
 		public Intent PutStringArrayListExtra (string name, IList<string> value) => Put (name, value);
 		public Intent PutParcelableArrayListExtra (string name, IList<IParcelable> value) => Put (name, value);
 
-		public bool HasExtra (string name) => extras != null && extras.ContainsKey (name);
 		public string GetStringExtra (string name) => extras?.Get<string> (name, null);
 		public int GetIntExtra (string name, int defaultValue) => extras == null ? defaultValue : extras.Get (name, defaultValue);
 		public IList<string> GetStringArrayListExtra (string name) => extras?.Get<IList<string>> (name, null);

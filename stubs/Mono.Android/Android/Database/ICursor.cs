@@ -7,16 +7,11 @@ namespace Android.Database
 	public partial interface ICursor : IJavaObject
 	{
 		int Count { get; }
-		int Position { get; }
-		string[] GetColumnNames ();
 		int GetColumnIndex (string columnName);
 		bool MoveToFirst ();
 		bool MoveToNext ();
-		bool MoveToPosition (int position);
-		bool IsNull (int columnIndex);
 		string GetString (int columnIndex);
 		int GetInt (int columnIndex);
-		long GetLong (int columnIndex);
 		float GetFloat (int columnIndex);
 		double GetDouble (int columnIndex);
 		void Close ();

@@ -31,10 +31,6 @@ namespace Android.Database
 		}
 
 		public int Count => rows.Count;
-		public int Position => position;
-		public bool IsClosed { get; private set; }
-
-		public string[] GetColumnNames () => (string[]) columns.Clone ();
 		public int GetColumnIndex (string columnName) => Array.FindIndex (columns, c => string.Equals (c, columnName, StringComparison.OrdinalIgnoreCase));
 
 		public bool MoveToPosition (int position)
@@ -55,7 +51,6 @@ namespace Android.Database
 		}
 
 		// As SQLite's cursor: a value read as another type is converted; null reads as null or zero.
-		public bool IsNull (int columnIndex) => Value (columnIndex) == null;
 		public string GetString (int columnIndex) => Value (columnIndex) is object v ? Convert.ToString (v, CultureInfo.InvariantCulture) : null;
 		public int GetInt (int columnIndex) => (int) GetLong (columnIndex);
 		public long GetLong (int columnIndex) => Number (columnIndex, s => (long) double.Parse (s, CultureInfo.InvariantCulture), Convert.ToInt64);
@@ -74,7 +69,6 @@ namespace Android.Database
 
 		public void Close ()
 		{
-			IsClosed = true;
 		}
 	}
 }

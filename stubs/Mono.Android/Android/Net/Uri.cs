@@ -30,24 +30,12 @@ namespace Android.Net
 		public string Authority => Decode (EncodedAuthority);
 		public string Path => Decode (EncodedPath);
 		public string Query => Decode (EncodedQuery);
-		public string Fragment => Decode (EncodedFragment);
 
 		public string UserInfo {
 			get {
 				var a = Authority;
 				int at = a == null ? -1 : a.LastIndexOf ('@');
 				return at < 0 ? null : a.Substring (0, at);
-			}
-		}
-
-		public string Host {
-			get {
-				var a = Authority;
-				if (a == null)
-					return null;
-				a = a.Substring (a.LastIndexOf ('@') + 1);
-				int colon = a.LastIndexOf (':');
-				return colon < 0 || a.EndsWith ("]", StringComparison.Ordinal) ? a : a.Substring (0, colon);
 			}
 		}
 
@@ -78,8 +66,6 @@ namespace Android.Net
 				return s.Count == 0 ? null : s [s.Count - 1];
 			}
 		}
-
-		public bool IsOpaque => Scheme != null && EncodedAuthority == null && !(EncodedPath ?? "").StartsWith ("/", StringComparison.Ordinal);
 
 		public string GetQueryParameter (string key)
 		{

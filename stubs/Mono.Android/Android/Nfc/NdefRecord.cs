@@ -24,6 +24,5 @@ namespace Android.Nfc
 
 		public short Tnf { get; }
 		public byte[] GetPayload () => (byte[]) payload.Clone ();
-		public byte[] GetId () => (byte[]) id.Clone ();
 	}
 }

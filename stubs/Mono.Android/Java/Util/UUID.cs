@@ -26,8 +26,6 @@ namespace Java.Util
 			return new UUID (g);
 		}
 
-		public static UUID RandomUUID () => new UUID (Guid.NewGuid ());
-
 		public override bool Equals (object obj) => obj is UUID u && u.value == value;
 		public override int GetHashCode () => value.GetHashCode ();
 		public override string ToString () => value.ToString ("D");

@@ -51,13 +51,6 @@ namespace Android.Gms.Maps
 			return FromWorld (c.x + point.X - width / 2.0, c.y + point.Y - height / 2.0, camera.Zoom, density);
 		}
 
-		public Point ToScreenLocation (LatLng location)
-		{
-			var c = ToWorld (camera.Target, camera.Zoom, density);
-			var p = ToWorld (location, camera.Zoom, density);
-			return new Point ((int) Math.Round (p.x - c.x + width / 2.0), (int) Math.Round (p.y - c.y + height / 2.0));
-		}
-
 		public VisibleRegion VisibleRegion {
 			get {
 				var sw = FromScreenLocation (new Point (0, height));
