@@ -5,7 +5,5 @@ namespace Android.Views
 	{
 		OptionsPanel = 0,
 		NoTitle = 1,
-		Progress = 2,
-		ActionBar = 8,
 	}
 }
