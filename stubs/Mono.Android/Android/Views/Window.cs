@@ -60,19 +60,6 @@ namespace Android.Views
 			view.RequestApplyInsets ();
 		}
 
-		readonly System.Collections.Generic.HashSet<WindowFeatures> features = new System.Collections.Generic.HashSet<WindowFeatures> ();
-
-		/// <summary>Asks for a window feature; Android allows it only before the content is set.</summary>
-		public bool RequestFeature (WindowFeatures featureId)
-		{
-			if (content != null)
-				throw new Java.Lang.RuntimeException ("requestFeature() must be called before adding content");
-			features.Add (featureId);
-			return true;
-		}
-
-		public bool HasFeature (WindowFeatures feature) => features.Contains (feature);
-
 		public void SetBackgroundDrawable (Drawable drawable) => DecorView.SetBackgroundDrawable (drawable);
 
 		public void SetStatusBarColor (Color color) => StatusBarColor = color;
