@@ -836,10 +836,9 @@ namespace Android.Views
 
 		public virtual void Invalidate ()
 		{
-			if (dirty)
-				return;
 			dirty = true;
-			(parent as View)?.Invalidate ();
+			if (parent is View p && !p.dirty)
+				p.Invalidate ();
 		}
 
 		public void Invalidate (Rect dirty) => Invalidate ();
@@ -1235,9 +1234,10 @@ namespace Android.Views
 				if (pressed) {
 					if (!hasPerformedLongPress) {
 						CancelLongPress ();
-						if (focusableInTouchMode && !IsFocused)
-							RequestFocus ();
-						PerformClick ();
+						// As on Android, a tap that gives a view the focus in touch mode does not click it.
+						bool focusTaken = focusable && focusableInTouchMode && !IsFocused && RequestFocus ();
+						if (!focusTaken)
+							PerformClick ();
 					}
 					Pressed = false;
 				}
@@ -1325,7 +1325,7 @@ namespace Android.Views
 		/// <summary>Takes the focus when the view is focusable, enabled and visible; the view that had it in the tree loses it.</summary>
 		public virtual bool RequestFocus (FocusSearchDirection direction, Rect previouslyFocusedRect)
 		{
-			if (!focusable || !enabled || visibility != ViewStates.Visible)
+			if (!focusable || !enabled || visibility != ViewStates.Visible || (IsInTouchMode && !focusableInTouchMode))
 				return false;
 			if (focused)
 				return true;
@@ -1335,6 +1335,9 @@ namespace Android.Views
 			OnFocusChanged (true, direction, previouslyFocusedRect);
 			return true;
 		}
+
+		/// <summary>The device is a touch screen: views are in touch mode, where only views focusable in touch mode take the focus.</summary>
+		public bool IsInTouchMode => true;
 
 		public bool RequestFocusFromTouch () => RequestFocus ();
 
@@ -1351,7 +1354,7 @@ namespace Android.Views
 
 		internal virtual void AddFocusables (List<View> views)
 		{
-			if (focusable && enabled && visibility == ViewStates.Visible)
+			if (focusable && enabled && visibility == ViewStates.Visible && (!IsInTouchMode || focusableInTouchMode))
 				views.Add (this);
 		}
 
