@@ -462,7 +462,7 @@ namespace Renvaren.UI.MonoDroid
 				for (int i = 0, index = 0; i < 6; i++)
 				{
 					rect.X = _padding;
-					for (int j = 0; j < 7; j++)
+					for (int j = 0; j < 7; j++, rect.X += viewWidth)
 					{
 						List<object> attributesRow = _events[index++];
 						if (attributesRow == null) 
@@ -477,7 +477,6 @@ namespace Renvaren.UI.MonoDroid
 							int top = rect.Bottom - (maxEvents - k) * (eventHeight + _padding);
 							view.Layout(rect.Left, top, rect.Right, top + eventHeight);
 						}
-						rect.X += viewWidth;
 					}
 					rect.Y += viewHeight;
 				}
