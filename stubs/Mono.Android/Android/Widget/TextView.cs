@@ -406,7 +406,8 @@ namespace Android.Widget
 				GravityFlags.Right => Android.Text.Layout.Alignment.AlignOpposite,
 				_ => Android.Text.Layout.Alignment.AlignNormal,
 			};
-			int wrap = horizontallyScrolling && ellipsize == null ? int.MaxValue / 4 : System.Math.Max (0, width);
+			// A scrolling line that fits is laid out in the view's width, so its gravity places it as Android's scroll to the text does.
+			int wrap = horizontallyScrolling && ellipsize == null && Android.Text.Layout.GetDesiredWidth (s, paint) > width ? int.MaxValue / 4 : System.Math.Max (0, width);
 			return StaticLayout.Builder.Obtain (s, 0, s.Length, paint, wrap)
 				.SetAlignment (align).SetLineSpacing (spacingAdd, spacingMult).SetMaxLines (maxLines)
 				.SetEllipsize (ellipsize).SetEllipsizedWidth (System.Math.Max (0, width)).Build ();
