@@ -454,9 +454,6 @@ namespace Android.Views
 			Invalidate ();
 		}
 
-		/// <summary>Android's drawing-cache hint for the children; the stand-in draws them each time.</summary>
-		protected bool AlwaysDrawnWithCacheEnabled { get; set; } = true;
-
 		protected bool ChildrenDrawingOrderEnabled {
 			get => childrenDrawingOrderEnabled;
 			set => childrenDrawingOrderEnabled = value;
