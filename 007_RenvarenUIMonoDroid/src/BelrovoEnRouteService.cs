@@ -2,10 +2,8 @@ using System;
 using Android.Content;
 using Android.App;
 using Android.Util;
-using Belrovo;
-using Belrovo.Toolbox;
-using Belrovo.EnRoute;
-using Belrovo.EnRoute.Android;
+using com.belrovo.enroute.android.api;
+using com.belrovo.android.toolbox.listener;
 using Renvaren;
 
 namespace Renvaren.UI.MonoDroid
@@ -14,7 +12,7 @@ namespace Renvaren.UI.MonoDroid
     /// This is the process-wide singleton. It creates the en-route manager lazily and forwards
     /// login-change events to the most recent Login callback.
     /// </summary>
-    public class BelrovoEnRouteService : IBelrovoEnRouteService, GListener
+    public class BelrovoEnRouteService : Java.Lang.Object, IBelrovoEnRouteService, GListener
     {
         private const int AUTH_MODE_CREDENTIALS = 1;
         private const int LOGOUT_MODE_NONE = 0;
@@ -22,13 +20,13 @@ namespace Renvaren.UI.MonoDroid
         private const int EVENT_CHANGE_LOGIN = 1;
 
         private static BelrovoEnRouteService _instance;
-        private GEnRouteFactory _factory;
+        private Context _context;
         private GEnRouteManager _manager;
         private Action<bool> _loginCallback;
 
         private BelrovoEnRouteService(Context context)
         {
-            _factory = new EnRouteFactory(context);
+            _context = context;
         }
 
         /// <summary>
@@ -60,7 +58,7 @@ namespace Renvaren.UI.MonoDroid
         {
             if (_manager == null)
             {
-                _manager = _factory.createEnRouteManager();
+                _manager = EnRouteFactory.createEnRouteManager(_context);
             }
             // The listener is added only when starting, so repeated Start calls do not register it
             // twice.
@@ -111,7 +109,7 @@ namespace Renvaren.UI.MonoDroid
                 _manager.logout(LOGOUT_MODE_NONE);
         }
 
-        void GListener.eventsOccurred(GSource source, int listener, int events, object param1, object param2)
+        void GListener.eventsOccurred(GSource source, int listener, int events, Java.Lang.Object param1, Java.Lang.Object param2)
         {
             // Any login change reports true, including a logout or a failed login, and the
             // callback is not cleared afterwards.

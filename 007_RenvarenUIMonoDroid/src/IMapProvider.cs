@@ -14,16 +14,9 @@ using Android.Views.InputMethods;
 using Android.Webkit;
 using Android.Widget;
 using Java.Lang;
-using RenvarenEnRouteApi;
 
 namespace Renvaren.UI.MonoDroid
 {
-    using Content;
-    using Common;
-    using Globalization;
-    using MonoDroid.Scheduling;
-    using RenvarenEnRouteApi.Directions;
-
     /// <summary>
     /// Wraps a map view behind one contract. The host must forward its lifecycle calls to the On
     /// methods below, beginning with OnCreate and ending with OnDestroy.

@@ -436,7 +436,7 @@ namespace Renvaren.UI.MonoDroid
 					// Unsubscribes on the first matching result so the handler runs once.
 					BaseActivity.Instance.ActivityResult -= OnResolution;
 
-					_IsResolved = e.ResultCode == (int)Android.App.Result.Ok;
+					_IsResolved = e.ResultCode == Android.App.Result.Ok;
 					_resultCallback?.Invoke(_IsResolved);
 					if (_IsResolved)
 					{

@@ -30,7 +30,7 @@ namespace Renvaren.UI.MonoDroid
         {
             try
             {
-                if (Platform.MapBoxApiKey != null)
+                if (Renvaren.UI.Platform.MapBoxApiKey != null)
                     return new MapBoxOfflineService(context);
                 else
                     return null;
@@ -53,7 +53,7 @@ namespace Renvaren.UI.MonoDroid
             {
                 try
                 {
-                    Mapbox.GetInstance(_context, Platform.MapBoxApiKey);
+                    Mapbox.GetInstance(_context, Renvaren.UI.Platform.MapBoxApiKey);
                     _offMng = OfflineManager.GetInstance(_context);
                     _wait.Notify();
                 }

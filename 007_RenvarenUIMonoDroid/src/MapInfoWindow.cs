@@ -7,7 +7,7 @@ using Android.Util;
 using Android.Widget;
 using Android.Views;
 
-using MapAnnotationClickHandler = System.Action<Renvaren.UI.MonoDroid.MapAnnotationEventArgs>;
+using MapAnnotationClickHandler = System.Action<Renvaren.UI.MapAnnotationEventArgs>;
 
 namespace Renvaren.UI.MonoDroid
 {

@@ -286,14 +286,14 @@ namespace Renvaren.UI.MonoDroid
             // every toggle. When they already exist, w and h stay 0.
             if (_satelliteBtnDrawable == null)
             {
-                var img = BaseForm.ImageProvider.GetImage("Controls", "Satellite.png");
+                var img = BaseForm.ImageProvider.GetImage("Controls", "Satellite.png", 0);
                 _satelliteBtnDrawable = new BitmapDrawable(img);
                 w = img.Width;
                 h = img.Height;
             }
             if (_mapBtnDrawable == null)
             {
-                var img = BaseForm.ImageProvider.GetImage("Controls", "Map.png");
+                var img = BaseForm.ImageProvider.GetImage("Controls", "Map.png", 0);
                 _mapBtnDrawable = new BitmapDrawable(img);
             }
             _satelliteModeBtn.Background = _satelliteBtnDrawable;
@@ -312,7 +312,7 @@ namespace Renvaren.UI.MonoDroid
                 _currentLocationBtn = new Button(Context);
                 _currentLocationBtn.Click += OnLocationButtonClick;
 
-                var img = BaseForm.ImageProvider.GetImage("Controls", "Location.png");
+                var img = BaseForm.ImageProvider.GetImage("Controls", "Location.png", 0);
                 // The wrapper is disposed right after being set as the background. The Java
                 // drawable stays referenced by the button.
                 using (var drawable = new BitmapDrawable(img))
@@ -973,7 +973,7 @@ namespace Renvaren.UI.MonoDroid
                     if (_isListButtonVisible && _listBtn == null)
                     {
                         _listBtn = new Button(Context);
-                        var img = BaseForm.ImageProvider.GetImage("Controls", "FilterList.png");
+                        var img = BaseForm.ImageProvider.GetImage("Controls", "FilterList.png", 0);
                         using (var drawable = new BitmapDrawable(img))
                         {
                             _listBtn.Background = drawable;
@@ -1025,7 +1025,7 @@ namespace Renvaren.UI.MonoDroid
             {
                 string iconName = "Controls.ClusterPin.png";
 
-                var pinIcon = BaseForm.ImageProvider.GetImage(iconName);
+                var pinIcon = BaseForm.ImageProvider.GetImage(iconName, 0);
                 if (pinIcon != null)
                 {
                     // Pins are sized at 1.2 times the cluster icon, so a 50 px icon gives 60 px.

@@ -10,13 +10,12 @@ using Android.Graphics;
 using Com.Mapbox.Lorvobex.Offline;
 using Org.Json;
 using Java.Lang;
-using Renvaren.Controls.OutlookControls;
 using Android.App;
 
 namespace Renvaren.UI.MonoDroid
 {
     [Activity(Label = "MapBoxMapProvider")]
-    public class MapBoxMapProvider : MapView, IMapProvider, global::Com.Mapbox.Lorvobex.Maps.IOnMapReadyCallback, Mapbox.Maps.MapboxMap.IInfoWindowAdapter, Mapbox.Maps.MapView.IOnMapChangedListener, Mapbox.Offline.OfflineManager.IListOfflineRegionsCallback
+    public class MapBoxMapProvider : Mapbox.Maps.MapView, IMapProvider, global::Com.Mapbox.Lorvobex.Maps.IOnMapReadyCallback, Mapbox.Maps.MapboxMap.IInfoWindowAdapter, Mapbox.Maps.MapView.IOnMapChangedListener, Mapbox.Offline.OfflineManager.IListOfflineRegionsCallback
     {
         MapAnnotationCollection _annotations;
         private Dictionary<string, Icon> _markerImages;
@@ -243,7 +242,7 @@ namespace Renvaren.UI.MonoDroid
 
         public void OnMapChanged(int state)
         {
-            if (state == MapView.RegionDidChange && this._regionChangeRunnable != null)
+            if (state == Mapbox.Maps.MapView.RegionDidChange && this._regionChangeRunnable != null)
             {
                 this.RemoveCallbacks(this._regionChangeRunnable);
                 // Restarts a 200 ms timer on every region change, so MapRegionChanged fires once,

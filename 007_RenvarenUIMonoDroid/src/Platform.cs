@@ -379,6 +379,10 @@ namespace Renvaren.UI.MonoDroid
 			{
 				return new LocationService(Activity);
 			}
+			else if (type == typeof(ILocationTrackingService))
+			{
+				return new LocationTracking();
+			}
 			else if (type == typeof(IBarcodeScanner))
 			{
 				return Activity.BarcodeService;

@@ -203,64 +203,64 @@ namespace Android.Runtime
 
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); }
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); }
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe char CallCharMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe char CallCharMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe char CallCharMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe char CallCharMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return JniHost.Invoke (jobject, jmethod, parms); }
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return JniHost.Invoke (jobject, jmethod, p); }
 
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); }
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return default; }
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return default; }
+		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
+		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (jobject, jmethod, parms); return JniHost.Answered; }
+		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (jobject, jmethod, p); return JniHost.Answered; }
 		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return JniHost.Invoke (jobject, jmethod, parms); }
 		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return JniHost.Invoke (jobject, jmethod, p); }
 
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); }
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); }
-		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
-		public static unsafe sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
-		public static unsafe char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
-		public static unsafe short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
-		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return default; }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return default; }
+		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
+		public static unsafe sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
+		public static unsafe char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
+		public static unsafe short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
+		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
+		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
+		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
+		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { JniHost.Invoke (IntPtr.Zero, jmethod, parms); return JniHost.Answered; }
+		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) JniHost.Invoke (IntPtr.Zero, jmethod, p); return JniHost.Answered; }
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return JniHost.Invoke (IntPtr.Zero, jmethod, parms); }
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { fixed (JValue* p = parms) return JniHost.Invoke (IntPtr.Zero, jmethod, p); }
 

@@ -21,11 +21,28 @@ namespace Android.Runtime
 		static readonly Dictionary<string, IntPtr> member_ids = new Dictionary<string, IntPtr> ();
 		static readonly Dictionary<IntPtr, Member> members = new Dictionary<IntPtr, Member> ();
 		static readonly List<JniCall> calls = new List<JniCall> ();
+		static readonly Dictionary<string, Func<JniCall, object>> answers = new Dictionary<string, Func<JniCall, object>> ();
+		[ThreadStatic] static object last_answer;
 
 		/// <summary>Every method call that reached the host, in order.</summary>
 		public static IReadOnlyList<JniCall> CallLog {
 			get { lock (sync) return calls.ToArray (); }
 		}
+
+		/// <summary>Host side: how the Java library answers calls of a method of a class (JNI names), e.g. the status that an
+		/// object of the library reports; the answer sees the call, and null (or no answer) gives the default. Null removes it.</summary>
+		public static void Answer (string className, string method, Func<JniCall, object> answer)
+		{
+			lock (sync) {
+				if (answer == null)
+					answers.Remove (className + "." + method);
+				else
+					answers [className + "." + method] = answer;
+			}
+		}
+
+		/// <summary>The answer to this thread's last call, for a primitive return type.</summary>
+		internal static JniAnswer Answered => new JniAnswer (last_answer);
 
 		/// <summary>Allocates a new object record of the class.</summary>
 		public static JniHostObject Allocate (string className, object value = null)
@@ -115,9 +132,14 @@ namespace Android.Runtime
 		{
 			var m = GetMember (methodId);
 			var call = new JniCall (m.ClassName, m.Name, m.Signature, m.IsStatic ? null : Get (self), Decode (m.Signature, args));
-			lock (sync)
+			Func<JniCall, object> answer;
+			lock (sync) {
 				calls.Add (call);
-			return NewDefault (m.Signature.Substring (m.Signature.IndexOf (')') + 1));
+				answers.TryGetValue (m.ClassName + "." + m.Name, out answer);
+			}
+			var type = m.Signature.Substring (m.Signature.IndexOf (')') + 1);
+			last_answer = answer?.Invoke (call);
+			return last_answer != null && (type [0] == 'L' || type [0] == '[') ? ToHandle (last_answer) : NewDefault (type);
 		}
 
 		/// <summary>A new object record for a JNI type, or zero for a primitive or void.</summary>

@@ -70,34 +70,34 @@ namespace Java.Interop
 			}
 
 			public unsafe void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); }
-			public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
+			public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
 			public unsafe JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (Invoke (encodedMember, self, parameters), JniObjectReferenceType.Local); }
 			public unsafe void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); }
-			public unsafe bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
+			public unsafe bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
 			public unsafe JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (Invoke (encodedMember, self, parameters), JniObjectReferenceType.Local); }
 			public unsafe void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); }
-			public unsafe bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
-			public unsafe double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return default; }
+			public unsafe bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
+			public unsafe double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { Invoke (encodedMember, self, parameters); return JniHost.Answered; }
 			public unsafe JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (Invoke (encodedMember, self, parameters), JniObjectReferenceType.Local); }
 		}
 
@@ -116,14 +116,14 @@ namespace Java.Interop
 			}
 
 			public unsafe void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); }
-			public unsafe bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
-			public unsafe sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
-			public unsafe char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
-			public unsafe short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
-			public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
-			public unsafe long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
-			public unsafe float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
-			public unsafe double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return default; }
+			public unsafe bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
+			public unsafe sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
+			public unsafe char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
+			public unsafe short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
+			public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
+			public unsafe long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
+			public unsafe float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
+			public unsafe double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) { Invoke (encodedMember, parameters); return JniHost.Answered; }
 			public unsafe JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) { return new JniObjectReference (Invoke (encodedMember, parameters), JniObjectReferenceType.Local); }
 		}
 

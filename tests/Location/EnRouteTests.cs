@@ -1,0 +1,34 @@
+using System.Linq;
+using Android.App;
+using Android.Runtime;
+using Renvaren.UI.MonoDroid;
+using Xunit;
+
+namespace Renvaren.Tests.Tracking
+{
+	/// <summary>
+	/// EnRoute tracking over its SDK (binding 005), with the test playing the SDK host.
+	/// </summary>
+	public class EnRouteTests
+	{
+		const string Manager = "com/belrovo/enroute/android/api/GEnRouteManager";
+
+		[Fact]
+		public void Job20_StartAndLoginReachTheEnRouteHostAndItsEventsReachTheListener()
+		{
+			JniHost.Answer(Manager, "start", c => true);
+			var service = BelrovoEnRouteService.GetInstance(new Activity());
+			Assert.True(service.Start());
+			bool? loggedIn = null;
+			service.Login("agent", "secret", ok => loggedIn = ok);
+
+			var login = JniHost.CallLog.Last(c => c.ClassName == Manager && c.Method == "loginWithCredentials");
+			Assert.Equal(new object[] { "agent", "secret" }, login.Arguments);
+			Assert.Same(service, JniHost.CallLog.Last(c => c.Method == "addListener" && c.Target == login.Target).Arguments[0]);
+			Assert.Null(loggedIn);
+
+			JniHost.Callback(service, "eventsOccurred", "(Lcom/belrovo/android/toolbox/listener/GSource;IILjava/lang/Object;Ljava/lang/Object;)V", login.Target, 1, 1, null, null);
+			Assert.True(loggedIn);
+		}
+	}
+}
