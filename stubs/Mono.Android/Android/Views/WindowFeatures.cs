@@ -1,4 +1,4 @@
-// Stand-in for Xamarin's Android.Views.WindowFeatures (Window.FEATURE_* values).
+// Stand-in for Xamarin's Android.Views.WindowFeatures (Window.FEATURE_*), with Android's values.
 namespace Android.Views
 {
 	public enum WindowFeatures
