@@ -443,9 +443,6 @@ namespace Android.Views
 			Invalidate ();
 		}
 
-		/// <summary>Whether children are always drawn through their drawing cache; a hint the drawing here does not need.</summary>
-		public bool AlwaysDrawnWithCacheEnabled { get; set; } = true;
-
 		public virtual bool ClipToPadding => clipToPadding;
 
 		public virtual void SetClipToPadding (bool clipToPadding)
