@@ -207,7 +207,9 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				if (_detailView != value)
 				{
 					_detailView = value;
-					RequestItemEnabledStateUpdate();
+					// An item leaving its view (set to null) is being disposed and needs no update.
+					if (value != null)
+						RequestItemEnabledStateUpdate();
 				}
 			}
 		}
@@ -220,7 +222,8 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				if (_parentItem != value)
 				{
 					_parentItem = value;
-					RequestItemEnabledStateUpdate();
+					if (value != null)
+						RequestItemEnabledStateUpdate();
 				}
 			}
 		}
