@@ -451,6 +451,9 @@ namespace Android.Views
 			Invalidate ();
 		}
 
+		/// <summary>Android's drawing-cache hint for the children; the stand-in draws them each time.</summary>
+		public bool AlwaysDrawnWithCacheEnabled { get; set; } = true;
+
 		protected bool ChildrenDrawingOrderEnabled {
 			get => childrenDrawingOrderEnabled;
 			set => childrenDrawingOrderEnabled = value;
