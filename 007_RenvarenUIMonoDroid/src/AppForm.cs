@@ -870,7 +870,7 @@ namespace Renvaren.UI.MonoDroid
 					{
 						if (f.IsMaximized)
 						{
-							f.Maximize(false);
+							f.Maximize(false, false);
 						}
 					});
 				}

@@ -13,6 +13,7 @@ using Android.Views.Animations;
 using Android.Graphics;
 using Android.Widget;
 using Android.Views.InputMethods;
+using Environment = System.Environment;
 
 using Renvaren.UI.MonoDroid.Forms.Tools;
 

@@ -6,6 +6,7 @@ using Android.Net.Wifi;
 using Android.Views;
 using Android.Widget;
 
+using AppColors = Renvaren.UI.MonoDroid.Design.AppColors;
 
 namespace Renvaren.UI.MonoDroid
 {

@@ -24,6 +24,7 @@ namespace MobileCrm.UI
 			_clickContext = clickContext;
 
 			var layout = new LinearLayout(context) { Orientation = Orientation.Horizontal };
+			layout.SetGravity(GravityFlags.CenterVertical);
 			int pad = Platform.Scale(12);
 			layout.SetPadding(pad, pad, pad, pad);
 			layout.SetBackgroundColor(Design.AppColors.TitleBackground);

@@ -19,10 +19,16 @@ namespace AndroidHost
 {
 	public static class AppHost
 	{
-		/// <summary>The device: a phone of 720 x 1280 pixels at 320 dpi.</summary>
+		/// <summary>The device: a phone of 720 x 1280 pixels at 320 dpi, on Android 9 (API level 28).</summary>
 		public const int Width = 720, Height = 1280, Dpi = 320;
 
 		static readonly Instrumentation instrumentation = new Instrumentation();
+
+		/// <summary>The process's main thread: its looper is prepared once, as Android's ActivityThread does.</summary>
+		static AppHost()
+		{
+			Looper.PrepareMainLooper();
+		}
 
 		/// <summary>Installs the app found beside this program (Properties/AndroidManifest.xml, Assets/) and starts its launcher activity.</summary>
 		public static Activity Start()
@@ -31,6 +37,7 @@ namespace AndroidHost
 			var manifest = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Properties", "AndroidManifest.xml")).Root;
 			var launcher = manifest.Descendants("activity").First(a => a.Descendants("category").Any(c => (string)c.Attribute(android + "name") == "android.intent.category.LAUNCHER"));
 
+			Build.VERSION.SdkInt = (BuildVersionCodes)28;
 			HostState.PackageName = (string)manifest.Attribute("package");
 			HostState.ExternalStorageDir = Path.Combine(HostState.DataDir, "sdcard");
 			var cache = Path.Combine(HostState.DataDir, "cache");
@@ -44,7 +51,6 @@ namespace AndroidHost
 			metrics.Density = metrics.ScaledDensity = Dpi / 160f;
 			metrics.Xdpi = metrics.Ydpi = Dpi;
 			HostState.Application = new Application();
-			Looper.PrepareMainLooper();
 
 			var activity = (Activity)Activator.CreateInstance(Type.GetType((string)launcher.Attribute(android + "name") + ",MobileCrm", true));
 			instrumentation.CallActivityOnCreate(activity, null);
@@ -88,12 +94,20 @@ namespace AndroidHost
 					PrintTree(group.GetChildAt(i), output, indent + "  ");
 		}
 
-		/// <summary>Draws the window into a bitmap of the display's size and saves it as PNG.</summary>
+		/// <summary>Draws the window, and the popup windows over it, into a bitmap of the display's size and saves it as PNG.</summary>
 		public static void SavePng(Activity activity, string path)
 		{
 			using (var bitmap = Bitmap.CreateBitmap(Width, Height, Bitmap.Config.Argb8888))
 			{
-				activity.Window.DecorView.Draw(new Canvas(bitmap));
+				var canvas = new Canvas(bitmap);
+				activity.Window.DecorView.Draw(canvas);
+				foreach (var popup in PopupWindow.Showing)
+				{
+					canvas.Save();
+					canvas.Translate(popup.X, popup.Y);
+					popup.ContentView.Draw(canvas);
+					canvas.Restore();
+				}
 				using (var file = File.Create(path))
 					bitmap.Compress(Bitmap.CompressFormat.Png, 100, file);
 			}

@@ -15,6 +15,7 @@ using Renvaren.UI;
 using Renvaren.UI.MonoDroid;
 using Xunit;
 using BaseForm = Renvaren.UI.MonoDroid.BaseForm;
+using FormFactory = Renvaren.UI.MonoDroid.FormFactory;
 
 // The Android stand-in and the app's start hold process-wide state (the main looper, Platform.Instance, AppForm).
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -93,6 +94,7 @@ namespace Renvaren.Tests.Start
 		{
 			Permission[] result = null;
 			activity.CheckPermissions(new[] { Manifest.Permission.Camera }, (p, r) => result = r);
+			AppHost.Run(activity);
 			Assert.Equal(new[] { Manifest.Permission.Camera }, HostState.PermissionRequests.Last().Permissions);
 			Assert.Equal(new[] { Permission.Denied }, result);
 		}
@@ -108,6 +110,7 @@ namespace Renvaren.Tests.Start
 			Text(AppForm.Instance, "Confirm your fingerprint to sign in.");
 
 			auth.OnAuthenticationSucceeded(new FingerprintManager.AuthenticationResult(new FingerprintManager.CryptoObject(new Javax.Crypto.Cipher(aes, false))));
+			AppHost.Run(activity);
 			Assert.Equal("user", name);
 			Assert.Equal("secret", result);
 		}

@@ -50,6 +50,18 @@ namespace Android.Widget
 			ShowAt (location [0] + xoff, location [1] + anchor.Height + yoff, anchor.RootView);
 		}
 
+		/// <summary>Shows the popup in the parent's window, placed by the gravity; the offsets move it away from the edge it leans to.</summary>
+		public void ShowAtLocation (View parent, GravityFlags gravity, int x, int y)
+		{
+			var root = parent.RootView;
+			ContentView?.Measure (Spec (width, root.Width), Spec (height, root.Height));
+			int w = root.Width - (ContentView?.MeasuredWidth ?? 0), h = root.Height - (ContentView?.MeasuredHeight ?? 0);
+			var horizontal = gravity & GravityFlags.HorizontalGravityMask;
+			var vertical = gravity & GravityFlags.VerticalGravityMask;
+			ShowAt (horizontal == GravityFlags.Right ? w - x : horizontal == GravityFlags.CenterHorizontal ? w / 2 + x : x,
+				vertical == GravityFlags.Bottom ? h - y : vertical == GravityFlags.CenterVertical ? h / 2 + y : y, root);
+		}
+
 		void ShowAt (int x, int y, View root)
 		{
 			if (IsShowing || ContentView == null)
