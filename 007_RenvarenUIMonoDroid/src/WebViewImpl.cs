@@ -12,7 +12,7 @@ using Point = System.Drawing.Point;
 
 namespace Renvaren.UI.MonoDroid
 {
-	public class WebViewImpl : WebViewEx, IWebView2
+	public class WebViewImpl : WebViewEx, IWebView2, IViewEx
 	{
 	    private int _activePointerId = -1;
 	    private View _headerView;

@@ -21,7 +21,8 @@ namespace Android.Views
 		internal const int LongPressTimeout = 500;
 
 		static Handler mainHandler;
-		static Handler MainHandler => mainHandler ?? (mainHandler = new Handler (Looper.MainLooper));
+		/// <summary>The handler of the main looper; a new one when the host has prepared a new main looper (the app started again).</summary>
+		static Handler MainHandler => mainHandler != null && mainHandler.Looper == Looper.MainLooper ? mainHandler : (mainHandler = new Handler (Looper.MainLooper));
 
 		Context context;
 		IViewParent parent;

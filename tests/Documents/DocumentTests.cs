@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android;
+using Android.App;
+using Android.Graphics;
+using Android.Media;
+using Android.Provider;
+using Android.Views;
+using AndroidHost;
+using Renvaren.UI;
+using Renvaren.UI.MonoDroid;
+using Xunit;
+using BaseForm = Renvaren.UI.MonoDroid.BaseForm;
+using Path = System.IO.Path;
+
+namespace Renvaren.Tests.Documents
+{
+	/// <summary>
+	/// Documents, ink, markup and web views as a form of the running start creates them, and the document and audio services.
+	/// </summary>
+	public class DocumentTests : IDisposable
+	{
+		readonly BaseActivity activity = (BaseActivity)AppHost.Start();
+
+		public void Dispose()
+		{
+			AppHost.Stop(activity);
+			HostState.GrantedPermissions.Clear();
+		}
+
+		/// <summary>A new form holding one view of the type, shown as the app shows forms.</summary>
+		View Show(Type viewType)
+		{
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			var view = form.CreateView(viewType, "Doc", "Doc");
+			form.InsertView(0, view);
+			form.EndCreate();
+			form.Show();
+			AppHost.Run(activity);
+			return (View)view;
+		}
+
+		static byte[] Image(int width, int height, Bitmap.CompressFormat format)
+		{
+			using (var bitmap = Bitmap.CreateBitmap(width, height, Bitmap.Config.Argb8888))
+			using (var stream = new MemoryStream())
+			{
+				bitmap.EraseColor(Color.Green);
+				bitmap.Compress(format, 100, stream);
+				return stream.ToArray();
+			}
+		}
+
+		/// <summary>The user's finger on the screen: down at the first point, moving through the others, up at the last.</summary>
+		void Stroke(View view, params (float X, float Y)[] points)
+		{
+			var at = new int[2];
+			view.GetLocationInWindow(at);
+			for (int i = 0; i < points.Length; i++)
+			{
+				var action = i == 0 ? MotionEventActions.Down : i == points.Length - 1 ? MotionEventActions.Up : MotionEventActions.Move;
+				activity.Window.DecorView.DispatchTouchEvent(MotionEvent.Obtain(0, i * 16, action, at[0] + points[i].X, at[1] + points[i].Y, 0));
+			}
+			AppHost.Run(activity, 100);
+		}
+
+		static List<SVGParser.SVGPathInfo> Strokes(byte[] svg)
+		{
+			var paths = new List<SVGParser.SVGPathInfo>();
+			SVGParser.Parser.Load(new MemoryStream(svg), paths);
+			return paths;
+		}
+
+		[Fact]
+		public void ImageLoadedIntoTheDocumentViewReportsItsInfo()
+		{
+			var doc = (IDocumentView)Show(typeof(IDocumentView));
+			var jpeg = Image(64, 48, Bitmap.CompressFormat.Jpeg);
+			doc.Load("photo.jpg", "image/jpeg", new MemoryStream(jpeg));
+
+			var info = doc.DocumentInfo;
+			Assert.Equal(DocumentKind.Image, info.DocumentKind);
+			Assert.Equal(jpeg.Length, info.FileSize);
+			Assert.Equal((64, 48), (info.ImageWidth, info.ImageHeight));
+			Assert.Equal("photo.jpg", doc.FileName);
+		}
+
+		[Fact]
+		public void InkBoxRecordsStrokesSavesThemAsPngAndSvgAndLoadsTheSvgBack()
+		{
+			var doc = (DocumentView)Show(typeof(IDocumentView));
+			var ink = (InkBox)doc.GetChildAt(0);
+			Stroke(ink, (10, 20), (30, 40), (50, 45));
+			Stroke(ink, (100, 100), (120, 90));
+			Assert.True(doc.IsDirty && !doc.IsEmpty);
+
+			var svg = new MemoryStream();
+			doc.Save(svg);
+			var strokes = Strokes(svg.ToArray());
+			Assert.Equal(new[] { new[] { 10f, 20, 30, 40, 50, 45 }, new[] { 100f, 100, 120, 90 } },
+				strokes.Select(s => s.PathData.SelectMany(p => new[] { p.X, p.Y }).ToArray()));
+			Assert.Equal(Color.Black.ToArgb(), strokes[0].Color);
+
+			doc.SaveSignatureAsImage = true;
+			var png = new MemoryStream();
+			doc.Save(png);
+			using (var image = BitmapFactory.DecodeByteArray(png.ToArray(), 0, (int)png.Length))
+			{
+				// the ink's bounds and a stroke width around them; the ink is black on white
+				Assert.Equal((111, 81), (image.Width, image.Height));
+				Assert.Equal(Color.Black.ToArgb(), image.GetPixel(1, 1));
+				Assert.Equal(Color.White.ToArgb(), image.GetPixel(110, 1));
+			}
+
+			doc.Load("Signature.svg", "image/svg+xml", new MemoryStream(svg.ToArray()));
+			AppHost.Run(activity, 100);
+			doc.SaveSignatureAsImage = false;
+			var again = new MemoryStream();
+			doc.Save(again);
+			Assert.Equal(svg.ToArray(), again.ToArray());
+		}
+
+		[Fact]
+		public void MarkupViewDrawsOnAnImageAndSavesIt()
+		{
+			var markup = (MarkupView)Show(typeof(IMarkupView));
+			markup.Load(new MemoryStream(Image(360, 270, Bitmap.CompressFormat.Png)), "plan.png");
+			AppHost.Run(activity, 100);
+			Stroke(markup.GetChildAt(0), (20, 300), (400, 300));
+
+			var saved = Convert.FromBase64String(markup.Save());
+			using (var image = BitmapFactory.DecodeByteArray(saved, 0, saved.Length))
+			{
+				Assert.Equal((360, 270), (image.Width, image.Height));
+				Assert.Equal(Color.Green.ToArgb(), image.GetPixel(100, 100));
+				Assert.NotEqual(Color.Green.ToArgb(), image.GetPixel(100, 150));
+			}
+		}
+
+		[Fact]
+		public void WebViewLoadsAUrlAndABridgeCallReachesItsHandler()
+		{
+			var web = (WebViewImpl)Show(typeof(IWebView));
+			var bridge = web.CreateJavascriptBridge();
+			string received = null;
+			bridge.RegisterCallback("getAccount", (data, success, failure) => { received = data; success("{\"name\":\"Contoso\"}"); });
+			((IWebView)web).Load("https://crm.example.com/form.html", "text/html", null);
+			AppHost.Run(activity, 100);
+			Assert.Equal("https://crm.example.com/form.html", web.Urls.Last());
+			Assert.True(bridge.IsDocumentLoaded);
+
+			web.CallFromPage("CrmBridge", "println", "7;getAccount:42");
+			AppHost.Run(activity, 100);
+			Assert.Equal("42", received);
+			Assert.Equal("void(MobileCRM.bridge.setResponse('7',{\"name\":\"Contoso\"}))", web.Scripts.Last().Script);
+		}
+
+		[Fact]
+		public void ImageEditorPageFromTheAssetsEditsTheDocumentsImage()
+		{
+			var doc = (DocumentView)Show(typeof(IDocumentView));
+			doc.Load("photo.png", "image/png", new MemoryStream(Image(64, 48, Bitmap.CompressFormat.Png)));
+			doc.ExecuteAction(DocumentAction.EditImage);
+			AppHost.Run(activity, 100);
+			var page = (Android.Webkit.WebView)doc.GetChildAt(0);
+			Assert.Equal("file:///android_asset/www/ImageEditor/index.html", page.Url);
+			using (var html = new StreamReader(activity.Assets.Open("www/ImageEditor/index.html")))
+				Assert.Contains("function openImageFromUrl(", html.ReadToEnd());
+			Assert.StartsWith("void(openImageFromUrl({imagePath: '" + Path.GetTempPath(), page.Scripts.Last().Script);
+
+			var edited = Image(32, 24, Bitmap.CompressFormat.Png);
+			page.CallFromPage("CrmBridge", "println", "2;handleExportedImage:data:image/png;base64," + Convert.ToBase64String(edited));
+			AppHost.Run(activity, 100);
+			Assert.IsType<Android.Widget.ImageView>(doc.GetChildAt(0));
+			Assert.Equal((32, 24, true), (doc.DocumentInfo.ImageWidth, doc.DocumentInfo.ImageHeight, doc.IsDirty));
+		}
+
+		/// <summary>The document view's capture-photo action: the camera intent it started, with the file the camera is to fill.</summary>
+		(HostState.ActivityStart, string) CapturePhoto(IDocumentView doc)
+		{
+			HostState.GrantedPermissions.UnionWith(new[] { Manifest.Permission.Camera, Manifest.Permission.ReadExternalStorage });
+			doc.ExecuteAction(DocumentAction.CapturePhoto);
+			AppHost.Run(activity, 100);
+			var start = HostState.StartedActivities.Last();
+			Assert.Equal(MediaStore.ActionImageCapture, start.Intent.Action);
+			return (start, ((Android.Net.Uri)start.Intent.Extras.Get(MediaStore.ExtraOutput)).Path);
+		}
+
+		[Fact]
+		public void CapturedPhotoBecomesTheFormsDocument()
+		{
+			var doc = (IDocumentView)Show(typeof(IDocumentView));
+			var (camera, output) = CapturePhoto(doc);
+			File.WriteAllBytes(output, Image(80, 60, Bitmap.CompressFormat.Jpeg));
+			HostState.DeliverResult(activity, camera.RequestCode, Result.Ok, null);
+
+			Assert.Equal(Path.GetFileName(output), doc.FileName);
+			Assert.Equal("image/jpeg", doc.MimeType);
+			Assert.Equal((DocumentKind.Image, 80, 60), (doc.DocumentInfo.DocumentKind, doc.DocumentInfo.ImageWidth, doc.DocumentInfo.ImageHeight));
+		}
+
+		[Fact]
+		public void AudioRecorderRecordsTheMicrophoneIntoAFile()
+		{
+			HostState.GrantedPermissions.UnionWith(new[] { Manifest.Permission.RecordAudio, Manifest.Permission.ReadExternalStorage });
+			MediaRecorder.Microphone = new byte[] { 1, 2, 3, 4 };
+			var recorder = Renvaren.UI.Platform.GetService<IAudioRecorder>();
+			bool? granted = null;
+			recorder.StartRecording((ok, error) => granted = ok);
+			AppHost.Run(activity, 100);
+			recorder.StopRecording();
+
+			Assert.True(granted);
+			Assert.Equal(new byte[] { 1, 2, 3, 4 }, File.ReadAllBytes(recorder.GetRecordFilePath()));
+			Assert.Equal("data:audio/mpeg;base64,AQIDBA==", recorder.GetRecordBase64());
+		}
+
+		[Fact]
+		public void FileOfUnknownTypeShowsItsNameAndIcon()
+		{
+			var doc = (DocumentView)Show(typeof(IDocumentView));
+			doc.Load("notes.xyz", null, new MemoryStream(new byte[] { 9, 9, 9 }));
+			AppHost.Run(activity, 100);
+
+			var unknown = Assert.IsType<UnknownDocumentView>(doc.GetChildAt(0));
+			Assert.Equal("notes.xyz", unknown.Title);
+			Assert.NotNull(unknown.Icon);
+			Assert.Null(doc.MimeType);
+			Assert.Equal((DocumentKind.File, 3), (doc.DocumentInfo.DocumentKind, doc.DocumentInfo.FileSize));
+		}
+
+		[Fact]
+		public void CancelledCaptureDropsTheEmptyFileAndKeepsTheSignature()
+		{
+			var doc = (IDocumentView)Show(typeof(IDocumentView));
+			var (camera, output) = CapturePhoto(doc);
+			HostState.DeliverResult(activity, camera.RequestCode, Result.Canceled, null);
+
+			Assert.False(File.Exists(output));
+			Assert.Equal("Signature.svg", doc.FileName);
+		}
+
+		[Fact]
+		public void ResizeKeepsTheImageWithinTheBoundsAndLeavesASmallOneAlone()
+		{
+			var service = Renvaren.UI.Platform.GetDocumentService(Renvaren.UI.MonoDroid.FormFactory.MainForm);
+			var big = Path.Combine(Path.GetTempPath(), "big.png");
+			var small = Path.Combine(Path.GetTempPath(), "small.png");
+			File.WriteAllBytes(big, Image(800, 400, Bitmap.CompressFormat.Png));
+			File.WriteAllBytes(small, Image(80, 40, Bitmap.CompressFormat.Png));
+
+			Assert.True(service.ResizeImage(big, 200, 200));
+			using (var image = BitmapFactory.DecodeFile(big))
+				Assert.Equal((200, 100), (image.Width, image.Height));
+			var before = File.ReadAllBytes(small);
+			Assert.False(service.ResizeImage(small, 200, 200));
+			Assert.Equal(before, File.ReadAllBytes(small));
+		}
+	}
+}
