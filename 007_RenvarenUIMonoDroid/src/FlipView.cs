@@ -11,7 +11,7 @@ using Reporting = Renvaren.UI.MonoDroid;
 
 namespace Renvaren.UI.MonoDroid
 {
-	public class FlipView : Renvaren.UI.MonoDroid.ViewGroupEx, IFlipView
+	public class FlipView : Renvaren.UI.MonoDroid.ViewGroupEx, IFlipView, IFilterGroupView
 	{
 		public class ViewAddedEventArgs : EventArgs
 		{

@@ -20,7 +20,7 @@ using PointF = System.Drawing.PointF;
 
 namespace Renvaren.UI.MonoDroid.UltimateList
 {
-    public class UltimateList : ScrollView, IFilterListView, IListView, IListSearchButtons, IWSListView, IPullToRefresh 
+    public class UltimateList : ScrollView, IFilterListView, IListView, IListSearchButtons, IWSListView, IPullToRefresh, IFilterGroupView
     {
         #region private vars
 

@@ -147,11 +147,18 @@ namespace Android.Graphics
 			SK.RestoreToCount (count);
 		}
 
+		/// <summary>The host's record of the text drawn: while it is set, each text drawn is added with the point of its baseline on the canvas.</summary>
+		public static System.Collections.Generic.List<(string Text, float X, float Y)> TextLog;
+
 		/// <summary>Draws text with its baseline at y, aligned on x by the paint's TextAlign.</summary>
 		public void DrawText (string text, float x, float y, Paint paint)
 		{
 			if (string.IsNullOrEmpty (text))
 				return;
+			if (TextLog != null) {
+				var at = SK.TotalMatrix.MapPoint (x, y);
+				TextLog.Add ((text, at.X, at.Y));
+			}
 			SK.DrawText (text, x, y, (SKTextAlign) (int) paint.TextAlign, paint.Font, paint.SK);
 			if (!paint.UnderlineText && !paint.StrikeThruText)
 				return;

@@ -21,7 +21,8 @@ namespace Android.Views
 		internal const int LongPressTimeout = 500;
 
 		static Handler mainHandler;
-		static Handler MainHandler => mainHandler ?? (mainHandler = new Handler (Looper.MainLooper));
+		/// <summary>The handler of the main looper; a new one when the host has prepared a new main looper (the app started again).</summary>
+		static Handler MainHandler => mainHandler != null && mainHandler.Looper == Looper.MainLooper ? mainHandler : (mainHandler = new Handler (Looper.MainLooper));
 
 		Context context;
 		IViewParent parent;
@@ -983,6 +984,7 @@ namespace Android.Views
 		readonly Transformation transformation = new Transformation ();
 		static readonly List<View> animating = new List<View> ();
 		static bool ticking;
+		static Looper tickLooper;
 
 		public Animation Animation {
 			get => animation;
@@ -991,8 +993,9 @@ namespace Android.Views
 				if (value != null) {
 					if (!animating.Contains (this))
 						animating.Add (this);
-					if (!ticking) {
+					if (!ticking || tickLooper != Looper.MainLooper) {
 						ticking = true;
+						tickLooper = Looper.MainLooper;
 						MainHandler.PostDelayed (Tick, Android.Animation.ValueAnimator.FrameMillis);
 					}
 				}
