@@ -32,8 +32,6 @@ namespace Android.Animation
 
 		public event EventHandler AnimationEnd;
 
-		public event EventHandler AnimationCancel;
-
 		public abstract long Duration { get; }
 
 		public abstract Animator SetDuration (long duration);
@@ -60,8 +58,6 @@ namespace Android.Animation
 
 		public void RemoveListener (IAnimatorListener listener) => listeners.Remove (listener);
 
-		public void RemoveAllListeners () => listeners.Clear ();
-
 		private protected void NotifyStart ()
 		{
 			foreach (var l in listeners.ToArray ())
@@ -73,7 +69,6 @@ namespace Android.Animation
 		{
 			foreach (var l in listeners.ToArray ())
 				l.OnAnimationCancel (this);
-			AnimationCancel?.Invoke (this, EventArgs.Empty);
 		}
 
 		private protected void NotifyEnd ()

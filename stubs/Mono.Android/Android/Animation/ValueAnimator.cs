@@ -18,12 +18,6 @@ namespace Android.Animation
 			public ValueAnimator Animation { get; }
 		}
 
-		[Register ("android/animation/ValueAnimator$AnimatorUpdateListener", DoNotGenerateAcw = true)]
-		public partial interface IAnimatorUpdateListener : IJavaObject
-		{
-			void OnAnimationUpdate (ValueAnimator animation);
-		}
-
 		int[] ints;
 		float[] floats;
 		long duration = 300, startTime;
@@ -48,8 +42,6 @@ namespace Android.Animation
 
 		public event EventHandler<AnimatorUpdateEventArgs> Update;
 
-		public void AddUpdateListener (IAnimatorUpdateListener listener) => Update += (s, e) => listener.OnAnimationUpdate (this);
-
 		public override long Duration => duration;
 
 		public override Animator SetDuration (long duration)
@@ -59,8 +51,6 @@ namespace Android.Animation
 		}
 
 		public virtual ITimeInterpolator Interpolator { get; set; }
-
-		public void SetInterpolator (ITimeInterpolator value) => Interpolator = value;
 
 		public Java.Lang.Object AnimatedValue { get; private set; }
 

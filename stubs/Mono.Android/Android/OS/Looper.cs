@@ -74,13 +74,6 @@ namespace Android.OS
 		{
 			quit = true;
 			queue.Clear ();
-			queue.WaitForWork (0);
-		}
-
-		public void QuitSafely ()
-		{
-			quit = true;
-			queue.WaitForWork (0);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin's Android.OS.Message (android.os.Message): what a Handler queues on its looper.
+// Stand-in for Xamarin's Android.OS.Message (android.os.Message): what a Handler queues on its looper (here the runnables it posts).
 using System;
 using Android.Runtime;
 
@@ -7,42 +7,23 @@ namespace Android.OS
 	[Register ("android/os/Message", DoNotGenerateAcw = true)]
 	public sealed partial class Message : Java.Lang.Object
 	{
-		public int What { get; set; }
-		public int Arg1 { get; set; }
-		public int Arg2 { get; set; }
-		public Java.Lang.Object Obj { get; set; }
-		public Handler Target { get; set; }
-		public long When { get; internal set; }
-		public Java.Lang.IRunnable Callback { get; internal set; }
+		internal Handler Target;
+		internal Java.Lang.IRunnable Callback;
 		internal Action Action;
 
-		public Message ()
+		internal Message ()
 		{
 		}
 
-		public static Message Obtain ()
-		{
-			return new Message ();
-		}
-
-		public static Message Obtain (Handler h, int what)
-		{
-			return new Message { Target = h, What = what };
-		}
-
-		public static Message Obtain (Handler h, int what, Java.Lang.Object obj)
-		{
-			return new Message { Target = h, What = what, Obj = obj };
-		}
-
-		public void SendToTarget ()
-		{
-			Target.SendMessage (this);
-		}
+		/// <summary>The uptime at which it runs.</summary>
+		public long When { get; internal set; }
 
 		internal void Dispatch ()
 		{
-			Target.DispatchMessage (this);
+			if (Action != null)
+				Action ();
+			else
+				Callback?.Run ();
 		}
 	}
 }

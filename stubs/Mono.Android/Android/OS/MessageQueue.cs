@@ -40,8 +40,10 @@ namespace Android.OS
 
 		internal void Clear ()
 		{
-			lock (messages)
+			lock (messages) {
 				messages.Clear ();
+				Monitor.PulseAll (messages);
+			}
 		}
 
 		internal void WaitForWork (int millis)

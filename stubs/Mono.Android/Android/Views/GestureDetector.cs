@@ -74,9 +74,7 @@ namespace Android.Views
 		{
 		}
 
-		public IOnDoubleTapListener DoubleTapListener { get; set; }
-
-		public void SetOnDoubleTapListener (IOnDoubleTapListener onDoubleTapListener) => DoubleTapListener = onDoubleTapListener;
+		IOnDoubleTapListener DoubleTapListener { get; }
 
 		public bool IsLongpressEnabled { get; set; } = true;
 

@@ -88,8 +88,6 @@ namespace Android.Views
 
 		public override long EventTime => eventTime;
 
-		public bool IsShiftPressed => (MetaState & MetaKeyStates.ShiftOn) != 0;
-
 		/// <summary>The character the key types on a US keyboard (0 for none).</summary>
 		public int UnicodeChar => GetUnicodeChar (MetaState);
 

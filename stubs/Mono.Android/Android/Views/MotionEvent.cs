@@ -61,8 +61,6 @@ namespace Android.Views
 
 		public float GetHistoricalY (int pointerIndex, int pos) => history [pos].ys [pointerIndex] + offsetY;
 
-		public long GetHistoricalEventTime (int pos) => history [pos].t;
-
 		/// <summary>Android's addBatch: the current sample becomes history and (x, y) the current one.</summary>
 		public void AddBatch (long eventTime, float x, float y, float pressure, float size, MetaKeyStates metaState)
 		{

@@ -17,7 +17,6 @@ namespace Android.Views
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
 	public partial class View : Java.Lang.Object, KeyEvent.ICallback, Drawable.ICallback
 	{
-		public const int NoId = -1;
 		internal const int LongPressTimeout = 500;
 
 		static Handler mainHandler;
@@ -28,13 +27,12 @@ namespace Android.Views
 		IViewParent parent;
 		ViewGroup.LayoutParams layoutParams;
 		ViewStates visibility = ViewStates.Visible;
-		bool enabled = true, clickable, longClickable, focusable, focusableInTouchMode, pressed, selected, activated;
+		bool enabled = true, clickable, longClickable, focusable, focusableInTouchMode, pressed, selected;
 		bool willNotDraw, attached, layoutRequested = true, dirty = true, hasPerformedLongPress, inLongPressWait;
 		int left, top, right, bottom, measuredWidth, measuredHeight, oldWidthSpec = int.MinValue, oldHeightSpec = int.MinValue;
 		int paddingLeft, paddingTop, paddingRight, paddingBottom, scrollX, scrollY, minWidth, minHeight;
 		float translationX, translationY, scaleX = 1, scaleY = 1, rotation, alpha = 1;
 		float? pivotX, pivotY;
-		Dictionary<int, Java.Lang.Object> keyedTags;
 		Action longPressCheck;
 
 		public View (Context context)
@@ -64,19 +62,9 @@ namespace Android.Views
 
 		public Context Context => context;
 
-		public virtual int Id { get; set; } = NoId;
+		public virtual int Id { get; set; } = -1;
 
 		public virtual Java.Lang.Object Tag { get; set; }
-
-		public virtual void SetTag (int key, Java.Lang.Object tag)
-		{
-			(keyedTags ?? (keyedTags = new Dictionary<int, Java.Lang.Object> ())) [key] = tag;
-		}
-
-		public virtual Java.Lang.Object GetTag (int key)
-		{
-			return keyedTags != null && keyedTags.TryGetValue (key, out var t) ? t : null;
-		}
 
 		#region Tree
 
@@ -107,21 +95,6 @@ namespace Android.Views
 		internal void SetLayoutParamsQuiet (ViewGroup.LayoutParams lp)
 		{
 			layoutParams = lp;
-		}
-
-		public T FindViewById<T> (int id) where T : View
-		{
-			return (T) FindViewById (id);
-		}
-
-		public View FindViewById (int id)
-		{
-			return id == NoId ? null : FindViewTraversal (id);
-		}
-
-		internal virtual View FindViewTraversal (int id)
-		{
-			return Id == id ? this : null;
 		}
 
 		public virtual void BringToFront ()
@@ -169,16 +142,8 @@ namespace Android.Views
 
 		public StatusBarVisibility SystemUiVisibility { get; set; }
 
-		public bool FitsSystemWindows { get; set; }
-
 		[Obsolete]
-		protected virtual bool FitSystemWindows (Rect insets)
-		{
-			if (!FitsSystemWindows)
-				return false;
-			SetPadding (insets.Left, insets.Top, insets.Right, insets.Bottom);
-			return true;
-		}
+		protected virtual bool FitSystemWindows (Rect insets) => false;
 
 		public virtual WindowInsets OnApplyWindowInsets (WindowInsets insets)
 		{
@@ -317,15 +282,6 @@ namespace Android.Views
 		{
 		}
 
-		public virtual bool Activated {
-			get => activated;
-			set {
-				activated = value;
-				RefreshDrawableState ();
-				Invalidate ();
-			}
-		}
-
 		int[] drawableState;
 
 		public void RefreshDrawableState ()
@@ -335,7 +291,7 @@ namespace Android.Views
 			(parent as ViewGroup)?.ChildDrawableStateChanged (this);
 		}
 
-		/// <summary>The state set drawables are shown in: enabled, pressed, selected, activated (and what subclasses add).</summary>
+		/// <summary>The state set drawables are shown in: enabled, focused, pressed, selected (and what subclasses add).</summary>
 		public int[] GetDrawableState () => drawableState ?? (drawableState = OnCreateDrawableState (0));
 
 		protected virtual int[] OnCreateDrawableState (int extraSpace)
@@ -349,8 +305,6 @@ namespace Android.Views
 				list.Add (Android.Resource.Attribute.StatePressed);
 			if (selected)
 				list.Add (Android.Resource.Attribute.StateSelected);
-			if (activated)
-				list.Add (Android.Resource.Attribute.StateActivated);
 			var state = new int [list.Count + extraSpace];
 			list.CopyTo (state);
 			return state;
@@ -372,8 +326,6 @@ namespace Android.Views
 				Invalidate ();
 		}
 
-		public bool WillNotDraw () => willNotDraw;
-
 		public bool DrawingCacheEnabled { get; set; }
 
 		public bool KeepScreenOn { get; set; }
@@ -381,8 +333,6 @@ namespace Android.Views
 		public bool HorizontalScrollBarEnabled { get; set; }
 
 		public bool VerticalScrollBarEnabled { get; set; } = true;
-
-		public bool HorizontalFadingEdgeEnabled { get; set; }
 
 		public bool VerticalFadingEdgeEnabled { get; set; }
 
@@ -515,8 +465,6 @@ namespace Android.Views
 		public int PaddingTop => paddingTop;
 		public int PaddingRight => paddingRight;
 		public int PaddingBottom => paddingBottom;
-		public int PaddingStart => paddingLeft;
-		public int PaddingEnd => paddingRight;
 
 		public virtual void SetPadding (int left, int top, int right, int bottom)
 		{
@@ -529,8 +477,6 @@ namespace Android.Views
 			RequestLayout ();
 			Invalidate ();
 		}
-
-		public virtual void SetPaddingRelative (int start, int top, int end, int bottom) => SetPadding (start, top, end, bottom);
 
 		public int MinimumWidth => minWidth;
 
@@ -551,11 +497,6 @@ namespace Android.Views
 		protected virtual int SuggestedMinimumWidth => minWidth;
 
 		protected virtual int SuggestedMinimumHeight => minHeight;
-
-		public void GetHitRect (Rect outRect)
-		{
-			outRect.Set (left + (int) translationX, top + (int) translationY, right + (int) translationX, bottom + (int) translationY);
-		}
 
 		public virtual void GetFocusedRect (Rect r) => GetDrawingRect (r);
 
@@ -585,31 +526,10 @@ namespace Android.Views
 
 		public void GetLocationOnScreen (int[] location) => GetLocationInWindow (location);
 
-		public bool GetGlobalVisibleRect (Rect r)
-		{
-			var loc = new int [2];
-			GetLocationInWindow (loc);
-			r.Set (loc [0], loc [1], loc [0] + Width, loc [1] + Height);
-			return IsShown && Width > 0 && Height > 0;
-		}
-
-		public bool GetLocalVisibleRect (Rect r)
-		{
-			r.Set (0, 0, Width, Height);
-			return IsShown && Width > 0 && Height > 0;
-		}
-
 		public void OffsetTopAndBottom (int offset)
 		{
 			top += offset;
 			bottom += offset;
-			InvalidateParent ();
-		}
-
-		public void OffsetLeftAndRight (int offset)
-		{
-			left += offset;
-			right += offset;
 			InvalidateParent ();
 		}
 
@@ -727,10 +647,6 @@ namespace Android.Views
 
 		public int MeasuredHeight => measuredHeight;
 
-		public int MeasuredWidthAndState => measuredWidth;
-
-		public int MeasuredHeightAndState => measuredHeight;
-
 		public bool IsLayoutRequested => layoutRequested;
 
 		/// <summary>Measures the view through OnMeasure, unless the specs are the last ones and no layout was asked for.</summary>
@@ -778,8 +694,6 @@ namespace Android.Views
 				return size;
 			}
 		}
-
-		public static int ResolveSizeAndState (int size, int measureSpec, int childMeasuredState) => ResolveSize (size, measureSpec);
 
 		/// <summary>Sets the frame; a new size calls OnSizeChanged; then OnLayout when the frame changed or a layout was asked for.</summary>
 		public virtual void Layout (int l, int t, int r, int b)
@@ -847,8 +761,6 @@ namespace Android.Views
 		public void Invalidate (int l, int t, int r, int b) => Invalidate ();
 
 		public void PostInvalidate () => Post (Invalidate);
-
-		public void PostInvalidateDelayed (long delayMilliseconds) => PostDelayed (Invalidate, delayMilliseconds);
 
 		public void PostInvalidateOnAnimation () => Post (Invalidate);
 
@@ -1077,8 +989,6 @@ namespace Android.Views
 
 		public bool PostDelayed (Java.Lang.IRunnable action, long delayMillis) => MainHandler.PostDelayed (action, delayMillis);
 
-		public void PostOnAnimation (Action action) => MainHandler.Post (action);
-
 		public bool RemoveCallbacks (Action action)
 		{
 			if (action != null)
@@ -1130,22 +1040,6 @@ namespace Android.Views
 			public bool HasFocus { get; }
 		}
 
-		public class KeyEventArgs : EventArgs
-		{
-			public KeyEventArgs (bool handled, Keycode keyCode, KeyEvent e)
-			{
-				Handled = handled;
-				KeyCode = keyCode;
-				Event = e;
-			}
-
-			public bool Handled { get; set; }
-
-			public Keycode KeyCode { get; }
-
-			public KeyEvent Event { get; }
-		}
-
 		EventHandler click;
 		EventHandler<LongClickEventArgs> longClick;
 
@@ -1162,10 +1056,6 @@ namespace Android.Views
 		public event EventHandler<TouchEventArgs> Touch;
 
 		public event EventHandler<FocusChangeEventArgs> FocusChange;
-
-		public event EventHandler<KeyEventArgs> KeyPress;
-
-		public bool HasOnClickListeners => click != null;
 
 		/// <summary>Raises Click; true when a handler ran.</summary>
 		public virtual bool PerformClick ()
@@ -1259,12 +1149,6 @@ namespace Android.Views
 
 		public virtual bool DispatchKeyEvent (KeyEvent e)
 		{
-			if (enabled && KeyPress != null) {
-				var args = new KeyEventArgs (true, e.KeyCode, e);
-				KeyPress (this, args);
-				if (args.Handled)
-					return true;
-			}
 			return e.Dispatch (this, KeyDispatcherState, this);
 		}
 
@@ -1317,8 +1201,6 @@ namespace Android.Views
 
 		public virtual bool HasFocus => focused;
 
-		public bool IsFocusable => focusable;
-
 		public virtual View FindFocus () => focused ? this : null;
 
 		public bool RequestFocus () => RequestFocus (FocusSearchDirection.Down, null);
@@ -1341,8 +1223,6 @@ namespace Android.Views
 
 		/// <summary>The device is a touch screen: views are in touch mode, where only views focusable in touch mode take the focus.</summary>
 		public bool IsInTouchMode => true;
-
-		public bool RequestFocusFromTouch () => RequestFocus ();
 
 		/// <summary>The next focusable view in the window in that direction, in tree order (forward, down, right) or back.</summary>
 		public virtual View FocusSearch (FocusSearchDirection direction)

@@ -19,9 +19,11 @@ namespace Android.Views
 			return new ViewConfiguration (Density (context));
 		}
 
-		internal static float Density (Context context)
+		/// <summary>The screen density the host set in the display metrics (1 while it set none).</summary>
+		static float Density (Context context)
 		{
-			return 1f;
+			float d = (context?.Resources ?? Android.Content.Res.Resources.System).DisplayMetrics.Density;
+			return d > 0 ? d : 1f;
 		}
 
 		public static int TapTimeout => 100;

@@ -114,11 +114,6 @@ namespace Android.Views
 				set => LeftMargin = value;
 			}
 
-			public int MarginEnd {
-				get => RightMargin;
-				set => RightMargin = value;
-			}
-
 			public void SetMargins (int left, int top, int right, int bottom)
 			{
 				LeftMargin = left;
@@ -227,10 +222,6 @@ namespace Android.Views
 		{
 		}
 
-		public virtual void OnViewRemoved (View child)
-		{
-		}
-
 		public virtual void RemoveView (View view)
 		{
 			int i = children.IndexOf (view);
@@ -250,14 +241,6 @@ namespace Android.Views
 			int i = children.IndexOf (view);
 			if (i >= 0)
 				RemoveViewInternal (i);
-		}
-
-		public virtual void RemoveViews (int start, int count)
-		{
-			for (int i = start + count - 1; i >= start; i--)
-				RemoveViewInternal (i);
-			RequestLayout ();
-			Invalidate ();
 		}
 
 		public virtual void RemoveAllViews ()
@@ -286,7 +269,6 @@ namespace Android.Views
 				child.DispatchDetachedFromWindow ();
 			children.RemoveAt (index);
 			child.AssignParent (null);
-			OnViewRemoved (child);
 		}
 
 		public virtual void BringChildToFront (View child)
@@ -298,18 +280,6 @@ namespace Android.Views
 				RequestLayout ();
 				Invalidate ();
 			}
-		}
-
-		internal override View FindViewTraversal (int id)
-		{
-			if (Id == id)
-				return this;
-			foreach (var c in children) {
-				var v = c.FindViewTraversal (id);
-				if (v != null)
-					return v;
-			}
-			return null;
 		}
 
 		internal override void DispatchAttachedToWindow ()
@@ -433,8 +403,6 @@ namespace Android.Views
 
 		#region Draw
 
-		public bool ClipChildren => clipChildren;
-
 		internal bool ClipChildrenFlag => clipChildren;
 
 		public virtual void SetClipChildren (bool clipChildren)
@@ -458,8 +426,6 @@ namespace Android.Views
 			get => childrenDrawingOrderEnabled;
 			set => childrenDrawingOrderEnabled = value;
 		}
-
-		protected void SetChildrenDrawingOrderEnabled (bool enabled) => childrenDrawingOrderEnabled = enabled;
 
 		protected virtual int GetChildDrawingOrder (int childCount, int i) => i;
 

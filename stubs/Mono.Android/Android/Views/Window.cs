@@ -44,8 +44,6 @@ namespace Android.Views
 			}
 		}
 
-		public View CurrentFocus => decor?.FindFocus ();
-
 		public virtual void SetContentView (View view)
 		{
 			SetContentView (view, new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));

@@ -86,8 +86,6 @@ namespace Android.Views.Animations
 
 		public virtual void Start () => StartTime = StartOnFirstFrame;
 
-		public virtual void StartNow () => StartTime = Android.OS.SystemClock.UptimeMillis ();
-
 		/// <summary>Ends a started animation now: its end listeners run.</summary>
 		public virtual void Cancel ()
 		{

@@ -19,8 +19,6 @@ namespace Android.Views.InputMethods
 		{
 		}
 
-		public void SetTarget (IInputConnection target) => this.target = target;
-
 		public virtual bool CommitText (Java.Lang.ICharSequence text, int newCursorPosition) => target.CommitText (text, newCursorPosition);
 
 		public virtual bool DeleteSurroundingText (int beforeLength, int afterLength) => target.DeleteSurroundingText (beforeLength, afterLength);
