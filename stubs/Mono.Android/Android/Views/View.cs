@@ -985,6 +985,7 @@ namespace Android.Views
 		readonly Transformation transformation = new Transformation ();
 		static readonly List<View> animating = new List<View> ();
 		static bool ticking;
+		static Looper tickLooper;
 
 		public Animation Animation {
 			get => animation;
@@ -993,8 +994,9 @@ namespace Android.Views
 				if (value != null) {
 					if (!animating.Contains (this))
 						animating.Add (this);
-					if (!ticking) {
+					if (!ticking || tickLooper != Looper.MainLooper) {
 						ticking = true;
+						tickLooper = Looper.MainLooper;
 						MainHandler.PostDelayed (Tick, Android.Animation.ValueAnimator.FrameMillis);
 					}
 				}
