@@ -112,6 +112,13 @@ namespace Renvaren.UI.GVM
 				// is reused for the point alone.
 				if (dVar <= bestRating)
 				{
+					// As in MergePair: a single point already on the map leaves it, and the
+					// cluster it becomes is added as new.
+					if (!c.IsNew && c.Mass == 1)
+					{
+						_deletedItems.Add(c.Item);
+						c.IsNew = true;
+					}
 					c.Add(m, pt);
 					updatePairs(c);
 					c.Item = point.Merge(c.Item);
