@@ -60,7 +60,7 @@ namespace AndroidHost
 			return activity;
 		}
 
-		/// <summary>Runs the main looper for the given time in frames of 16 ms, laying the window out and drawing it in each frame that asks for it.</summary>
+		/// <summary>Runs the main looper for the given time in frames of 16 ms, laying the window out in each frame that asks for it.</summary>
 		public static void Run(Activity activity, int millis = 1000)
 		{
 			for (int t = 0; t <= millis; t += 16)
@@ -72,8 +72,6 @@ namespace AndroidHost
 					decor.Measure(View.MeasureSpec.MakeMeasureSpec(Width, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(Height, MeasureSpecMode.Exactly));
 					decor.Layout(0, 0, Width, Height);
 				}
-				if (decor.IsDirty)
-					decor.Draw(new Canvas());
 			}
 		}
 

@@ -40,6 +40,16 @@ namespace Renvaren.Tests.List
 
 		public static void Tap(BaseActivity activity, View view, float x, float y) => Touch(activity, view, x, y, y);
 
+		/// <summary>Frames in which the window is drawn, as Android draws a dirty window: scrollers move on as they are drawn.</summary>
+		public static void Frames(BaseActivity activity, int millis)
+		{
+			for (int t = 0; t < millis; t += 16)
+			{
+				AppHost.Run(activity, 16);
+				activity.Window.DecorView.Draw(new Canvas());
+			}
+		}
+
 		/// <summary>The texts drawn in the window, from the top down.</summary>
 		public static List<string> Drawn(BaseActivity activity)
 		{
@@ -230,6 +240,7 @@ namespace Renvaren.Tests.List
 			AppHost.Run(activity);
 			var picker = Screen.Tree(activity.Window.DecorView).OfType<Renvaren.UI.MonoDroid.UltimateList.ComboPicker>().Single();
 			Screen.Tap(activity, picker, picker.Width / 2, picker.Height / 2 + picker.Height / 5);
+			Screen.Frames(activity, 500);
 			Screen.Tap(activity, activity.Window.DecorView, 10, AppHost.Height - 10);
 			Assert.Equal(new object[] { "Won" }, finished);
 		}
