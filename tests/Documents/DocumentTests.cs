@@ -88,6 +88,21 @@ namespace Renvaren.Tests.Documents
 		}
 
 		[Fact]
+		public void PdfOpensInTheViewerPageFromTheAssets()
+		{
+			var doc = (DocumentView)Show(typeof(IDocumentView));
+			var pdf = Path.Combine(Path.GetTempPath(), "offer.pdf");
+			File.WriteAllText(pdf, "%PDF-1.4");
+			doc.Load(pdf, "application/pdf", null);
+			AppHost.Run(activity, 100);
+
+			var page = (Android.Webkit.WebView)doc.GetChildAt(0);
+			Assert.Equal("file:///android_asset/www/PDF/web/viewer.html", page.Url);
+			activity.Assets.Open("www/PDF/web/viewer.html").Dispose();
+			Assert.Equal("PDFViewerApplication.open('file://" + pdf + "')", page.Scripts.Last().Script);
+		}
+
+		[Fact]
 		public void InkBoxRecordsStrokesSavesThemAsPngAndSvgAndLoadsTheSvgBack()
 		{
 			var doc = (DocumentView)Show(typeof(IDocumentView));
@@ -154,7 +169,7 @@ namespace Renvaren.Tests.Documents
 			web.CallFromPage("CrmBridge", "println", "7;getAccount:42");
 			AppHost.Run(activity, 100);
 			Assert.Equal("42", received);
-			Assert.Equal("void(MobileCRM.bridge.setResponse('7',{\"name\":\"Contoso\"}))", web.Scripts.Last().Script);
+			Assert.Equal("MobileCRM.bridge.setResponse('7',{\"name\":\"Contoso\"})", web.Scripts.Last().Script);
 		}
 
 		[Fact]
@@ -168,7 +183,7 @@ namespace Renvaren.Tests.Documents
 			Assert.Equal("file:///android_asset/www/ImageEditor/index.html", page.Url);
 			using (var html = new StreamReader(activity.Assets.Open("www/ImageEditor/index.html")))
 				Assert.Contains("function openImageFromUrl(", html.ReadToEnd());
-			Assert.StartsWith("void(openImageFromUrl({imagePath: '" + Path.GetTempPath(), page.Scripts.Last().Script);
+			Assert.StartsWith("openImageFromUrl({imagePath: '" + Path.GetTempPath(), page.Scripts.Last().Script);
 
 			var edited = Image(32, 24, Bitmap.CompressFormat.Png);
 			page.CallFromPage("CrmBridge", "println", "2;handleExportedImage:data:image/png;base64," + Convert.ToBase64String(edited));
@@ -177,15 +192,31 @@ namespace Renvaren.Tests.Documents
 			Assert.Equal((32, 24, true), (doc.DocumentInfo.ImageWidth, doc.DocumentInfo.ImageHeight, doc.IsDirty));
 		}
 
+		[Fact]
+		public void RoutePlanOpensItsWebPanelAtTheEditorHeightUnderItsOverview()
+		{
+			var plan = (RoutePlanView)Show(typeof(IRoutePlanView));
+			var web = (View)plan.IFrameView;
+			var overview = Enumerable.Range(0, plan.ChildCount).Select(plan.GetChildAt).OfType<Android.Widget.TextView>().Single();
+			plan.OverviewText = "3 stops, 12 km";
+			Assert.Equal((ViewStates.Gone, plan.Height), (web.Visibility, overview.Bottom));
+
+			plan.SetEditMode(true, 200);
+			AppHost.Run(activity, 100);
+			// the editor height is in page units: 400 pixels at the page's zoom of 2 (320 dpi)
+			Assert.Equal((ViewStates.Visible, plan.Height - 400, plan.Height - 400), (web.Visibility, web.Top, overview.Bottom));
+			Assert.Equal("3 stops, 12 km", overview.Text);
+		}
+
 		/// <summary>The document view's capture-photo action: the camera intent it started, with the file the camera is to fill.</summary>
-		(HostState.ActivityStart, string) CapturePhoto(IDocumentView doc)
+		(HostState.ActivityStart, Android.Net.Uri) CapturePhoto(IDocumentView doc)
 		{
 			HostState.GrantedPermissions.UnionWith(new[] { Manifest.Permission.Camera, Manifest.Permission.ReadExternalStorage });
 			doc.ExecuteAction(DocumentAction.CapturePhoto);
 			AppHost.Run(activity, 100);
 			var start = HostState.StartedActivities.Last();
 			Assert.Equal(MediaStore.ActionImageCapture, start.Intent.Action);
-			return (start, ((Android.Net.Uri)start.Intent.Extras.Get(MediaStore.ExtraOutput)).Path);
+			return (start, (Android.Net.Uri)start.Intent.Extras.Get(MediaStore.ExtraOutput));
 		}
 
 		[Fact]
@@ -193,10 +224,11 @@ namespace Renvaren.Tests.Documents
 		{
 			var doc = (IDocumentView)Show(typeof(IDocumentView));
 			var (camera, output) = CapturePhoto(doc);
-			File.WriteAllBytes(output, Image(80, 60, Bitmap.CompressFormat.Jpeg));
+			using (var photo = activity.ContentResolver.OpenOutputStream(output))
+				photo.Write(Image(80, 60, Bitmap.CompressFormat.Jpeg));
 			HostState.DeliverResult(activity, camera.RequestCode, Result.Ok, null);
 
-			Assert.Equal(Path.GetFileName(output), doc.FileName);
+			Assert.Equal(output.LastPathSegment, doc.FileName);
 			Assert.Equal("image/jpeg", doc.MimeType);
 			Assert.Equal((DocumentKind.Image, 80, 60), (doc.DocumentInfo.DocumentKind, doc.DocumentInfo.ImageWidth, doc.DocumentInfo.ImageHeight));
 		}
@@ -238,7 +270,7 @@ namespace Renvaren.Tests.Documents
 			var (camera, output) = CapturePhoto(doc);
 			HostState.DeliverResult(activity, camera.RequestCode, Result.Canceled, null);
 
-			Assert.False(File.Exists(output));
+			Assert.Throws<FileNotFoundException>(() => activity.ContentResolver.OpenInputStream(output));
 			Assert.Equal("Signature.svg", doc.FileName);
 		}
 

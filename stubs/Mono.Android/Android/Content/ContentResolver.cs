@@ -196,6 +196,17 @@ namespace Android.Content
 			throw new Java.IO.FileNotFoundException ("No content provider: " + uri);
 		}
 
+		/// <summary>Writes the file behind a file URI or a shared content URI (a camera app fills the app's placeholder so).</summary>
+		public Stream OpenOutputStream (Android.Net.Uri uri)
+		{
+			if (uri.Scheme == SchemeFile)
+				return File.Create (uri.Path);
+			lock (files)
+				if (files.TryGetValue (uri.ToString (), out var f))
+					return File.Create (f.path);
+			throw new Java.IO.FileNotFoundException ("No content provider: " + uri);
+		}
+
 		sealed class Device : ContentResolver
 		{
 			public Device ()
