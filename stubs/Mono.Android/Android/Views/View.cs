@@ -769,6 +769,7 @@ namespace Android.Views
 		/// <summary>Draws the background, then OnDraw, then the children (DispatchDraw), in the view's scrolled coordinates.</summary>
 		public virtual void Draw (Canvas canvas)
 		{
+			bool invalidated = dirty;
 			dirty = false;
 			if (background != null) {
 				background.SetBounds (0, 0, Width, Height);
@@ -780,10 +781,23 @@ namespace Android.Views
 					background.Draw (canvas);
 				}
 			}
-			if (!willNotDraw)
+			if (!willNotDraw && DrawingCacheEnabled) {
+				// The drawing cache: what OnDraw drew is replayed until the view itself is invalidated.
+				if (invalidated || drawingCache == null) {
+					using (var recorder = new SkiaSharp.SKPictureRecorder ()) {
+						var cacheCanvas = new Canvas { SK = recorder.BeginRecording (new SkiaSharp.SKRect (scrollX, scrollY, scrollX + Width, scrollY + Height)) };
+						OnDraw (cacheCanvas);
+						drawingCache?.Dispose ();
+						drawingCache = recorder.EndRecording ();
+					}
+				}
+				canvas.SK.DrawPicture (drawingCache);
+			} else if (!willNotDraw)
 				OnDraw (canvas);
 			DispatchDraw (canvas);
 		}
+
+		SkiaSharp.SKPicture drawingCache;
 
 		protected virtual void OnDraw (Canvas canvas)
 		{
