@@ -36,12 +36,15 @@ namespace Renvaren.Tests.Chart
 			});
 		}
 
-		/// <summary>The chart's item views: one per drawn bar, or the pie's overlay; they exist once the chart is drawn.</summary>
-		static List<View> Items(ShownView shown)
+		/// <summary>
+		/// Where the chart's item views are in the window: one per drawn bar, or the pie's overlay. They
+		/// exist once the chart is drawn; a redraw that its own drawing asks for lays a second set on the first.
+		/// </summary>
+		static List<Rectangle> Items(ShownView shown)
 		{
 			shown.Draw();
 			var chart = (ViewGroup)((ViewGroup)shown.View).GetChildAt(0);
-			return Enumerable.Range(1, chart.ChildCount - 1).Select(chart.GetChildAt).ToList();
+			return Enumerable.Range(1, chart.ChildCount - 1).Select(i => ShownView.Frame(chart.GetChildAt(i))).Distinct().ToList();
 		}
 
 		[Fact]
@@ -49,7 +52,7 @@ namespace Renvaren.Tests.Chart
 		{
 			using (var shown = ShowChart(ChartType.Column, Sales))
 			{
-				var bars = Items(shown).Select(ShownView.Frame).ToList();
+				var bars = Items(shown);
 				Assert.Equal(3, bars.Count);
 				Assert.Single(bars.Select(b => b.Bottom).Distinct());
 				Assert.InRange(bars[1].Height / (double)bars[0].Height, 1.95, 2.05);
@@ -68,7 +71,7 @@ namespace Renvaren.Tests.Chart
 		{
 			using (var shown = ShowChart(ChartType.Pie, Sales))
 			{
-				var pie = ShownView.Frame(Items(shown).Single());
+				var pie = Items(shown).Single();
 				var bitmap = shown.Draw();
 				// Degrees of a circle inside the pie that each slice covers; the first three slice
 				// colours are mostly blue, green and red.
@@ -91,7 +94,7 @@ namespace Renvaren.Tests.Chart
 		{
 			using (var shown = ShowChart(ChartType.Column, new[] { new Sale { Region = "Loss", Amount = -10 }, new Sale { Region = "Gain", Amount = 30 } }))
 			{
-				var bars = Items(shown).Select(ShownView.Frame).ToList();
+				var bars = Items(shown);
 				Assert.InRange(bars[0].Top - bars[1].Bottom, 0, 1);
 				Assert.InRange(bars[1].Height / (double)bars[0].Height, 2.9, 3.1);
 			}
