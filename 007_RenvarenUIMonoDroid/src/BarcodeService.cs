@@ -5,7 +5,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 
-using Renvaren.Controls.CommonControls;
 
 namespace Renvaren.UI.MonoDroid
 {

@@ -106,7 +106,7 @@ namespace Renvaren.UI.MonoDroid
 			List<ICalendar> result = new List<ICalendar>();
 
 			// Without the read permission an empty list is returned.
-			if (BaseActivity.Instance.CheckPermissions(Android.Manifest.Permission.ReadCalendar))
+			if (BaseActivity.Instance.CheckPermissions(new[] { Android.Manifest.Permission.ReadCalendar }))
 			{
 				using (ICursor cur = _activity.ContentResolver.Query(ContentUri.CalendarContentUri, calendarProjection, null, null, null))
 				{
@@ -125,7 +125,7 @@ namespace Renvaren.UI.MonoDroid
 			}
 			else
 			{
-				BaseActivity.Instance.CheckPermissions(Android.Manifest.Permission.ReadCalendar, null);
+				BaseActivity.Instance.CheckPermissions(new[] { Android.Manifest.Permission.ReadCalendar }, null);
 			}
 
 			return result;
@@ -174,7 +174,7 @@ namespace Renvaren.UI.MonoDroid
 			if (calenderTemp != null)
 				return calenderTemp;
 
-			if (BaseActivity.Instance.CheckPermissions(Android.Manifest.Permission.WriteCalendar))
+			if (BaseActivity.Instance.CheckPermissions(new[] { Android.Manifest.Permission.WriteCalendar }))
 			{
 				using (ContentValues values = new ContentValues())
 				{

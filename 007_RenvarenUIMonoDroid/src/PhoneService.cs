@@ -6,7 +6,6 @@ using Android.Database;
 using Android.Provider;
 using Android.Telephony;
 
-using Renvaren.Communications;
 
 namespace Renvaren.UI.MonoDroid
 {

@@ -9,6 +9,7 @@ using Android.App;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
+using Android.Support.V4.Content;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -40,10 +41,16 @@ namespace AndroidHost
 			Build.VERSION.SdkInt = (BuildVersionCodes)28;
 			HostState.PackageName = (string)manifest.Attribute("package");
 			HostState.ExternalStorageDir = Path.Combine(HostState.DataDir, "sdcard");
+			Directory.CreateDirectory(HostState.ExternalStorageDir);
 			var cache = Path.Combine(HostState.DataDir, "cache");
 			Directory.CreateDirectory(cache);
 			Environment.SetEnvironmentVariable("TMPDIR", cache + "/");	// the app's temporary folder is its cache
+			Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(HostState.DataDir, "files")).FullName);	// and its personal folder its files
 			AssetManager.Root = Path.Combine(AppContext.BaseDirectory, "Assets");
+			// The app's FileProvider shares the folders that its paths resource (res/xml) names.
+			foreach (var provider in manifest.Descendants("provider").Where(p => ((string)p.Attribute(android + "name")).EndsWith(".FileProvider")))
+				foreach (var root in XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Resources", ((string)provider.Element("meta-data").Attribute(android + "resource")).TrimStart('@') + ".xml")).Root.Elements())
+					FileProvider.Roots[(string)root.Attribute("name")] = Path.Combine(root.Name.LocalName == "external-path" ? HostState.ExternalStorageDir : root.Name.LocalName == "cache-path" ? cache : Path.Combine(HostState.DataDir, "files"), (string)root.Attribute("path"));
 			var metrics = Resources.System.DisplayMetrics;
 			metrics.WidthPixels = Width;
 			metrics.HeightPixels = Height;

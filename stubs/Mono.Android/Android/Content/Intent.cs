@@ -145,6 +145,9 @@ namespace Android.Content
 		public int GetIntExtra (string name, int defaultValue) => extras == null ? defaultValue : extras.Get (name, defaultValue);
 		public IList<string> GetStringArrayListExtra (string name) => extras?.Get<IList<string>> (name, null);
 		public IParcelable[] GetParcelableArrayExtra (string name) => extras?.Get<IParcelable[]> (name, null);
+		// Host side (the app that the intent starts reads these).
+		public string[] GetStringArrayExtra (string name) => extras?.Get<string[]> (name, null);
+		public IList<IParcelable> GetParcelableArrayListExtra (string name) => extras?.Get<IList<IParcelable>> (name, null);
 
 		/// <summary>Whether the two intents are the same for intent resolution: action, data, type, package, component and categories (not the extras).</summary>
 		public bool FilterEquals (Intent other)

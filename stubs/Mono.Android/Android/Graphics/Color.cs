@@ -5,7 +5,7 @@ namespace Android.Graphics
 {
 	public struct Color
 	{
-		readonly int argb;
+		int argb;
 
 		public Color (int argb)
 		{
@@ -22,7 +22,7 @@ namespace Android.Graphics
 			argb = ((a & 0xff) << 24) | ((r & 0xff) << 16) | ((g & 0xff) << 8) | (b & 0xff);
 		}
 
-		public byte A => (byte) (argb >> 24);
+		public byte A { get => (byte) (argb >> 24); set => argb = (argb & 0xffffff) | (value << 24); }
 		public byte R => (byte) (argb >> 16);
 		public byte G => (byte) (argb >> 8);
 		public byte B => (byte) argb;
