@@ -4,7 +4,7 @@ using Android.Graphics;
 namespace Renvaren.UI.MonoDroid.NewDetailView
 {
     // Class introduced for correct WebServices NewDetail control class storage only (control stub storage)
-    public class WSNewDetailView : NewDetailView
+    public class WSNewDetailView : NewDetailView, IWSDetailView
     {
         public WSNewDetailView(Context context)
             : base(context)
