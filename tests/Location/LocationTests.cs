@@ -31,7 +31,12 @@ namespace Renvaren.Tests.Tracking
 			activity = AppHost.Start();
 		}
 
-		public void Dispose() => AppHost.Stop(activity);
+		public void Dispose()
+		{
+			AppHost.Stop(activity);
+			LocationManager.Providers.Remove("fused");
+			GoogleApiAvailability.Status = ConnectionResult.ServiceMissing;
+		}
 
 		void Report(double lat, double lng)
 		{
