@@ -9,6 +9,7 @@ using Android.App;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
+using Android.Support.V4.Content;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -40,10 +41,16 @@ namespace AndroidHost
 			Build.VERSION.SdkInt = (BuildVersionCodes)28;
 			HostState.PackageName = (string)manifest.Attribute("package");
 			HostState.ExternalStorageDir = Path.Combine(HostState.DataDir, "sdcard");
+			Directory.CreateDirectory(HostState.ExternalStorageDir);
 			var cache = Path.Combine(HostState.DataDir, "cache");
 			Directory.CreateDirectory(cache);
 			Environment.SetEnvironmentVariable("TMPDIR", cache + "/");	// the app's temporary folder is its cache
+			Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(HostState.DataDir, "files")).FullName);	// and its personal folder its files
 			AssetManager.Root = Path.Combine(AppContext.BaseDirectory, "Assets");
+			// The app's FileProvider shares the folders that its paths resource (res/xml) names.
+			foreach (var provider in manifest.Descendants("provider").Where(p => ((string)p.Attribute(android + "name")).EndsWith(".FileProvider")))
+				foreach (var root in XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Resources", ((string)provider.Element("meta-data").Attribute(android + "resource")).TrimStart('@') + ".xml")).Root.Elements())
+					FileProvider.Roots[(string)root.Attribute("name")] = Path.Combine(root.Name.LocalName == "external-path" ? HostState.ExternalStorageDir : root.Name.LocalName == "cache-path" ? cache : Path.Combine(HostState.DataDir, "files"), (string)root.Attribute("path"));
 			var metrics = Resources.System.DisplayMetrics;
 			metrics.WidthPixels = Width;
 			metrics.HeightPixels = Height;
@@ -60,7 +67,7 @@ namespace AndroidHost
 			return activity;
 		}
 
-		/// <summary>Runs the main looper for the given time in frames of 16 ms, laying the window out and drawing it in each frame that asks for it.</summary>
+		/// <summary>Runs the main looper for the given time in frames of 16 ms, laying the window out in each frame that asks for it.</summary>
 		public static void Run(Activity activity, int millis = 1000)
 		{
 			for (int t = 0; t <= millis; t += 16)
@@ -72,8 +79,6 @@ namespace AndroidHost
 					decor.Measure(View.MeasureSpec.MakeMeasureSpec(Width, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(Height, MeasureSpecMode.Exactly));
 					decor.Layout(0, 0, Width, Height);
 				}
-				if (decor.IsDirty)
-					decor.Draw(new Canvas());
 			}
 		}
 
