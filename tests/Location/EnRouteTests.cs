@@ -1,23 +1,30 @@
+using System;
 using System.Linq;
 using Android.App;
 using Android.Runtime;
+using AndroidHost;
+using Renvaren.UI;
 using Renvaren.UI.MonoDroid;
 using Xunit;
 
 namespace Renvaren.Tests.Tracking
 {
 	/// <summary>
-	/// EnRoute tracking over its SDK (binding 005), with the test playing the SDK host.
+	/// EnRoute tracking that Platform hands out on the running start, over its SDK (binding 005), with the test playing the SDK host.
 	/// </summary>
-	public class EnRouteTests
+	public class EnRouteTests : IDisposable
 	{
+		readonly Activity activity = AppHost.Start();
+
+		public void Dispose() => AppHost.Stop(activity);
+
 		const string Manager = "com/belrovo/enroute/android/api/GEnRouteManager";
 
 		[Fact]
 		public void Job20_StartAndLoginReachTheEnRouteHostAndItsEventsReachTheListener()
 		{
 			JniHost.Answer(Manager, "start", c => true);
-			var service = BelrovoEnRouteService.GetInstance(new Activity());
+			var service = Renvaren.UI.Platform.GetService<IBelrovoEnRouteService>();
 			Assert.True(service.Start());
 			bool? loggedIn = null;
 			service.Login("agent", "secret", ok => loggedIn = ok);
@@ -27,7 +34,7 @@ namespace Renvaren.Tests.Tracking
 			Assert.Same(service, JniHost.CallLog.Last(c => c.Method == "addListener" && c.Target == login.Target).Arguments[0]);
 			Assert.Null(loggedIn);
 
-			JniHost.Callback(service, "eventsOccurred", "(Lcom/belrovo/android/toolbox/listener/GSource;IILjava/lang/Object;Ljava/lang/Object;)V", login.Target, 1, 1, null, null);
+			JniHost.Callback((IJavaObject)service, "eventsOccurred", "(Lcom/belrovo/android/toolbox/listener/GSource;IILjava/lang/Object;Ljava/lang/Object;)V", login.Target, 1, 1, null, null);
 			Assert.True(loggedIn);
 		}
 	}

@@ -5,6 +5,8 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
 using Android.Runtime;
+using AndroidHost;
+using Renvaren.UI;
 using Com.Mapbox.Lorvobex.Offline;
 using Renvaren.UI.MonoDroid;
 using Xunit;
@@ -12,11 +14,15 @@ using Xunit;
 namespace Renvaren.Tests.Map
 {
 	/// <summary>
-	/// The offline maps service over the map SDK (binding 003). The test plays the SDK host: it answers
+	/// The offline maps service that Platform hands out on the running start, over the map SDK (binding 003). The test plays the SDK host: it answers
 	/// the region status that the service reads and calls the service back as the SDK does.
 	/// </summary>
-	public class OfflineMapTests
+	public class OfflineMapTests : IDisposable
 	{
+		readonly Activity activity = AppHost.Start();
+
+		public void Dispose() => AppHost.Stop(activity);
+
 		const string Offline = "com/mapbox/lorvobex/offline/", Builder = "com/mapbox/lorvobex/geometry/LatLngBounds$Builder";
 		static readonly string[] StatusGetters = { "getCompletedResourceCount", "getRequiredResourceCount", "isRequiredResourceCountPrecise", "getDownloadState", "isComplete" };
 
@@ -66,7 +72,7 @@ namespace Renvaren.Tests.Map
 		static MapBoxOfflineService Service()
 		{
 			Renvaren.UI.Platform.MapBoxApiKey = "key";
-			return Run(() => MapBoxOfflineService.Create(new Activity()));
+			return (MapBoxOfflineService)Run(() => Renvaren.UI.Platform.GetService<IMapBoxOfflineService>());
 		}
 
 		static List<JniCall> Download(MapBoxOfflineService service, string regions, List<string> progress)
