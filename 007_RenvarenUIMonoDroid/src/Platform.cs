@@ -429,6 +429,11 @@ namespace Renvaren.UI.MonoDroid
 				if (BLEChatService.IsAvailable(Activity))
 					return new BLEChatService(Activity);
 			}
+			else if (type == typeof(ISelectBTDeviceService))
+			{
+				if (SelectBTDeviceService.IsAvailable(Activity))
+					return new SelectBTDeviceService(Activity);
+			}
 			else if (type == typeof(IBelrovoEnRouteService))
 			{
 				return BelrovoEnRouteService.GetInstance(Activity);

@@ -16,7 +16,8 @@ namespace Android.Hardware
 			public CameraFacing Facing;
 			public int Orientation;
 			public Parameters Parameters = new Parameters ();
-			internal bool InUse;
+			/// <summary>The app's connection to the camera (null while none is open): the host gives its preview callback the frames.</summary>
+			public Camera Client { get; internal set; }
 		}
 
 		public static readonly List<Device> Devices = new List<Device> ();
@@ -54,10 +55,9 @@ namespace Android.Hardware
 		public static Camera Open (int cameraId)
 		{
 			lock (Devices) {
-				if (cameraId < 0 || cameraId >= Devices.Count || Devices [cameraId].InUse)
+				if (cameraId < 0 || cameraId >= Devices.Count || Devices [cameraId].Client != null)
 					throw new Java.Lang.RuntimeException ("Fail to connect to camera service");
-				Devices [cameraId].InUse = true;
-				return new Camera (Devices [cameraId]);
+				return Devices [cameraId].Client = new Camera (Devices [cameraId]);
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace Android.Hardware
 			released = true;
 			IsPreviewing = false;
 			lock (Devices)
-				device.InUse = false;
+				device.Client = null;
 		}
 
 		[Register ("android/hardware/Camera$PreviewCallback", DoNotGenerateAcw = true)]

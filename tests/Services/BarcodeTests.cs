@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Text;
+using Android;
+using Android.App;
+using Android.Hardware;
+using Android.Nfc;
+using Android.Views;
+using AndroidHost;
+using Renvaren.Tests.List;
+using Renvaren.UI;
+using Renvaren.UI.MonoDroid;
+using Xunit;
+using Platform = Renvaren.UI.Platform;
+
+namespace Renvaren.Tests.Services
+{
+	/// <summary>
+	/// Barcodes (job 18) on the running start: the scanner that Platform.GetService hands out, started from a list's search
+	/// bar; the host launches the scanner activity, shows its camera a code (the decoder stand-in says what a frame holds)
+	/// or brings an NFC tag near.
+	/// </summary>
+	public class BarcodeTests : IDisposable
+	{
+		readonly BaseActivity activity = (BaseActivity)AppHost.Start();
+
+		public BarcodeTests()
+		{
+			var back = new Camera.Device { Facing = CameraFacing.Back, Orientation = 90 };
+			back.Parameters.PreviewSize = new Camera.Size(640, 480);
+			Camera.Devices.Add(back);
+		}
+
+		public void Dispose()
+		{
+			HostState.GrantedPermissions.Clear();
+			Camera.Devices.Clear();
+			NfcAdapter.DefaultAdapter = null;
+			AppHost.Stop(activity);
+		}
+
+		/// <summary>The scanner activity the app started for its result, launched and laid out, as Android does.</summary>
+		Activity LaunchScanner()
+		{
+			var start = HostState.StartedActivities.Last();
+			Assert.Equal((typeof(BarcodeActivity), 10000), (start.Intent.Component.Type, start.RequestCode));
+			var scanner = HostState.Launch(start);
+			AppHost.Run(scanner, 16);
+			return scanner;
+		}
+
+		[Fact]
+		public void Job18_ABarcodeFromTheCameraReachesTheScannersEventAndTheSearchBar()
+		{
+			HostState.GrantedPermissions.Add(Manifest.Permission.Camera);
+			var list = Screen.Show<IFilterListView>(activity, (form, l) => ((Renvaren.UI.MonoDroid.UltimateList.UltimateList)l).UseBarcodeButton = true);
+			var search = Screen.Tree((View)list).OfType<SearchBar>().Single();
+			string[] scanned = null;
+			Platform.GetService<IBarcodeScanner>().ScanCompleted += (s, e) => scanned = e.Barcodes;
+			Screen.Drawn(activity);
+			Screen.Tap(activity, search, search.Width - 10, 10);
+
+			var scanner = LaunchScanner();
+			var camera = Camera.Devices[0].Client;
+			Assert.True(camera.IsPreviewing);
+			ZBar.Decoder.Answer("4006381333931", 280, 200, 360, 280);
+			camera.PreviewCallback.OnPreviewFrame(new byte[640 * 480 * 3 / 2], camera);
+			AppHost.Stop(scanner);
+			Assert.Equal(new[] { "4006381333931" }, scanned);
+			Assert.Equal("4006381333931", search.Text);
+		}
+
+		[Fact]
+		public void Job18_AnNfcTagsTextReachesTheScannersEvent()
+		{
+			HostState.GrantedPermissions.Add(Manifest.Permission.Camera);
+			NfcAdapter.DefaultAdapter = new NfcAdapter();
+			var service = Platform.GetService<IBarcodeScanner>();
+			string[] scanned = null;
+			service.ScanCompleted += (s, e) => scanned = e.Barcodes;
+			service.StartScan();
+			var scanner = LaunchScanner();
+			Assert.True(NfcAdapter.DefaultAdapter.Discover("text/plain", new NdefMessage(new[] { new NdefRecord(2, Encoding.ASCII.GetBytes("text/plain"), new byte[0], Encoding.UTF8.GetBytes("ACME-7")) })));
+			AppHost.Run(scanner, 16);
+			AppHost.Stop(scanner);
+			Assert.Equal(new[] { "ACME-7" }, scanned);
+		}
+
+		[Fact]
+		public void WithoutTheCameraPermissionTheScanCompletesEmptyAndNoScannerStarts()
+		{
+			int started = HostState.StartedActivities.Count;
+			string[] scanned = null;
+			var service = Platform.GetService<IBarcodeScanner>();
+			service.ScanCompleted += (s, e) => scanned = e.Barcodes;
+			service.StartScan();
+			AppHost.Run(activity, 16);
+			Assert.Empty(scanned);
+			Assert.Equal(started, HostState.StartedActivities.Count);
+		}
+	}
+}
