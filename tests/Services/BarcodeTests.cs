@@ -5,12 +5,15 @@ using Android;
 using Android.App;
 using Android.Hardware;
 using Android.Nfc;
+using Bitmap = Android.Graphics.Bitmap;
+using Canvas = Android.Graphics.Canvas;
+using Android.OS;
 using Android.Views;
 using AndroidHost;
-using Renvaren.Tests.List;
 using Renvaren.UI;
 using Renvaren.UI.MonoDroid;
 using Xunit;
+using BaseForm = Renvaren.UI.MonoDroid.BaseForm;
 using Platform = Renvaren.UI.Platform;
 
 namespace Renvaren.Tests.Services
@@ -53,12 +56,22 @@ namespace Renvaren.Tests.Services
 		public void Job18_ABarcodeFromTheCameraReachesTheScannersEventAndTheSearchBar()
 		{
 			HostState.GrantedPermissions.Add(Manifest.Permission.Camera);
-			var list = Screen.Show<IFilterListView>(activity, (form, l) => ((Renvaren.UI.MonoDroid.UltimateList.UltimateList)l).UseBarcodeButton = true);
-			var search = Screen.Tree((View)list).OfType<SearchBar>().Single();
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			var list = (Renvaren.UI.MonoDroid.UltimateList.UltimateList)form.CreateView(typeof(IFilterListView), "Accounts", "Accounts");
+			list.UseBarcodeButton = true;
+			form.InsertView(0, list);
+			form.EndCreate();
+			form.Show();
+			AppHost.Run(activity);
+			activity.Window.DecorView.Draw(new Canvas(Bitmap.CreateBitmap(AppHost.Width, AppHost.Height, Bitmap.Config.Argb8888)));
+			var search = PhoneTests.Tree(list).OfType<SearchBar>().Single();
 			string[] scanned = null;
 			Platform.GetService<IBarcodeScanner>().ScanCompleted += (s, e) => scanned = e.Barcodes;
-			Screen.Drawn(activity);
-			Screen.Tap(activity, search, search.Width - 10, 10);
+			var at = new int[2];
+			search.GetLocationInWindow(at);
+			foreach (var action in new[] { MotionEventActions.Down, MotionEventActions.Up })
+				activity.Window.DecorView.DispatchTouchEvent(MotionEvent.Obtain(0, SystemClock.UptimeMillis(), action, at[0] + search.Width - 10, at[1] + 10, 0));
+			AppHost.Run(activity, 16);
 
 			var scanner = LaunchScanner();
 			var camera = Camera.Devices[0].Client;

@@ -91,7 +91,7 @@ namespace Renvaren.Tests.Services
 			AppHost.Run(activity, 16);
 		}
 
-		static IEnumerable<View> Tree(View view) =>
+		internal static IEnumerable<View> Tree(View view) =>
 			new[] { view }.Concat(view is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Tree(g.GetChildAt(i))) : Enumerable.Empty<View>());
 
 		[Fact]
