@@ -100,6 +100,30 @@ namespace Renvaren.Tests.Services
 		}
 
 		[Fact]
+		public void Job18_TheNewestCardReaderAppScansTheCardAndItsAnswerBecomesTheResponseUrl()
+		{
+			foreach (var (provider, version) in new[] { ("asia", 1.2f), ("lite", 1.6f) })
+			{
+				var uri = Android.Net.Uri.Parse("content://com.intsig.provider." + provider + ".openapi/");
+				Android.Content.ContentResolver.CreateTable(uri, "version REAL");
+				var row = new Android.Content.ContentValues();
+				row.Put("version", version);
+				activity.ContentResolver.Insert(uri, row);
+			}
+			HostState.GrantedPermissions.Add(Manifest.Permission.ReadExternalStorage);
+			var cards = Platform.GetService<IBusinessCardScanner>();
+			cards.AppKey = "key-1";
+			Assert.True(cards.IsAppInstalled);
+			cards.StartScanning();
+
+			var start = HostState.StartedActivities.Last();
+			Assert.Equal(("com.intsig.BCRLite", "com.intsig.camcard.api.OpenApiActivity", 4097), (start.Intent.Component.PackageName, start.Intent.Component.ClassName, start.RequestCode));
+			Assert.Equal("key-1", start.Intent.GetStringExtra("app_key"));
+			var answer = new Android.Content.Intent().PutExtra(BusinessCardScanner.EXTRA_KEY_VCF, "BEGIN:VCARD").PutExtra(BusinessCardScanner.EXTRA_KEY_IMAGE, "card.jpg");
+			Assert.Equal("vcf=image=card.jpg|BEGIN:VCARD", BusinessCardScanner.HandleResponseUrl(Result.Ok, answer));
+		}
+
+		[Fact]
 		public void WithoutTheCameraPermissionTheScanCompletesEmptyAndNoScannerStarts()
 		{
 			int started = HostState.StartedActivities.Count;

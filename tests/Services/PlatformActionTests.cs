@@ -45,6 +45,8 @@ namespace Renvaren.Tests.Services
 			Assert.Equal((Intent.ActionSendto, "mailto:jane%40example.com"), (mail.Action, mail.Data.ToString()));
 			var navigate = Execute(PlatformAction.NavigateTo, "48.14,17.10");
 			Assert.Equal((Intent.ActionView, "http://maps.google.com/maps?daddr=48.14,17.10"), (navigate.Action, navigate.Data.ToString()));
+			Renvaren.UI.MonoDroid.Platform.LaunchExternalUrl("https://example.com/help");
+			Assert.Equal((Intent.ActionView, "https://example.com/help"), (HostState.StartedActivities.Last().Intent.Action, HostState.StartedActivities.Last().Intent.Data.ToString()));
 		}
 
 		[Fact]
