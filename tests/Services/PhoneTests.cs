@@ -51,7 +51,7 @@ namespace Renvaren.Tests.Services
 			activity.ContentResolver.Insert(CallLog.Calls.ContentUri, values);
 		}
 
-		static List<CallLogEntry> CallLog_() => Read(Platform.GetService<IPhoneService>().CallLogEnumerator);
+		static List<CallLogEntry> Calls() => Read(Platform.GetService<IPhoneService>().CallLogEnumerator);
 
 		static List<CallLogEntry> Read(IEnumerator<CallLogEntry> e)
 		{
@@ -69,7 +69,7 @@ namespace Renvaren.Tests.Services
 			AddCall(null, "-1", start.AddHours(1), 0, 1);
 			AddCall(null, "0911222333", start.AddHours(2), 0, 3);
 
-			var log = CallLog_();
+			var log = Calls();
 			Assert.Equal(new[] { "0911222333", "+421900123456" }, log.Select(c => c.Number));
 			Assert.Equal(CallLogEntry.EntryType.Missed, log[0].Type);
 			Assert.Equal(("Jane Doe", CallLogEntry.EntryType.Incoming), (log[1].Name, log[1].Type));
@@ -79,7 +79,7 @@ namespace Renvaren.Tests.Services
 		[Fact]
 		public void AnEmptyCallLogGivesNoEntries()
 		{
-			Assert.Empty(CallLog_());
+			Assert.Empty(Calls());
 		}
 
 		void Ring(string number)
