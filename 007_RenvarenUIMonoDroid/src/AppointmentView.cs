@@ -10,7 +10,7 @@ using System.Collections;
 
 namespace Renvaren.UI.MonoDroid
 {
-	public class AppointmentView : ViewGroupEx, Renvaren.UI.IAppointmentViewEx
+	public class AppointmentView : ViewGroupEx, Renvaren.UI.IAppointmentViewEx, IFilterGroupView
 	{
 		private static readonly string[] _PageNames = new string[] { "Agenda", "Day", "Week", "Month" };
 

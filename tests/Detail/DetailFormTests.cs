@@ -25,7 +25,7 @@ namespace Renvaren.Tests.Detail
 	{
 		readonly Activity activity = AppHost.Start();
 		readonly IDetailView view;
-		readonly Account account = new Account { Name = "Acme", Revenue = 12.5m, IsActive = true, Created = new DateTime(2020, 5, 17, 9, 30, 0), Kind = 3 };
+		readonly Account account = new Account { Name = "Acme", Revenue = 12.5m, IsActive = true, Created = new DateTime(2020, 5, 17, 9, 30, 0), Kind = 2 };
 
 		public DetailFormTests()
 		{
@@ -132,7 +132,7 @@ namespace Renvaren.Tests.Detail
 			Assert.True(Find<CompoundButton>(active).Checked);
 			var format = DateTimeFormatInfo.CurrentInfo.ShortDatePattern + " " + DateTimeFormatInfo.CurrentInfo.ShortTimePattern;
 			Assert.Contains(Tree((View)created).OfType<TextView>(), t => t.Text == account.Created.Value.ToString(format) && t.IsShown);
-			Assert.Equal(2, Find<SegmentedPicker>(kind).SelectedIndex);
+			Assert.Equal(1, Find<SegmentedPicker>(kind).SelectedIndex);
 			Assert.Equal(new IDetailItem[] { name, revenue, active, created, kind }, changed);
 			Assert.False(view.IsDirty);
 			Assert.True(((View)name).IsShown && ((View)kind).Top >= ((View)created).Bottom);
@@ -194,14 +194,14 @@ namespace Renvaren.Tests.Detail
 
 			Tap((View)kind);
 			var wheel = Find<Picker>(kind);
-			Assert.Equal(2, wheel.SelectedIndex);
-			// The wheel shows five rows with the selected one in the middle; a tap on the row above picks it.
+			Assert.Equal(1, wheel.SelectedIndex);
+			// The wheel shows five rows with the selected one in the middle; a tap on the row above picks it, the first.
 			Tap(wheel, y: wheel.Height * 3 / 10);
 
-			Assert.Equal(2, account.Kind);
+			Assert.Equal(1, account.Kind);
 			Assert.Equal(new IDetailItem[] { kind }, changed);
 			Assert.Empty(Tree((View)kind).OfType<Picker>());
-			Assert.Equal(1, Find<SegmentedPicker>(kind).SelectedIndex);
+			Assert.Equal(0, Find<SegmentedPicker>(kind).SelectedIndex);
 		}
 
 		[Fact]

@@ -742,7 +742,10 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				DecrementIndices();
 				SetSelectedIndex(_indices[MiddleItemIndex].Index, notifyChange: true);
 				if (!wrap && _indices[MiddleItemIndex].Index <= 0 && _currentScrollOffset > _initialScrollOffset)
+				{
 					_currentScrollOffset = _initialScrollOffset;
+					break;
+				}
 			}
 
 			while (_currentScrollOffset - _initialScrollOffset < -halfElementHeight)
