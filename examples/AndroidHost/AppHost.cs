@@ -31,8 +31,9 @@ namespace AndroidHost
 			Looper.PrepareMainLooper();
 		}
 
-		/// <summary>Installs the app found beside this program (Properties/AndroidManifest.xml, Assets/) and starts its launcher activity.</summary>
-		public static Activity Start()
+		/// <summary>Installs the app found beside this program (Properties/AndroidManifest.xml, Assets/) and starts its launcher activity
+		/// on the phone, or on a display of the given size (a tablet).</summary>
+		public static Activity Start(int width = Width, int height = Height)
 		{
 			XNamespace android = "http://schemas.android.com/apk/res/android";
 			var manifest = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Properties", "AndroidManifest.xml")).Root;
@@ -52,11 +53,12 @@ namespace AndroidHost
 				foreach (var root in XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Resources", ((string)provider.Element("meta-data").Attribute(android + "resource")).TrimStart('@') + ".xml")).Root.Elements())
 					FileProvider.Roots[(string)root.Attribute("name")] = Path.Combine(root.Name.LocalName == "external-path" ? HostState.ExternalStorageDir : root.Name.LocalName == "cache-path" ? cache : Path.Combine(HostState.DataDir, "files"), (string)root.Attribute("path"));
 			var metrics = Resources.System.DisplayMetrics;
-			metrics.WidthPixels = Width;
-			metrics.HeightPixels = Height;
+			metrics.WidthPixels = width;
+			metrics.HeightPixels = height;
 			metrics.DensityDpi = (DisplayMetricsDensity)Dpi;
 			metrics.Density = metrics.ScaledDensity = Dpi / 160f;
 			metrics.Xdpi = metrics.Ydpi = Dpi;
+			Window.Insets = new WindowInsets(0, 24 * Dpi / 160, 0, 0);	// the status bar, 24 dp
 			HostState.Application = new Application();
 
 			var activity = (Activity)Activator.CreateInstance(Type.GetType((string)launcher.Attribute(android + "name") + ",MobileCrm", true));
@@ -70,14 +72,15 @@ namespace AndroidHost
 		/// <summary>Runs the main looper for the given time in frames of 16 ms, laying the window out in each frame that asks for it.</summary>
 		public static void Run(Activity activity, int millis = 1000)
 		{
+			var metrics = Resources.System.DisplayMetrics;
 			for (int t = 0; t <= millis; t += 16)
 			{
 				Looper.MainLooper.Queue.Advance(t == 0 ? 0 : 16);
 				var decor = activity.Window.DecorView;
-				if (decor.IsLayoutRequested || decor.Width != Width)
+				if (decor.IsLayoutRequested || decor.Width != metrics.WidthPixels)
 				{
-					decor.Measure(View.MeasureSpec.MakeMeasureSpec(Width, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(Height, MeasureSpecMode.Exactly));
-					decor.Layout(0, 0, Width, Height);
+					decor.Measure(View.MeasureSpec.MakeMeasureSpec(metrics.WidthPixels, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(metrics.HeightPixels, MeasureSpecMode.Exactly));
+					decor.Layout(0, 0, metrics.WidthPixels, metrics.HeightPixels);
 				}
 			}
 		}

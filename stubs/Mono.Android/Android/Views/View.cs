@@ -140,7 +140,19 @@ namespace Android.Views
 
 		public Android.Content.Res.Resources Resources => context?.Resources;
 
-		public StatusBarVisibility SystemUiVisibility { get; set; }
+		StatusBarVisibility systemUiVisibility;
+
+		/// <summary>The system bars' flags this view asks for; a change hands the window's insets down again, as the system does.</summary>
+		public StatusBarVisibility SystemUiVisibility {
+			get => systemUiVisibility;
+			set {
+				if (systemUiVisibility == value)
+					return;
+				systemUiVisibility = value;
+				if (attached)
+					RequestApplyInsets ();
+			}
+		}
 
 		[Obsolete]
 		protected virtual bool FitSystemWindows (Rect insets) => false;

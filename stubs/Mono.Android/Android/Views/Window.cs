@@ -11,7 +11,7 @@ namespace Android.Views
 	[Register ("android/view/Window", DoNotGenerateAcw = true)]
 	public partial class Window : Java.Lang.Object
 	{
-		/// <summary>The system bars' insets that the host sets; views get them through RequestApplyInsets.</summary>
+		/// <summary>The system bars' insets that the host sets; views get them through RequestApplyInsets (the status bar's only under it).</summary>
 		public static WindowInsets Insets { get; set; } = new WindowInsets (0, 0, 0, 0);
 
 		Decor decor;
@@ -84,6 +84,25 @@ namespace Android.Views
 				for (int i = 0; i < ChildCount; i++)
 					MeasureChildWithMargins (GetChildAt (i), widthMeasureSpec, 0, heightMeasureSpec, 0);
 				SetMeasuredDimension (GetDefaultSize (0, widthMeasureSpec), GetDefaultSize (0, heightMeasureSpec));
+			}
+
+			/// <summary>The status bar's inset (the top) reaches the content only while a view in the window asks to lay out under it.</summary>
+			public override WindowInsets DispatchApplyWindowInsets (WindowInsets insets)
+			{
+				if (!UnderStatusBar (this))
+					insets = new WindowInsets (insets.SystemWindowInsetLeft, 0, insets.SystemWindowInsetRight, insets.SystemWindowInsetBottom);
+				return base.DispatchApplyWindowInsets (insets);
+			}
+
+			static bool UnderStatusBar (View view)
+			{
+				if (((SystemUiFlags) view.SystemUiVisibility & SystemUiFlags.LayoutFullscreen) != 0)
+					return true;
+				var group = view as ViewGroup;
+				for (int i = 0; group != null && i < group.ChildCount; i++)
+					if (UnderStatusBar (group.GetChildAt (i)))
+						return true;
+				return false;
 			}
 
 			protected override void OnLayout (bool changed, int l, int t, int r, int b)
