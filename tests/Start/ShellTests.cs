@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidHost;
+using Renvaren.Tests.List;
+using Renvaren.UI;
+using Renvaren.UI.MonoDroid;
+using Xunit;
+using BaseForm = Renvaren.UI.MonoDroid.BaseForm;
+using FormFactory = Renvaren.UI.MonoDroid.FormFactory;
+
+namespace Renvaren.Tests.Start
+{
+	/// <summary>The form's shell on the running start: message boxes, progress, please-wait, toasts, tabs and popups, as the app calls them through IForm.</summary>
+	public class ShellTests : IDisposable
+	{
+		readonly BaseActivity activity = (BaseActivity)AppHost.Start();
+
+		public void Dispose() => AppHost.Stop(activity);
+
+		View Window => activity.Window.DecorView;
+
+		IEnumerable<TextView> Shown(string text) => Screen.Tree(Window).OfType<TextView>().Where(v => v.Text == text && v.IsShown);
+
+		void Tap(string text)
+		{
+			var view = Shown(text).Single();
+			Screen.Tap(activity, view, view.Width / 2, view.Height / 2);
+		}
+
+		/// <summary>A new form with a list view per name, shown over the start's form.</summary>
+		(BaseForm, View[]) ShowForm(params string[] names)
+		{
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			form.Caption = "Account";
+			var views = names.Select((n, i) => (View)form.CreateView(typeof(IListView), n, n)).ToArray();
+			for (int i = 0; i < views.Length; i++)
+				form.InsertView(i, views[i]);
+			form.EndCreate();
+			form.Show();
+			AppHost.Run(activity);
+			return (form, views);
+		}
+
+		[Fact]
+		public void MessageBoxHandsTheChosenButtonOrListRowToTheCallback()
+		{
+			var chosen = new List<int>();
+			FormFactory.MainForm.MessageBox(chosen.Add, "Delete?", false, null, "Yes", "No");
+			AppHost.Run(activity);
+			Tap("No");
+			Assert.Equal(new[] { 1 }, chosen);
+			Assert.Empty(Shown("Delete?"));
+
+			FormFactory.MainForm.MessageBox(chosen.Add, "Call", false, "Cancel", "Home", "Work", "Mobile");
+			AppHost.Run(activity);
+			Assert.Equal(new[] { "Call", "Home", "Work", "Mobile", "Cancel" }, Screen.Drawn(activity).Skip(2));
+			var work = Screen.Tree(Window).Where(v => v.GetType().Name == "TemplateRowView").ElementAt(1);
+			Screen.Tap(activity, work, work.Width / 2, work.Height / 2);
+			Assert.Equal(new[] { 1, 1 }, chosen);
+			Assert.Empty(Shown("Call"));
+		}
+
+		[Fact]
+		public void ProgressDialogShowsTheProgressUntilDisposed()
+		{
+			var progress = FormFactory.MainForm.ShowProgress("Synchronizing", false);
+			progress.Progress(new[] { "Accounts", "12 of 20" }, 60);
+			AppHost.Run(activity);
+			Assert.Equal(new[] { "Synchronizing", "Accounts", "12 of 20" }, Screen.Drawn(activity).Skip(2));
+			Assert.Equal(60, Screen.Tree(Window).OfType<ProgressBar>().Single().Progress);
+
+			progress.Dispose();
+			AppHost.Run(activity);
+			Assert.Empty(Shown("Synchronizing"));
+		}
+
+		[Fact]
+		public void BackgroundProgressShowsInTheTitleAndItsCaptionInTheStatusBar()
+		{
+			var progress = FormFactory.MainForm.ShowProgress("Synchronizing", true);
+			progress.Progress(new[] { "Accounts", "12 of 20" }, 60);
+			AppHost.Run(activity);
+			Assert.True(Shown("60").Single().Parent is BackgroundProgress);
+			var message = Shown("Accounts: 12 of 20 (60%)").Single();
+			Assert.True(message.Height > 0 && ((View)FormFactory.MainForm.Parent).Top == message.Bottom);
+
+			progress.Dispose();
+			AppHost.Run(activity);
+			Assert.Empty(Shown("60"));
+			Assert.False(message.IsShown);
+		}
+
+		[Fact]
+		public void PleaseWaitCoversTheFormUntilDisposed()
+		{
+			var form = FormFactory.MainForm;
+			var wait = form.ShowPleaseWait("Loading");
+			AppHost.Run(activity);
+			Assert.Contains("Loading", Screen.Drawn(activity));
+			Assert.False(form.Enabled);
+			Assert.Equal(form.Height, Screen.Tree(form).OfType<PleaseWaitView>().Single().Height);
+
+			wait.Dispose();
+			AppHost.Run(activity);
+			Assert.Empty(Shown("Loading"));
+			Assert.True(form.Enabled);
+		}
+
+		[Fact]
+		public void ToastShowsForItsTimeAndATapReachesItsHandler()
+		{
+			Renvaren.UI.FormFactory.ShowToastInfo("Saved", null);
+			AppHost.Run(activity);
+			var toast = PopupWindow.Showing.Last();
+			Assert.Equal("Saved", ((TextView)((ViewGroup)toast.ContentView).GetChildAt(0)).Text);
+			Assert.Equal(AppHost.Height - 128, toast.Y + toast.ContentView.Height);
+			AppHost.Run(activity, 3500);
+			Assert.DoesNotContain(toast, PopupWindow.Showing);
+
+			object tapped = null;
+			AppForm.Instance.ShowToastInfo("Open?", 0, null, c => tapped = c, "order");
+			toast = PopupWindow.Showing.Last();
+			toast.ContentView.PerformClick();
+			Assert.Equal("order", tapped);
+			Assert.DoesNotContain(toast, PopupWindow.Showing);
+		}
+
+		[Fact]
+		public void TabBarSwitchesTheFormsViewAndMoreOffersTheTabsThatDontFit()
+		{
+			var (form, views) = ShowForm(Enumerable.Range(0, 7).Select(i => "List " + i).ToArray());
+			Assert.Equal(new[] { "List 0", "List 1", "List 2", "List 3", "More" }, Screen.Drawn(activity).Skip(2));
+			var tabs = form.TabBar.Items;
+			Screen.Tap(activity, tabs[2], tabs[2].Width / 2, tabs[2].Height / 2);
+			Assert.Equal(2, form.SelectedViewIndex);
+			Assert.True(views[2].IsShown && !views[0].IsShown);
+
+			var more = (View)Screen.Tree(form.TabBar).Last();
+			Screen.Tap(activity, more, more.Width / 2, more.Height / 2);
+			var rows = Screen.Tree(Window).Where(v => v.GetType().Name == "TemplateRowView" && v.IsShown).ToList();
+			Assert.Equal(3, rows.Count);
+			Screen.Tap(activity, rows[2], rows[2].Width / 2, rows[2].Height / 2);
+			Assert.Equal(6, form.SelectedViewIndex);
+			Assert.True(views[6].IsShown && !views[2].IsShown);
+			Assert.Equal("List 6", Screen.Drawn(activity).Last());
+		}
+
+		[Fact]
+		public void LongPressOnADisabledTextOffersCopy()
+		{
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			var detail = (IDetailView)form.CreateView(typeof(IDetailView), "Detail", "Detail");
+			form.InsertView(0, detail);
+			form.EndCreate();
+			form.Show();
+			var name = (IDetailItemTextBox)detail.CreateItem(typeof(IDetailItemTextBox));
+			name.Name = name.DataMember = "Name";
+			detail.InsertItem(-1, name, null);
+			detail.DataSource = new Detail.DetailFormTests.Account { Name = "Acme" };
+			name.IsEnabled = false;
+			AppHost.Run(activity);
+
+			var at = new int[2];
+			((View)name).GetLocationInWindow(at);
+			long down = SystemClock.UptimeMillis();
+			Window.DispatchTouchEvent(MotionEvent.Obtain(down, down, MotionEventActions.Down, at[0] + 50, at[1] + 20, 0));
+			AppHost.Run(activity, 1000);
+			Window.DispatchTouchEvent(MotionEvent.Obtain(down, SystemClock.UptimeMillis(), MotionEventActions.Up, at[0] + 50, at[1] + 20, 0));
+			var popup = PopupWindow.Showing.Last();
+			var copy = (Button)((ViewGroup)popup.ContentView).GetChildAt(0);
+			Assert.Equal("Copy", copy.Text);
+			copy.PerformClick();
+			Assert.DoesNotContain(popup, PopupWindow.Showing);
+			Assert.Equal("Acme", ((ClipboardManager)activity.GetSystemService(Context.ClipboardService)).PrimaryClip.GetItemAt(0).Text);
+		}
+	}
+
+	/// <summary>The start on a tablet, where the app form has more panels and a modal form shows in a popup dialog.</summary>
+	public class TabletShellTests : IDisposable
+	{
+		readonly BaseActivity activity = (BaseActivity)AppHost.Start(2048, 1536);
+
+		public void Dispose() => AppHost.Stop(activity);
+
+		[Fact]
+		public void ModalFormShowsInAPopupDialogThatBackCloses()
+		{
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			form.Caption = "Note";
+			form.InsertView(0, form.CreateView(typeof(IListView), "Notes", "Notes"));
+			form.EndCreate();
+			int closed = 0;
+			form.FormClosed += (s, e) => closed++;
+			form.ShowModal(FormFactory.MainForm);
+			AppHost.Run(activity);
+			Assert.True(form.IsShown && form.Width < AppHost.Width * 2 && Screen.Tree(BaseWindow.CurrentPopup).Contains(form));
+			Assert.True(FormFactory.MainForm.IsShown);
+
+			activity.OnBackPressed();
+			AppHost.Run(activity);
+			Assert.Equal(1, closed);
+			Assert.Null(form.Parent);
+			Assert.Null(BaseWindow.CurrentPopup);
+		}
+	}
+}
