@@ -140,7 +140,19 @@ namespace Android.Views
 
 		public Android.Content.Res.Resources Resources => context?.Resources;
 
-		public StatusBarVisibility SystemUiVisibility { get; set; }
+		StatusBarVisibility systemUiVisibility;
+
+		/// <summary>Android hands the window's insets down again when a view's system UI flags change (its layout may now go under the bars).</summary>
+		public StatusBarVisibility SystemUiVisibility {
+			get => systemUiVisibility;
+			set {
+				if (systemUiVisibility == value)
+					return;
+				systemUiVisibility = value;
+				if (attached)
+					RequestApplyInsets ();
+			}
+		}
 
 		[Obsolete]
 		protected virtual bool FitSystemWindows (Rect insets) => false;
