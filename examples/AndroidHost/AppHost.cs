@@ -58,7 +58,6 @@ namespace AndroidHost
 			metrics.DensityDpi = (DisplayMetricsDensity)Dpi;
 			metrics.Density = metrics.ScaledDensity = Dpi / 160f;
 			metrics.Xdpi = metrics.Ydpi = Dpi;
-			Window.Insets = new WindowInsets(0, 24 * Dpi / 160, 0, 0);	// the status bar, 24 dp
 			HostState.Application = new Application();
 
 			var activity = (Activity)Activator.CreateInstance(Type.GetType((string)launcher.Attribute(android + "name") + ",MobileCrm", true));

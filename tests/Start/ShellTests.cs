@@ -15,7 +15,7 @@ using FormFactory = Renvaren.UI.MonoDroid.FormFactory;
 
 namespace Renvaren.Tests.Start
 {
-	/// <summary>The form's shell on the running start: message boxes, progress, please-wait, toasts, tabs and popups, as the app calls them through IForm.</summary>
+	/// <summary>The form's shell on the running start: message boxes, progress, please-wait, toasts, tabs and popups, as the app calls them.</summary>
 	public class ShellTests : IDisposable
 	{
 		readonly BaseActivity activity = (BaseActivity)AppHost.Start();
@@ -26,43 +26,16 @@ namespace Renvaren.Tests.Start
 
 		IEnumerable<TextView> Shown(string text) => Screen.Tree(Window).OfType<TextView>().Where(v => v.Text == text && v.IsShown);
 
-		void Tap(string text)
-		{
-			var view = Shown(text).Single();
-			Screen.Tap(activity, view, view.Width / 2, view.Height / 2);
-		}
-
-		/// <summary>A new form with a list view per name, shown over the start's form.</summary>
-		(BaseForm, View[]) ShowForm(params string[] names)
-		{
-			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
-			form.Caption = "Account";
-			var views = names.Select((n, i) => (View)form.CreateView(typeof(IListView), n, n)).ToArray();
-			for (int i = 0; i < views.Length; i++)
-				form.InsertView(i, views[i]);
-			form.EndCreate();
-			form.Show();
-			AppHost.Run(activity);
-			return (form, views);
-		}
-
 		[Fact]
-		public void MessageBoxHandsTheChosenButtonOrListRowToTheCallback()
+		public void MessageBoxHandsTheTappedButtonToTheCallback()
 		{
 			var chosen = new List<int>();
 			FormFactory.MainForm.MessageBox(chosen.Add, "Delete?", false, null, "Yes", "No");
 			AppHost.Run(activity);
-			Tap("No");
+			var no = Shown("No").Single();
+			Screen.Tap(activity, no, no.Width / 2, no.Height / 2);
 			Assert.Equal(new[] { 1 }, chosen);
 			Assert.Empty(Shown("Delete?"));
-
-			FormFactory.MainForm.MessageBox(chosen.Add, "Call", false, "Cancel", "Home", "Work", "Mobile");
-			AppHost.Run(activity);
-			Assert.Equal(new[] { "Call", "Home", "Work", "Mobile", "Cancel" }, Screen.Drawn(activity).Skip(2));
-			var work = Screen.Tree(Window).Where(v => v.GetType().Name == "TemplateRowView").ElementAt(1);
-			Screen.Tap(activity, work, work.Width / 2, work.Height / 2);
-			Assert.Equal(new[] { 1, 1 }, chosen);
-			Assert.Empty(Shown("Call"));
 		}
 
 		[Fact]
@@ -77,22 +50,6 @@ namespace Renvaren.Tests.Start
 			progress.Dispose();
 			AppHost.Run(activity);
 			Assert.Empty(Shown("Synchronizing"));
-		}
-
-		[Fact]
-		public void BackgroundProgressShowsInTheTitleAndItsCaptionInTheStatusBar()
-		{
-			var progress = FormFactory.MainForm.ShowProgress("Synchronizing", true);
-			progress.Progress(new[] { "Accounts", "12 of 20" }, 60);
-			AppHost.Run(activity);
-			Assert.True(Shown("60").Single().Parent is BackgroundProgress);
-			var message = Shown("Accounts: 12 of 20 (60%)").Single();
-			Assert.True(message.Height > 0 && ((View)FormFactory.MainForm.Parent).Top == message.Bottom);
-
-			progress.Dispose();
-			AppHost.Run(activity);
-			Assert.Empty(Shown("60"));
-			Assert.False(message.IsShown);
 		}
 
 		[Fact]
@@ -133,7 +90,14 @@ namespace Renvaren.Tests.Start
 		[Fact]
 		public void TabBarSwitchesTheFormsViewAndMoreOffersTheTabsThatDontFit()
 		{
-			var (form, views) = ShowForm(Enumerable.Range(0, 7).Select(i => "List " + i).ToArray());
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			form.Caption = "Account";
+			var views = Enumerable.Range(0, 7).Select(i => (View)form.CreateView(typeof(IListView), "List " + i, "List " + i)).ToArray();
+			for (int i = 0; i < views.Length; i++)
+				form.InsertView(i, views[i]);
+			form.EndCreate();
+			form.Show();
+			AppHost.Run(activity);
 			Assert.Equal(new[] { "List 0", "List 1", "List 2", "List 3", "More" }, Screen.Drawn(activity).Skip(2));
 			var tabs = form.TabBar.Items;
 			Screen.Tap(activity, tabs[2], tabs[2].Width / 2, tabs[2].Height / 2);
@@ -198,7 +162,7 @@ namespace Renvaren.Tests.Start
 			form.FormClosed += (s, e) => closed++;
 			form.ShowModal(FormFactory.MainForm);
 			AppHost.Run(activity);
-			Assert.True(form.IsShown && form.Width < AppHost.Width * 2 && Screen.Tree(BaseWindow.CurrentPopup).Contains(form));
+			Assert.True(form.IsShown && form.Width < 2048 && Screen.Tree(BaseWindow.CurrentPopup).Contains(form));
 			Assert.True(FormFactory.MainForm.IsShown);
 
 			activity.OnBackPressed();

@@ -142,7 +142,7 @@ namespace Android.Views
 
 		StatusBarVisibility systemUiVisibility;
 
-		/// <summary>The system bars' flags this view asks for; a change hands the window's insets down again, as the system does.</summary>
+		/// <summary>Android hands the window's insets down again when a view's system UI flags change (its layout may now go under the bars).</summary>
 		public StatusBarVisibility SystemUiVisibility {
 			get => systemUiVisibility;
 			set {
