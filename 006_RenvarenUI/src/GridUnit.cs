@@ -1,7 +1,7 @@
 namespace Renvaren.UI
 {
     /// <summary>
-    /// A grid length: Value in logical (density independent) units or in pixels.
+    /// A grid length: Value in logical units (grid rows), device independent units or pixels.
     /// </summary>
     public struct GridUnit
     {

@@ -6,9 +6,11 @@ namespace Renvaren.UI
 	public enum GridUnitKind
 	{
 		/// <summary>
-		/// Pixel bypasses density scaling; Logical does not.
+		/// Logical counts grid rows; Device is in device independent units, scaled to pixels;
+		/// Pixel bypasses density scaling.
 		/// </summary>
 		Logical = 0,
 		Pixel = 1,
+		Device = 2,
 	}
 }

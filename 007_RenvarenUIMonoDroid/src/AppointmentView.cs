@@ -959,7 +959,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			if(e.Name == "More")
 			{
-                object item = m_alAgenda.GetItemValue(m_alAgenda.SelectedIndex);
+                object item = m_alAgenda.GetItemValue(e.Row);
                 OnAppointmentClick(item);
 			}
 		}

@@ -9,7 +9,7 @@ using CLabelSeries = Renvaren.UI.MonoDroid.LabelSeries;
 
 namespace Renvaren.UI.MonoDroid
 {
-	public class ChartView : FrameLayoutEx, IChartView
+	public class ChartView : FrameLayoutEx, IChartView, IChartViewEvents
 	{
 		private BaseChart _Chart;
 		private TextView _NoDataLabel;

@@ -805,7 +805,7 @@ namespace Renvaren.UI.MonoDroid
 				throw new InvalidOperationException("InsertAt not available for static grid");
 
 			// convert device independent units to device pixels
-			if (height.Kind == GridUnitKind.Logical)
+			if (height.Kind == GridUnitKind.Device)
 				height.Value = Platform.Scale(height.Value);
 
 			GridCellView cell = new GridCellView(this.Context);

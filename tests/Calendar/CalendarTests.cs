@@ -50,13 +50,14 @@ namespace Renvaren.Tests.Calendar
 		readonly Appointment night = new Appointment { Title = "Night", Start = Wednesday.AddHours(22), End = Wednesday.AddHours(26) };
 		readonly Source source = new Source();
 
-		ShownView Show(AppointmentViewMode mode)
+		ShownView Show(AppointmentViewMode mode, Action<IAppointmentView> setUp = null)
 		{
 			source.Items.Add(meeting);
 			source.Items.Add(night);
 			return new ShownView(typeof(IAppointmentView), v =>
 			{
 				var view = (IAppointmentView)v;
+				setUp?.Invoke(view);
 				view.CurrentDate = Wednesday;
 				view.Mode = mode;
 				view.DataSource = source;
@@ -162,6 +163,26 @@ namespace Renvaren.Tests.Calendar
 				Assert.Equal(Wednesday, week.Day(week.DayOf(before)));
 				Assert.Equal(22, week.TimeOf(before));
 				Assert.InRange(before.Height, 2 * week.Hour - 2, 2 * week.Hour + 1);
+			}
+		}
+
+		[Fact]
+		public void AgendaMoreOpensTheAppointmentOfItsRow()
+		{
+			source.Items.Add(new Appointment { Title = "Lunch", Start = Wednesday.AddHours(12), End = Wednesday.AddHours(13) });
+			source.Items.Add(new Appointment { Title = "Call", Start = Wednesday.AddHours(15), End = Wednesday.AddHours(16) });
+			using (var shown = Show(AppointmentViewMode.Agenda, v =>
+			{
+				int template = v.AgendaView.AddTemplate("row", -1, 360, 40, 0);
+				v.AgendaView.AddCell(template, ListCellKind.Button, "More", true, "More", new[] { 280, 4, 72, 32 }, ListCellAnchor.Left, null);
+			}))
+			{
+				AppointmentClickArgs clicked = null;
+				((AppointmentView)shown.View).AppointmentClick += (s, e) => clicked = e;
+				var rows = Tree((View)((IAppointmentView)shown.View).AgendaView).Where(v => v.GetType().Name == "TemplateRowView").Select(ShownView.Frame).OrderBy(r => r.Top).ToList();
+				Assert.Equal(3, rows.Count);
+				shown.Tap(new Point(rows[2].Left + 632, rows[2].Top + rows[2].Height / 2));
+				Assert.Same(night, clicked.Appointment);
 			}
 		}
 

@@ -59,7 +59,7 @@ namespace Renvaren.Tests.Chart
 				Assert.InRange(bars[2].Height / (double)bars[0].Height, 3.9, 4.1);
 
 				ChartViewClickEventArgs clicked = null;
-				((ChartView)shown.View).SeriesClick += (s, e) => clicked = e;
+				((IChartViewEvents)shown.View).SeriesClick += (s, e) => clicked = e;
 				shown.Tap(new Point(bars[1].Left + bars[1].Width / 2, bars[1].Top + bars[1].Height / 2));
 				Assert.Equal(1, clicked.DataPointIndex);
 				Assert.Equal(0, clicked.SeriesIndex);

@@ -71,6 +71,20 @@ namespace Renvaren.Tests.Layout
 		}
 
 		[Fact]
+		public void FlexibleGridPanelInsertedWithLogicalRowsSpansAsManyAsInsertView()
+		{
+			View first = null, second = null;
+			Screen.Show<IFlexiGridView>(activity, (form, g) =>
+			{
+				g.IsFlexible = true;
+				g.MaxColumns = 1;
+				g.InsertAt(0, (IView)(first = (View)form.CreateView(typeof(IDocumentView), "Photos", "Photos")), 1, false, GridUnit.Logical(2));
+				g.InsertView(0, 1, 1, 2, second = (View)form.CreateView(typeof(IDocumentView), "Notes", "Notes"));
+			});
+			Assert.Equal(second.Height, first.Height);
+		}
+
+		[Fact]
 		public void ScrollViewScrollsToARectangle()
 		{
 			var grid = Screen.Show<IFlexiGridView>(activity, (form, g) =>

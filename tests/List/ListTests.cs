@@ -152,6 +152,21 @@ namespace Renvaren.Tests.List
 		}
 
 		[Fact]
+		public void AnEditableCellOfTheSelectedRowStartsEditing()
+		{
+			var list = (IListView)FormFactory.MainForm.SelectedView;
+			Template(list, ListCellKind.Text | ListCellKind.Editable);
+			list.SelectedTemplateIndex = list.AddTemplate("selected", 0, 320, 40, 0);
+			list.DataSource = Accounts.ToList();
+			list.SetSelectedIndex(1, true);
+			AppHost.Run(activity);
+			EditingStartEventArgs start = null;
+			list.EditingStart += (s, e) => start = e;
+			Screen.Tap(activity, (View)list, 40, Row + Row / 2);
+			Assert.Equal((1, 0), (start.Row, start.Cell));
+		}
+
+		[Fact]
 		public void SearchTextFiltersTheRows()
 		{
 			var list = Screen.Show<IFilterListView>(activity, (form, l) => { Template(l); l.DataSource = Accounts.ToList(); });

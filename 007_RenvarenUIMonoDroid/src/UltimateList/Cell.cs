@@ -42,6 +42,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 			this.CellSource = from.CellSource.Clone();
 			this.Anchor = from.Anchor;
 			this.Style = from.Style;
+			this.CellKind = from.CellKind;
 		}
 
 

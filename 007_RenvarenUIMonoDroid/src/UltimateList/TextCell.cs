@@ -25,7 +25,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
             Kind = ItemTextBoxKind.Text;
 		}
 
-        public TextCell(TextCell from) : base(from) { }
+        public TextCell(TextCell from) : base(from) { Kind = from.Kind; }
 
         public override Cell Clone()
         {
