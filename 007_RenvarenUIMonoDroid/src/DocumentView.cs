@@ -24,7 +24,7 @@ namespace Renvaren.UI.MonoDroid
 	using Console = System.Console;
 	using Uri = Android.Net.Uri;
 
-	public class DocumentView : FrameLayoutEx, IDocumentView2, IDocumentView, IWebDocumentView, IView, IFilterView, IFilterGroupView, ICredentialCache, IDocumentViewAsync
+	public class DocumentView : FrameLayoutEx, IDocumentView3, IDocumentView2, IDocumentView, IWebDocumentView, IView, IFilterView, IFilterGroupView, ICredentialCache, IDocumentViewAsync
 	{
 		protected enum DocumentType
 		{
@@ -433,6 +433,8 @@ namespace Renvaren.UI.MonoDroid
 
 		public string ExplicitUserAgent { get; set; }
 
+		public bool UseLegacyPdfRenderer { get; set; }
+
 		private void SetCleanSignature()
 		{
 			_filePath = null;
@@ -630,6 +632,15 @@ namespace Renvaren.UI.MonoDroid
 
 		private void InitPdfViewer()
 		{
+			if (UseLegacyPdfRenderer)
+			{
+				ShowViewForDocumentType(DocumentType.None);
+				var pdfView = new PdfView(Context);
+				pdfView.Load(_filePath);
+				_documentView = pdfView;
+				base.AddView(pdfView, -1, -1);
+				return;
+			}
 			ShowViewForDocumentType(DocumentType.Web);
 
 			var bridge = CreateJavascriptBridge();
@@ -960,7 +971,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			if (_bitmap != null)
 			{
-				_documentService.PrintDocument(_bitmap, FileName, landscape: false);
+				((DocumentService)DocumentService).PrintDocument(_bitmap, FileName, landscape: false);
 			}
 			else if (_documentView is InkBox)
 			{
@@ -971,11 +982,11 @@ namespace Renvaren.UI.MonoDroid
 					outStream.Position = 0;
 					cachePath = ((DocumentService)DocumentService).CreateTempFile("signature.png", outStream);
 				}
-                _documentService.PrintDocument(cachePath, "Signature print", landscape: false);
+                DocumentService.PrintDocument(cachePath, "Signature print", landscape: false);
             }
 			else 
 				// PDF or HTML print
-				_documentService.PrintDocument(_documentView as WebView, _filePath, _mimeType, FileName, landscape: false);				
+				((DocumentService)DocumentService).PrintDocument(_documentView as WebView, _filePath, _mimeType, FileName, landscape: false);				
 		}
 
 		#endregion

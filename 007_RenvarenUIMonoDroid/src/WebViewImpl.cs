@@ -409,9 +409,10 @@ namespace Renvaren.UI.MonoDroid
 
 		public void ClearToolbarItems ()
 		{
-			_footerView.ClearTabs ();
-            
-            _footerView.Visibility = ViewStates.Gone;
+			_footerView.ItemSelected -= OnFooterViewItemSelected;
+			RemoveView (_footerView);
+			_footerView.Dispose ();
+			_footerView = null;
 		}
 
 		public event EventHandler<WebViewToolbarClickEventArgs> ToolbarClicked;

@@ -103,6 +103,50 @@ namespace Renvaren.Tests.Documents
 		}
 
 		[Fact]
+		public void PdfOpenedByItsPathPrints()
+		{
+			var doc = (IDocumentView)Show(typeof(IDocumentView));
+			var pdf = Path.Combine(Path.GetTempPath(), "invoice.pdf");
+			File.WriteAllText(pdf, "%PDF-1.4");
+			doc.Load(pdf, "application/pdf", null);
+			doc.ExecuteAction(DocumentAction.Print);
+			AppHost.Run(activity, 100);
+
+			var job = Android.Print.PrintManager.Jobs.Last();
+			Assert.Equal((pdf, true), (job.Name, job.IsCompleted));
+			Assert.Equal("%PDF-1.4", File.ReadAllText(job.OutputPath));
+		}
+
+		[Fact]
+		public void PdfWithTheLegacyRendererDrawsItsPages()
+		{
+			var doc = (DocumentView)Show(typeof(IDocumentView));
+			var pdf = Path.Combine(Path.GetTempPath(), "red.pdf");
+			using (var file = File.Create(pdf))
+			using (var document = SkiaSharp.SKDocument.CreatePdf(file))
+			{
+				document.BeginPage(200, 300).Clear(SkiaSharp.SKColors.Red);
+				document.EndPage();
+			}
+			((IDocumentView3)doc).UseLegacyPdfRenderer = true;
+			doc.Load(pdf, "application/pdf", null);
+
+			var at = new int[2];
+			doc.GetLocationInWindow(at);
+			using (var bitmap = Bitmap.CreateBitmap(AppHost.Width, AppHost.Height, Bitmap.Config.Argb8888))
+			{
+				for (int i = 0; i < 100 && bitmap.GetPixel(at[0] + doc.Width / 2, at[1] + 10) != Color.Red.ToArgb(); i++)
+				{
+					AppHost.Run(activity, 16);
+					System.Threading.Thread.Sleep(10);
+					activity.Window.DecorView.Draw(new Canvas(bitmap));
+				}
+				Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(at[0] + doc.Width / 2, at[1] + 10));
+			}
+			doc.Clear(); // disposes the PdfView, which ends its render thread
+		}
+
+		[Fact]
 		public void InkBoxRecordsStrokesSavesThemAsPngAndSvgAndLoadsTheSvgBack()
 		{
 			var doc = (DocumentView)Show(typeof(IDocumentView));
@@ -170,6 +214,22 @@ namespace Renvaren.Tests.Documents
 			AppHost.Run(activity, 100);
 			Assert.Equal("42", received);
 			Assert.Equal("MobileCRM.bridge.setResponse('7',{\"name\":\"Contoso\"})", web.Scripts.Last().Script);
+		}
+
+		[Fact]
+		public void ClearedToolbarLaysOutAndTakesANewItem()
+		{
+			var web = (WebViewImpl)Show(typeof(IWebView));
+			var toolbar = (IWebView2)web;
+			toolbar.AddToolbarItem("save", "Save");
+			AppHost.Run(activity, 100);
+			toolbar.ClearToolbarItems();
+			AppHost.Run(activity, 100);
+
+			Assert.Equal(0, toolbar.AddToolbarItem("send", "Send"));
+			AppHost.Run(activity, 100);
+			var bar = Enumerable.Range(0, web.ChildCount).Select(web.GetChildAt).OfType<Renvaren.UI.MonoDroid.Forms.Tools.TabBar>().Single();
+			Assert.Equal(("Send", ViewStates.Visible, web.Height), (bar.Items.Single().Title, bar.Visibility, bar.Bottom));
 		}
 
 		[Fact]
