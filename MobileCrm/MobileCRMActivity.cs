@@ -23,7 +23,7 @@ namespace MobileCrm
 			var texts = XDocument.Load(Assets.Open("strings.xml")).Root.Elements("string").ToDictionary(s => (string)s.Attribute("name"), s => s.Value);
 			Renvaren.UI.Platform.GetLocalizedString = key => texts.TryGetValue(key, out var text) ? text : key;
 
-			var form = new BaseForm(this) { Caption = "MobileCRM" };
+			var form = new BaseForm(this) { Caption = "MobileCRM", IsCloseVisible = false };
 			form.InsertView(0, form.CreateView(typeof(IListView), "Home", "Home"));
 			form.EndCreate();
 			form.RunEventLoop();

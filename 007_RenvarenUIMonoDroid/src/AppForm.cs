@@ -283,6 +283,12 @@ namespace Renvaren.UI.MonoDroid
 					return;
 				}
 				int placementPolicy = (int)form.PlacementPolicy;
+				if (form.PlacementPolicy == FormPlacementPolicy.Stretch)
+				{
+					// The whole width: the Right panel, maximized once the form is in it.
+					placementPolicy = (int)FormPlacementPolicy.Right;
+					form._Maximized = true;
+				}
 				viewGroup = _panels[placementPolicy];
 				if (((placementPolicy == 1 && _maximizedPanel == MaximizedPanel.Middle) || (placementPolicy == 2 && _maximizedPanel == MaximizedPanel.Right))
 					&& form.CanMaximize)

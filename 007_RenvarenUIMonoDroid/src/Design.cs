@@ -69,6 +69,7 @@ namespace Renvaren.UI.MonoDroid
 				TitleForeground = new Color((int)titleForeground);
 
 				ListBackground = Color.White;
+				ListForeground = Color.Black;
 				// Follows the title background, so a new titleBackground also recolours list
 				// selection and, through it, the selected tab.
 				ListSelBackground = TitleBackground;

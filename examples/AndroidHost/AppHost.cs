@@ -52,6 +52,13 @@ namespace AndroidHost
 			foreach (var provider in manifest.Descendants("provider").Where(p => ((string)p.Attribute(android + "name")).EndsWith(".FileProvider")))
 				foreach (var root in XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Resources", ((string)provider.Element("meta-data").Attribute(android + "resource")).TrimStart('@') + ".xml")).Root.Elements())
 					FileProvider.Roots[(string)root.Attribute("name")] = Path.Combine(root.Name.LocalName == "external-path" ? HostState.ExternalStorageDir : root.Name.LocalName == "cache-path" ? cache : Path.Combine(HostState.DataDir, "files"), (string)root.Attribute("path"));
+			// The app's resources (res/): each file gets an id, by which GetIdentifier finds it as "package:type/name", holding its bytes.
+			int id = 0x7f010000;
+			foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources"), "*", SearchOption.AllDirectories).OrderBy(f => f))
+			{
+				Resources.Identifiers[HostState.PackageName + ":" + Path.GetFileName(Path.GetDirectoryName(file)) + "/" + Path.GetFileNameWithoutExtension(file)] = ++id;
+				Resources.Values[id] = File.ReadAllBytes(file);
+			}
 			var metrics = Resources.System.DisplayMetrics;
 			metrics.WidthPixels = width;
 			metrics.HeightPixels = height;

@@ -90,6 +90,20 @@ namespace Renvaren.Tests.Map
 			new[] { view }.Concat(view is Android.Views.ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Tree(g.GetChildAt(i))) : Enumerable.Empty<Android.Views.View>());
 
 		[Fact]
+		public void TheListButtonShowsOnTheMapAndATapRaisesItsEvent()
+		{
+			int clicked = 0;
+			map.ListButtonClicked += (s, e) => clicked++;
+			var before = Tree((Android.Views.View)map).ToList();
+			map.IsListButtonVisible = true;
+			AppHost.Run(activity);
+			var button = Tree((Android.Views.View)map).Except(before).OfType<Button>().Single();
+			Assert.True(button.IsShown && button.Width > 0);
+			button.PerformClick();
+			Assert.Equal(1, clicked);
+		}
+
+		[Fact]
 		public void Job10_ClosePinsClusterAtALowZoomAndSplitWhenZoomedIn()
 		{
 			var pins = new[] { Pin("a", 50.080, 14.420), Pin("b", 50.083, 14.425), Pin("c", 50.078, 14.417), Pin("far", 45, 20) };

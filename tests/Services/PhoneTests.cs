@@ -82,10 +82,10 @@ namespace Renvaren.Tests.Services
 			Assert.Empty(Calls());
 		}
 
-		void Ring(string number)
+		void Ring(string number, string state = TelephonyManager.ExtraStateRinging)
 		{
 			var ring = new Intent(TelephonyManager.ActionPhoneStateChanged);
-			ring.PutExtra(TelephonyManager.ExtraState, TelephonyManager.ExtraStateRinging);
+			ring.PutExtra(TelephonyManager.ExtraState, state);
 			ring.PutExtra(TelephonyManager.ExtraIncomingNumber, number);
 			HostState.Application.SendBroadcast(ring);
 			AppHost.Run(activity, 16);
@@ -94,14 +94,20 @@ namespace Renvaren.Tests.Services
 		internal static IEnumerable<View> Tree(View view) =>
 			new[] { view }.Concat(view is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Tree(g.GetChildAt(i))) : Enumerable.Empty<View>());
 
-		[Fact]
-		public void Job13_AnIncomingCallForACachedNumberShowsTheOverlayWithThatContact()
+		/// <summary>The contact cache that the app wrote holds Jane Doe, and the app may draw over other apps.</summary>
+		static void CacheJaneDoe()
 		{
 			var cache = new ContactCacheManager();
 			cache.CleanContacts();
 			cache.AppendContact("Jane Doe", "Acme Ltd.", "", new[] { "+421 900 123 456" }, "account;42");
 			cache.Save();
 			HostState.GrantedPermissions.Add("android.permission.SYSTEM_ALERT_WINDOW");
+		}
+
+		[Fact]
+		public void Job13_AnIncomingCallForACachedNumberShowsTheOverlayWithThatContact()
+		{
+			CacheJaneDoe();
 			int windows = WindowManagerImpl.Windows.Count;
 
 			Ring("0900123456");
@@ -114,6 +120,22 @@ namespace Renvaren.Tests.Services
 			Tree(overlay).OfType<Button>().Single(b => b.Text == "Open Contact").PerformClick();
 			var open = HostState.StartedActivities.Last().Intent;
 			Assert.Equal("http://renvaren.net/schemes/mobilecrm?account;42", open.Data.ToString());
+			Assert.DoesNotContain(overlay, WindowManagerImpl.Windows);
+		}
+
+		[Fact]
+		public void AfterAHangUpTheCallCardOffersImportCallThenClosesItself()
+		{
+			CacheJaneDoe();
+			Ring(null, TelephonyManager.ExtraStateIdle);
+			Ring("0900123456");
+			var overlay = WindowManagerImpl.Windows.Last();
+			var import = Tree(overlay).OfType<Button>().Single(b => b.Text == "Import Call");
+			Assert.Equal(0, import.Width);
+
+			Ring(null, TelephonyManager.ExtraStateIdle);
+			Assert.True(import.Width > 0);
+			AppHost.Run(activity, 10000);
 			Assert.DoesNotContain(overlay, WindowManagerImpl.Windows);
 		}
 	}

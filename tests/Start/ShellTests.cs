@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
+using Android.Graphics;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
@@ -44,7 +45,7 @@ namespace Renvaren.Tests.Start
 			var progress = FormFactory.MainForm.ShowProgress("Synchronizing", false);
 			progress.Progress(new[] { "Accounts", "12 of 20" }, 60);
 			AppHost.Run(activity);
-			Assert.Equal(new[] { "Synchronizing", "Accounts", "12 of 20" }, Screen.Drawn(activity).Skip(2));
+			Assert.Equal(new[] { "Synchronizing", "Accounts", "12 of 20" }, Screen.Drawn(activity).Skip(1));
 			Assert.Equal(60, Screen.Tree(Window).OfType<ProgressBar>().Single().Progress);
 
 			progress.Dispose();
@@ -115,6 +116,21 @@ namespace Renvaren.Tests.Start
 		}
 
 		[Fact]
+		public void TheFilterPickersValuesDrawInAVisibleColour()
+		{
+			var status = new FilterItem("Status", new Dictionary<string, object> { { "Open", 1 }, { "Closed", 2 } }) { SelectedIndex = 0 };
+			Screen.Show<IFilterListView>(activity, (form, l) => { l.FilterGroup = new FilterGroup(); l.FilterGroup.Filters.Add(status); });
+			var title = Screen.Tree(Window).OfType<NavigationBar>().Last();
+			Screen.Tap(activity, title, title.Width / 2, title.Height / 2);
+			using var bitmap = Bitmap.CreateBitmap(AppHost.Width, AppHost.Height, Bitmap.Config.Argb8888);
+			Canvas.TextLog = new List<(string, float, float)>();
+			Window.Draw(new Canvas(bitmap));
+			var (_, x, y) = Canvas.TextLog.Single(t => t.Text == "Closed");
+			Canvas.TextLog = null;
+			Assert.Contains(Enumerable.Range(0, 60 * 20), i => Color.GetRedComponent(bitmap.GetPixel((int)x + i % 60, (int)y - 1 - i / 60)) < 128);
+		}
+
+		[Fact]
 		public void LongPressOnADisabledTextOffersCopy()
 		{
 			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
@@ -150,6 +166,21 @@ namespace Renvaren.Tests.Start
 		readonly BaseActivity activity = (BaseActivity)AppHost.Start(2048, 1536);
 
 		public void Dispose() => AppHost.Stop(activity);
+
+		[Fact]
+		public void AFormWithItsDefaultPlacementTakesTheWholeWidthAndBackClosesIt()
+		{
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			form.Caption = "Account";
+			form.Show();
+			AppHost.Run(activity);
+			Assert.True(form.IsShown && form.Width == 2048);
+
+			activity.OnBackPressed();
+			AppHost.Run(activity);
+			Assert.Null(form.Parent);
+			Assert.True(FormFactory.MainForm.IsShown);
+		}
 
 		[Fact]
 		public void ModalFormShowsInAPopupDialogThatBackCloses()

@@ -59,6 +59,12 @@ namespace Renvaren.Tests.Start
 		}
 
 		[Fact]
+		public void TheFirstFormHasNoBackInItsTitle()
+		{
+			Assert.DoesNotContain(Tree(FormFactory.MainForm).OfType<TextView>(), v => v.Text == "Back" && v.IsShown);
+		}
+
+		[Fact]
 		public void FormsStackAndBackClosesTheTopOne()
 		{
 			var second = (BaseForm)Renvaren.UI.FormFactory.Create();

@@ -1,4 +1,5 @@
-// Stand-in for Xamarin's Android.App.NotificationManager (android.app.NotificationManager): keeps the notifications posted, by tag and id, for the host to read.
+// Stand-in for Xamarin's Android.App.NotificationManager (android.app.NotificationManager): keeps the notifications posted, by tag and id, for the host to read;
+// refuses one without a small icon, as Android does.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -22,8 +23,11 @@ namespace Android.App
 
 		public void Notify (int id, Notification notification) => Notify (null, id, notification);
 
+		/// <summary>Posts the notification; as on Android, one without a small icon is refused.</summary>
 		public void Notify (string tag, int id, Notification notification)
 		{
+			if (notification.Icon == 0)
+				throw new Java.Lang.IllegalArgumentException ("Invalid notification (no valid small icon): " + notification);
 			lock (posted)
 				posted [(tag, id)] = notification;
 		}

@@ -1,5 +1,6 @@
 // Stand-in for Android's WindowManager service (what Context.GetSystemService(WindowService) gives): keeps the windows added over the
-// screen in z-order, attached and laid out by their WindowManagerLayoutParams; the host reads Windows to draw and touch them.
+// screen in z-order, attached and laid out by their WindowManagerLayoutParams (again when their root view asks, through its view root
+// parent); the host reads Windows to draw and touch them.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -27,6 +28,7 @@ namespace Android.Views
 				throw new Java.Lang.IllegalStateException ("View " + view + " has already been added to the window manager.");
 			view.LayoutParameters = @params;
 			windows.Add (view);
+			view.AssignParent (new ViewRoot (view));
 			view.DispatchAttachedToWindow ();
 			Relayout (view);
 		}
@@ -43,10 +45,38 @@ namespace Android.Views
 		{
 			if (!windows.Remove (view))
 				throw new Java.Lang.IllegalArgumentException ("View=" + view + " not attached to window manager");
+			view.AssignParent (null);
 			view.DispatchDetachedFromWindow ();
 		}
 
 		public void RemoveViewImmediate (View view) => RemoveView (view);
+
+		/// <summary>The parent of a window's root view, as Android's view root: a layout the root (or a view in it) asks for
+		/// lays the window out again on the main looper.</summary>
+		sealed class ViewRoot : Java.Lang.Object, IViewParent
+		{
+			readonly View view;
+
+			public ViewRoot (View view) => this.view = view;
+
+			public IViewParent Parent => null;
+
+			public bool IsLayoutRequested { get; private set; }
+
+			public void RequestLayout ()
+			{
+				IsLayoutRequested = true;
+				view.Post (() => {
+					IsLayoutRequested = false;
+					if (view.Parent == this)
+						Relayout (view);
+				});
+			}
+
+			public void RequestDisallowInterceptTouchEvent (bool disallowIntercept) { }
+
+			public void BringChildToFront (View child) { }
+		}
 
 		/// <summary>Measures the window within the display and places it by its gravity and x/y.</summary>
 		static void Relayout (View view)
