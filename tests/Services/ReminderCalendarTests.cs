@@ -56,17 +56,8 @@ namespace Renvaren.Tests.Services
 			var shown = NotificationManager.Posted[("visit-42", 4)];
 			Assert.Equal(("Bring the offer", "Visit Acme"), (shown.Extras.GetString(Notification.ExtraTitle), shown.Extras.GetString(Notification.ExtraText)));
 			Assert.Equal(("mobilecrm", "account;42"), (shown.ContentIntent.Intent.Data.Scheme, shown.ContentIntent.Intent.Data.Query));
-		}
-
-		[Fact]
-		public void AReminderIsPostedWithTheAppsNotificationIcon()
-		{
-			Platform.GetService<IReminderService>().Add("call-7", "account;7", "Call Beta", "", DateTime.Now.AddHours(1), DateTime.Now.AddHours(2));
-			AlarmManager.Alarms.Last().Operation.Send();
-			AppHost.Run(activity, 16);
-			var icon = NotificationManager.Posted[("call-7", 4)].Icon;
-			Assert.Equal(activity.Resources.GetIdentifier(activity.PackageName + ":drawable/notification", null, null), icon);
-			Assert.NotNull(BitmapFactory.DecodeResource(activity.Resources, icon));
+			Assert.Equal(activity.Resources.GetIdentifier(activity.PackageName + ":drawable/notification", null, null), shown.Icon);
+			Assert.NotNull(BitmapFactory.DecodeResource(activity.Resources, shown.Icon));
 		}
 
 		[Fact]
