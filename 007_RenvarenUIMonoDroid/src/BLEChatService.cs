@@ -939,7 +939,7 @@ namespace Renvaren.UI.MonoDroid
 					var packetSize = GetMTUSize(item.Identifier);
 
 					var remainingBytes = item.Data.Length - item.Offset + 1;
-					if (packetSize > remainingBytes)
+					if (packetSize >= remainingBytes)
 					{
 						packetSize = remainingBytes;
 						flags |= DataHeaderFlags.Last;

@@ -420,7 +420,6 @@ namespace Renvaren.UI.MonoDroid
 				values.Put(CalendarContract.EventsColumns.Dtstart, start.MillisecondsFromDateTime());
 				values.Put(CalendarContract.EventsColumns.Dtend, end.MillisecondsFromDateTime());
 				values.Put(CalendarContract.EventsColumns.HasAlarm, 1);
-				// The generated GUID in OriginalSyncId is the key RemoveEvent deletes by.
 				values.Put(CalendarContract.InterfaceConsts.OriginalSyncId, syncId);
 				values.Put(CalendarContract.EventsColumns.EventTimezone, System.TimeZoneInfo.Local.Id);
 
@@ -440,9 +439,8 @@ namespace Renvaren.UI.MonoDroid
 
 		public bool RemoveEvent(string itemID)
 		{
-			// itemID is matched against OriginalSyncId, not the row ID; true only when exactly one
-			// row was deleted.
-			int result = _activity.ContentResolver.Delete(ContentUri.EventContentUri, string.Format("calendar_id=? and {0}=?", CalendarContract.InterfaceConsts.OriginalSyncId), new String[] { CalendarId, itemID });
+			// itemID is the row ID; true only when exactly one row was deleted.
+			int result = _activity.ContentResolver.Delete(ContentUri.EventContentUri, "calendar_id=? and _id=?", new String[] { CalendarId, itemID });
 			return result == 1;
 		}
 	};

@@ -534,7 +534,7 @@ namespace Renvaren.UI.MonoDroid
 				var handler = AnnotationSelected;
 
 				// Tapping a marker whose info window is already open closes it and raises
-				// AnnotationSelected with null arguments.
+				// AnnotationSelected with null arguments: no annotation is selected.
 				if (marker.IsInfoWindowShown)
 				{
 					if (handler != null)

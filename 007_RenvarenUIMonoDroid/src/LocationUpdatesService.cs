@@ -19,6 +19,7 @@ namespace Renvaren.UI.MonoDroid
 	public class LocationUpdatesService : Service, Android.Gms.Location.ILocationListener, GoogleApiClient.IConnectionCallbacks, GoogleApiClient.IOnConnectionFailedListener
 	{
 		public static LocationUpdatesService Instance { get; private set; }
+		const int NotificationId = 1;
 
 		GoogleApiClient _client;
 		Handler _handler;
@@ -48,6 +49,11 @@ namespace Renvaren.UI.MonoDroid
 
 		public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
 		{
+			// Started with StartForegroundService, it must run in the foreground with a notification.
+			using (var builder = new Android.Support.V7.App.NotificationCompat.Builder(this)
+								 .SetSmallIcon(Resources.GetIdentifier(PackageName + ":drawable/notification", null, null))
+								 .SetContentTitle("Location tracking"))
+				StartForeground(NotificationId, builder.Build());
 			ApplyChanges();
 			return StartCommandResult.Sticky;
 		}
@@ -94,6 +100,7 @@ namespace Renvaren.UI.MonoDroid
 			_active = false;
 			_handler.RemoveCallbacks(_applyRunnable);
 			RemoveUpdates();
+			StopForeground(true);
 			if (_client.IsConnected || _client.IsConnecting)
 				_client.Disconnect();
 		}

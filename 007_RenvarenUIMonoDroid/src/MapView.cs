@@ -804,7 +804,7 @@ namespace Renvaren.UI.MonoDroid
         public event EventHandler<MapAnnotationEventArgs> AnnotationSelected;
         protected virtual void OnAnnotationSelected(object sender, MapAnnotationEventArgs args)
         {
-            SelectedAnnotation = args.Annotation;
+            SelectedAnnotation = args != null ? args.Annotation : null;
         }
 
         public event EventHandler<MapAnnotationEventArgs> AnnotationCallout;

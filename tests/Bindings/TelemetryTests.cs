@@ -9,6 +9,17 @@ namespace Renvaren.Tests.Bindings
 {
     public class TelemetryTests
     {
+        class AppEngine : LocationEngine
+        {
+            public bool Active;
+            public override void Activate() => Active = true;
+            public override void Deactivate() => Active = false;
+            public override bool IsConnected => Active;
+            public override Location LastLocation => null;
+            public override void RequestLocationUpdates() { }
+            public override void RemoveLocationUpdates() { }
+        }
+
         [Fact]
         public void Job23_EngineListenerGetsTheHostsFixAndEventsReachTheHost()
         {
@@ -28,6 +39,14 @@ namespace Renvaren.Tests.Bindings
             MapboxEvent.BuildMapClickEvent(fix, MapboxEvent.GestureSingletap, 14.5);
             var click = JniHost.CallLog.Single(c => c.Method == "buildMapClickEvent" && c.Arguments[0] == fix);
             Assert.Equal(new object[] { fix, "SingleTap", 14.5 }, click.Arguments);
+        }
+
+        [Fact]
+        public void TheLibraryCallsTheAppsOwnEngineThroughItsOverride()
+        {
+            var engine = new AppEngine();
+            JniHost.Callback(engine, "activate", "()V");
+            Assert.True(engine.Active);
         }
     }
 }

@@ -87,6 +87,15 @@ namespace Renvaren.Tests.Tracking
 		}
 
 		[Fact]
+		public void TrackingRunsAsAForegroundServiceWithTheAppsNotification()
+		{
+			var tracking = Track(0, 24 * 60, new List<LocationTrackingRecord>());
+			var shown = LocationUpdatesService.Instance.ForegroundNotification;
+			tracking.Stop();
+			Assert.Equal(activity.Resources.GetIdentifier(activity.PackageName + ":drawable/notification", null, null), shown.Icon);
+		}
+
+		[Fact]
 		public void TrackingOutsideBusinessHoursWaitsForThem()
 		{
 			var records = new List<LocationTrackingRecord>();

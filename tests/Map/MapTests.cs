@@ -86,6 +86,21 @@ namespace Renvaren.Tests.Map
 			Assert.Contains(Tree(window).OfType<TextView>(), t => t.Text == "sub Beta");
 		}
 
+		[Fact]
+		public void TappingAPinWhoseInfoWindowIsOpenClosesItAndDeselectsThePin()
+		{
+			var pin = Pin("Acme", 50.08, 14.42);
+			map.Annotations.Add(pin);
+			AppHost.Run(activity);
+			var marker = Google().Markers.Single();
+			Google().ClickMarker(marker);
+			Assert.Same(pin, map.SelectedAnnotation);
+
+			Google().ClickMarker(marker);
+			Assert.Null(map.SelectedAnnotation);
+			Assert.Null(Google().InfoWindowMarker);
+		}
+
 		static IEnumerable<Android.Views.View> Tree(Android.Views.View view) =>
 			new[] { view }.Concat(view is Android.Views.ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Tree(g.GetChildAt(i))) : Enumerable.Empty<Android.Views.View>());
 

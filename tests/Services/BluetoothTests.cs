@@ -29,28 +29,32 @@ namespace Renvaren.Tests.Services
 
 		public void Dispose()
 		{
+			chat?.Stop();
 			HostState.GrantedPermissions.Clear();
 			BluetoothAdapter.DefaultAdapter = null;
 			AppHost.Stop(activity);
 		}
 
-		[Fact]
-		public void Job19_BLEChatSendsAMessageThatTheGattHostReceivesInChunksAndReassembles()
+		IBLEChatService chat;
+		BluetoothGattServer server;
+		readonly BluetoothDevice central = new BluetoothDevice("66:55:44:33:22:11");
+
+		/// <summary>Starts the chat and connects a central to its GATT server.</summary>
+		void Connect()
 		{
 			HostState.GrantedPermissions.Add(Manifest.Permission.AccessCoarseLocation);
-			var chat = Platform.GetService<IBLEChatService>();
+			chat = Platform.GetService<IBLEChatService>();
 			bool? started = null;
 			chat.Start(ok => started = ok);
 			AppHost.Run(activity, 16);
 			Assert.True(started);
-			var server = BluetoothGattServer.Opened.Single();
-			var central = new BluetoothDevice("66:55:44:33:22:11");
+			server = BluetoothGattServer.Opened.Single();
 			server.Callback.OnConnectionStateChange(central, ProfileState.Connected, ProfileState.Connected);
+		}
 
-			var sent = new List<int>();
-			chat.DataSent += (s, e) => sent.Add(e.DataId);
-			var message = Encoding.UTF8.GetBytes("Meeting moved to 10:30, room 4 at Acme Ltd.");
-			Assert.True(chat.SendData(7, message, central.Address));
+		/// <summary>The packets the chat indicates to the central, each confirmed as the central gets it.</summary>
+		List<byte[]> Indications()
+		{
 			var chunks = new List<byte[]>();
 			while (server.Sent.Count > chunks.Count)
 			{
@@ -59,9 +63,35 @@ namespace Renvaren.Tests.Services
 				chunks.Add(indication[3].Split('-').Select(h => Convert.ToByte(h, 16)).ToArray());
 				server.Callback.OnNotificationSent(central, GattStatus.Success);
 			}
+			return chunks;
+		}
+
+		[Fact]
+		public void Job19_BLEChatSendsAMessageThatTheGattHostReceivesInChunksAndReassembles()
+		{
+			Connect();
+			var sent = new List<int>();
+			chat.DataSent += (s, e) => sent.Add(e.DataId);
+			var message = Encoding.UTF8.GetBytes("Meeting moved to 10:30, room 4 at Acme Ltd.");
+			Assert.True(chat.SendData(7, message, central.Address));
+			var chunks = Indications();
 			Assert.Equal(new byte[] { 1, 0, 2 }, chunks.Select(c => c[0]));
 			Assert.Equal(message, chunks.SelectMany(c => c.Skip(1)));
 			Assert.Equal(new[] { 7 }, sent);
+		}
+
+		[Fact]
+		public void AMessageFillingItsLastPacketIsReceivedWhole()
+		{
+			Connect();
+			var message = Encoding.UTF8.GetBytes("Two packets of 19 bytes each: 38 bytes");
+			chat.SendData(8, message, central.Address);
+			// The central runs the chat too: its packets, written back, reach the chat's receiving side.
+			var received = new List<byte[]>();
+			chat.DataReceived += (s, e) => received.Add(e.Data);
+			foreach (var chunk in Indications())
+				server.Callback.OnCharacteristicWriteRequest(central, 1, server.Services.Single().Characteristics.Single(), false, false, 0, chunk);
+			Assert.Equal(new[] { message }, received);
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Xamarin's Android.App.Service (android.app.Service): a component the system creates when an intent names it, hands each start
-// command to, and destroys when it is stopped.
+// command to, and destroys when it is stopped; it keeps the notification it runs in the foreground with for the host.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,6 +44,12 @@ namespace Android.App
 			Stop (GetType ());
 			return true;
 		}
+
+		/// <summary>Host side: the notification the service runs in the foreground with (StartForeground), null when it does not.</summary>
+		public Notification ForegroundNotification { get; private set; }
+
+		public void StartForeground (int id, Notification notification) => ForegroundNotification = notification;
+		public void StopForeground (bool removeNotification) => ForegroundNotification = null;
 
 		public void StopSelf (int startId) => StopSelfResult (startId);
 		public void StopSelf () => Stop (GetType ());

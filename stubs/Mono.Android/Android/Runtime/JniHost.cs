@@ -264,7 +264,8 @@ namespace Android.Runtime
 			types.AddRange (type.GetInterfaces ());
 			foreach (var t in types)
 				foreach (var mi in t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-					var ra = mi.GetCustomAttribute<RegisterAttribute> ();
+					// An app's override inherits the attribute: the registration and its handler are the bound type's that declares it.
+					var ra = mi.GetCustomAttribute<RegisterAttribute> (false);
 					if (ra != null && ra.Name == method && ra.Signature == signature && !string.IsNullOrEmpty (ra.Connector))
 						return Tuple.Create (ra, mi);
 				}
