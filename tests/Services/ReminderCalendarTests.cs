@@ -73,17 +73,6 @@ namespace Renvaren.Tests.Services
 			var read = Platform.GetService<ICalendarService>().GetEvent(written.ItemId);
 			Assert.Equal(("Visit Acme", start, start.AddHours(1)), (read.Title, read.Start, read.End));
 			Assert.Equal(new[] { written.ItemId }, work.GetItems(start.AddDays(-1), start.AddDays(1)).Select(e => e.ItemId));
-		}
-
-		[Fact]
-		public void AnEventIsRemovedByItsItemId()
-		{
-			HostState.GrantedPermissions.Add(Manifest.Permission.ReadCalendar);
-			var service = Platform.GetService<ICalendarService>();
-			var work = service.GetCalendars().Single();
-			var start = new DateTime(2024, 6, 3, 10, 0, 0);
-			var written = work.CreateEvent("Call Beta", start, start.AddHours(1), null);
-			service.Commit();
 
 			Assert.True(work.RemoveEvent(written.ItemId));
 			Assert.Empty(work.GetItems(start.AddDays(-1), start.AddDays(1)));

@@ -56,12 +56,7 @@ namespace Renvaren.Tests.Start
 			Assert.IsAssignableFrom<IListView>(form.SelectedView);
 			Assert.True(((View)form.SelectedView).IsShown && ((View)form.SelectedView).Width > 0);
 			Text(form, "MobileCRM");
-		}
-
-		[Fact]
-		public void TheFirstFormHasNoBackInItsTitle()
-		{
-			Assert.DoesNotContain(Tree(FormFactory.MainForm).OfType<TextView>(), v => v.Text == "Back" && v.IsShown);
+			Assert.DoesNotContain(Tree(form).OfType<TextView>(), v => v.Text == "Back" && v.IsShown);
 		}
 
 		[Fact]
