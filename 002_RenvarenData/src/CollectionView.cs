@@ -125,7 +125,20 @@ namespace Renvaren.Data
 			OnListChanged(ListChangedType.ItemDeleted, idx, idx, deletedItem);
 		}
 
-		public Comparison<object> Sort { get; set; }
+		Comparison<object> _sort;
+		public Comparison<object> Sort
+		{
+			get
+			{
+				return _sort;
+			}
+			set
+			{
+				_sort = value;
+				if (m_list != null)
+					Refresh();
+			}
+		}
 
 		public Func<object, bool> Filter
 		{

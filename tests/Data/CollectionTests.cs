@@ -26,6 +26,8 @@ namespace Renvaren.Tests.Data
             Assert.Equal("D,A,C", Names(view));
             source[2] = source[2] with { City = "Bergen" };
             Assert.Equal("D,A", Names(view));
+            view.Sort = (x, y) => ((Account)y).Revenue.CompareTo(((Account)x).Revenue);
+            Assert.Equal("A,D", Names(view));
             source.RemoveAt(0);
             Assert.Equal("D", Names(view));
             Assert.Equal(-1, view.IndexOf(source[0]));
