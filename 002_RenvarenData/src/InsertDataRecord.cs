@@ -66,7 +66,7 @@ namespace Renvaren.Data
 
         public int GetOrdinal(string name)
         {
-            return Writer.GetOrdinal(name);
+            return Writer != null ? Writer.GetOrdinal(name) : m_columns.IndexOf(name);
         }
 
         public string GetName(int ordinal)
@@ -102,7 +102,7 @@ namespace Renvaren.Data
         public void SetDefault(int ordinal)
         {
             // Without writer defaults the column is set to an explicit NULL, not left unset.
-            var defValues = Writer.DefaultValues;
+            var defValues = Writer != null ? Writer.DefaultValues : null;
             if (defValues != null)
                 m_values[ordinal] = defValues[ordinal];
             else
@@ -151,10 +151,10 @@ namespace Renvaren.Data
                 for (int i = 0; i < m_values.Length; i++)
                 {
                     var value = m_values[i];
-                    if (value == null)
+                    if (value == null && Writer.DefaultValues != null)
                         value = Writer.DefaultValues[i];
                     if (appended) sb.Append(',');
-                    AppendValue(sb, value ?? "NULL");
+                    AppendValue(sb, value ?? DBNull.Value);
                     appended = true;
                 }
                 sb.Append(')');

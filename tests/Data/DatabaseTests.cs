@@ -99,6 +99,7 @@ namespace Renvaren.Tests.Data
         {
             var rec = DataWriter.CreateInsertRecord(m_db, "Account", new System.Collections.Generic.List<string> { "Id", "Name", "City", "Revenue" });
             rec.SetValue(1, "Solo");
+            rec.SetDefault(rec.GetOrdinal("City"));
             rec.Update();
             Assert.Equal(0L, m_db.ExecuteScalar("SELECT Revenue FROM Account"));
 
