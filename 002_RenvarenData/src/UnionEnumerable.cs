@@ -41,12 +41,13 @@ namespace Renvaren.Data
                     if (async != null)
                     {
                         ++wait;
-                        // Each completion lowers the wait count, copies the source's Exception and
-                        // is forwarded to this object's MoveNextCompleted subscribers.
+                        // Each completion lowers the wait count, keeps the first Exception a source
+                        // reports and is forwarded to this object's MoveNextCompleted subscribers.
                         async.MoveNextCompleted += (a, b) =>
                         {
                             --wait;
-                            Exception = async.Exception;
+                            if (Exception == null)
+                                Exception = async.Exception;
                             OnMoveNextCompleted();
                         };
                         // This first MoveNext counts as one wait, which ends with the source's
