@@ -6,7 +6,7 @@ namespace com.belrovo.android.api
 	/// Represents a travel mode.
 	/// </summary>
 	[Register("com/belrovo/android/api/GTravelMode", "", "com.belrovo.android.api.IGTravelModeInvoker")]
-	public interface IGTravelMode : global::com.belrovo.android.core.IGComparable, global::com.belrovo.android.core.IGPersistable
+	public partial interface IGTravelMode : global::com.belrovo.android.core.IGComparable, global::com.belrovo.android.core.IGPersistable
 	{
 		/// <summary>
 		/// Returns the travel mode integer value that this object represents.
