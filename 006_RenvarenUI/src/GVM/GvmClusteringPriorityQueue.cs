@@ -193,6 +193,7 @@ namespace Renvaren.UI.GVM
             {
                 // The last pair fills the gap. It sinks first and rises only if it stayed at i,
                 // since it can move only one way.
+                this.pairs[i].index = -1;
                 GvmClusterPair moved = this.pairs[s];
                 this.pairs[s] = null;
                 moved.index = -1;
