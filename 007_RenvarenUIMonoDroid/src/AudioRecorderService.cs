@@ -19,6 +19,7 @@ namespace Renvaren.UI.MonoDroid
 		public void StartRecording(Action<bool, SecurityException> callback)
 		{
 			// The previous recording is deleted first, so only the latest clip is kept.
+			StopRecording();
 			if (_tempFile != null && System.IO.File.Exists(_tempFile.Path))
 			{
 				System.IO.File.Delete(_tempFile.Path);
@@ -55,7 +56,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			// Runs only when a temp file exists. The recorder is released here, so a new one is
 			// created by the next StartRecording.
-			if (_tempFile != null && System.IO.File.Exists(_tempFile.Path))
+			if (_mediaRecorder != null && _tempFile != null && System.IO.File.Exists(_tempFile.Path))
 			{
 				_mediaRecorder.Stop();
 				_mediaRecorder.Reset();

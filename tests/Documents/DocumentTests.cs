@@ -303,6 +303,7 @@ namespace Renvaren.Tests.Documents
 			recorder.StartRecording((ok, error) => granted = ok);
 			AppHost.Run(activity, 100);
 			recorder.StopRecording();
+			recorder.StopRecording(); // a second stop has nothing left to stop
 
 			Assert.True(granted);
 			Assert.Equal(new byte[] { 1, 2, 3, 4 }, File.ReadAllBytes(recorder.GetRecordFilePath()));
