@@ -271,12 +271,13 @@ namespace Renvaren.UI.MonoDroid
 			get
 			{
 				if (!double.IsNaN(_Step))
-					return _Step;
+					return double.IsNaN(_CalculatedStep) ? _Step : _CalculatedStep;
 				return CalculateValueStep();
 			}
 			set
 			{
 				_Step = value;
+				_CalculatedStep = double.NaN;
 				if (_Chart != null)
 					_Chart.SetDirty();
 			}
