@@ -590,7 +590,7 @@ namespace Renvaren.UI.MonoDroid
 								if (cameraIndex == nbrOfCameras)
 									//force to check for the front camera
 									mustCheckForFrontCamera = !mustCheckForFrontCamera;
-							} while (mustCheckForFrontCamera);
+							} while (mustCheckForFrontCamera && _camera == null);
 						}
 						if (_camera != null)
 						{

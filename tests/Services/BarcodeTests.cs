@@ -84,6 +84,17 @@ namespace Renvaren.Tests.Services
 		}
 
 		[Fact]
+		public void Job18_OnADeviceWithOnlyAFrontCameraTheScannerPreviewsIt()
+		{
+			Camera.Devices[0].Facing = CameraFacing.Front;
+			HostState.GrantedPermissions.Add(Manifest.Permission.Camera);
+			Platform.GetService<IBarcodeScanner>().StartScan();
+			var scanner = LaunchScanner();
+			Assert.True(Camera.Devices[0].Client.IsPreviewing);
+			AppHost.Stop(scanner);
+		}
+
+		[Fact]
 		public void Job18_AnNfcTagsTextReachesTheScannersEvent()
 		{
 			HostState.GrantedPermissions.Add(Manifest.Permission.Camera);
