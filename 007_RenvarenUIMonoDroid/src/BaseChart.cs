@@ -70,6 +70,8 @@ namespace Renvaren.UI.MonoDroid
 			if (disposing)
 			{
 				ClearChildren();
+				if (_DataSeries != null)
+					_DataSeries.Changed -= OnSeriesChanged;
 				if (_ContentView != null)
 				{
 					this.RemoveView(_ContentView);
