@@ -129,7 +129,7 @@ namespace Renvaren.UI.MonoDroid
                 _contentLayoutParams = layoutParams;
 
                 _windowLayout.Visibility = ViewStates.Visible;
-                _windowLayout.AddView(view, layoutParams);
+                _windowLayout.AddView(view, _maximized ? new RelativeLayout.LayoutParams(-1, -1) : layoutParams);
 
                 var windowLayoutParams = new WindowManagerLayoutParams
                 {
@@ -345,8 +345,11 @@ namespace Renvaren.UI.MonoDroid
 					_maximized = value;
 				    // -1 is MATCH_PARENT for both sides. Restoring uses the params given to Show.
 				    var layoutParams = _maximized ? new RelativeLayout.LayoutParams(-1, -1) : _contentLayoutParams;
-					_contentView.LayoutParameters = layoutParams;
-					_contentView.RequestLayout();
+					if (_contentView != null)
+					{
+						_contentView.LayoutParameters = layoutParams;
+						_contentView.RequestLayout();
+					}
 				}
 			}
 		}
