@@ -111,12 +111,16 @@ namespace Renvaren.UI.MonoDroid
 
         void GListener.eventsOccurred(GSource source, int listener, int events, Java.Lang.Object param1, Java.Lang.Object param2)
         {
-            // Any login change reports true, including a logout or a failed login, and the
-            // callback is not cleared afterwards.
+            // A login change reports the current login state, and the callback is cleared
+            // afterwards so that it fires only once.
             if (listener == LISTENER_MANAGER && (events & EVENT_CHANGE_LOGIN) != 0)
             {
                 if (_loginCallback != null)
-                    _loginCallback(true);
+                {
+                    Action<bool> callback = _loginCallback;
+                    _loginCallback = null;
+                    callback(IsLoggedIn);
+                }
             }
         }
     }

@@ -26,6 +26,9 @@ namespace Renvaren.Tests.Tracking
 			JniHost.Answer(Manager, "start", c => true);
 			var service = Renvaren.UI.Platform.GetService<IBelrovoEnRouteService>();
 			Assert.True(service.Start());
+			bool loginNeeded = true;
+			JniHost.Answer(Manager, "isStarted", c => true);
+			JniHost.Answer(Manager, "isLoginNeeded", c => loginNeeded);
 			bool? loggedIn = null;
 			service.Login("agent", "secret", ok => loggedIn = ok);
 
@@ -34,6 +37,12 @@ namespace Renvaren.Tests.Tracking
 			Assert.Same(service, JniHost.CallLog.Last(c => c.Method == "addListener" && c.Target == login.Target).Arguments[0]);
 			Assert.Null(loggedIn);
 
+			// Wrong credentials: the login completes, and a login is still needed.
+			JniHost.Callback((IJavaObject)service, "eventsOccurred", "(Lcom/belrovo/android/toolbox/listener/GSource;IILjava/lang/Object;Ljava/lang/Object;)V", login.Target, 1, 1, null, null);
+			Assert.False(loggedIn);
+
+			service.Login("agent", "secret", ok => loggedIn = ok);
+			loginNeeded = false;
 			JniHost.Callback((IJavaObject)service, "eventsOccurred", "(Lcom/belrovo/android/toolbox/listener/GSource;IILjava/lang/Object;Ljava/lang/Object;)V", login.Target, 1, 1, null, null);
 			Assert.True(loggedIn);
 		}
