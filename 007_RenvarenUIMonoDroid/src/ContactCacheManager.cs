@@ -154,7 +154,7 @@ namespace Renvaren.UI.MonoDroid
 							var secondaryInfo = xmlReader.GetAttribute("SecondaryInfo");
 							var entityId = xmlReader.GetAttribute("Id");
 
-							if (xmlReader.Name == "contact")
+							if (xmlReader.Name == "contact" && !xmlReader.IsEmptyElement)
 							{
 								while (xmlReader.Read())
 								{

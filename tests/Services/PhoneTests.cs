@@ -94,11 +94,12 @@ namespace Renvaren.Tests.Services
 		internal static IEnumerable<View> Tree(View view) =>
 			new[] { view }.Concat(view is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Tree(g.GetChildAt(i))) : Enumerable.Empty<View>());
 
-		/// <summary>The contact cache that the app wrote holds Jane Doe, and the app may draw over other apps.</summary>
+		/// <summary>The contact cache that the app wrote holds a contact without phones and Jane Doe, and the app may draw over other apps.</summary>
 		static void CacheJaneDoe()
 		{
 			var cache = new ContactCacheManager();
 			cache.CleanContacts();
+			cache.AppendContact("John Roe", "", "", new string[0], "account;7");
 			cache.AppendContact("Jane Doe", "Acme Ltd.", "", new[] { "+421 900 123 456" }, "account;42");
 			cache.Save();
 			HostState.GrantedPermissions.Add("android.permission.SYSTEM_ALERT_WINDOW");
