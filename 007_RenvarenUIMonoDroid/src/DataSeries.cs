@@ -20,8 +20,8 @@ namespace Renvaren.UI.MonoDroid
 		private int _Count = -1;
 		private IEnumerable _DataSource;
 		private IEnumerable _ImplicitDataSource;
-		private double _Min;
-		private double _Max;
+		private double _Min = Double.NaN;
+		private double _Max = Double.NaN;
 		
 		#region public members
 
@@ -91,6 +91,8 @@ namespace Renvaren.UI.MonoDroid
 				// Values set directly stay in place only until Reset, which rebuilds them from the
 				// data source.
 				_Values = value.ToList();
+				_Count = -1;
+				_Min = _Max = Double.NaN;
 			}
 		}
 
@@ -103,6 +105,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			_Values = null;
 			_Count = -1;
+			_Min = _Max = Double.NaN;
 		}
 
 		internal void SetImplicitDataSource (IEnumerable dataSource)
@@ -191,7 +194,7 @@ namespace Renvaren.UI.MonoDroid
 				if (binding.StartsWith("[") && binding.EndsWith("]"))
 				{
 					binding = binding.Substring(1, binding.Length - 2);
-					PropertyInfo propInfo = obj.GetType().GetProperty("Item");
+					PropertyInfo propInfo = obj.GetType().GetProperties().Where(pi => pi.Name == "Item" && pi.GetIndexParameters().Length == 1).OrderBy(pi => pi.GetIndexParameters()[0].ParameterType == typeof(string) ? 0 : 1).FirstOrDefault();
 					if (propInfo != null)
 					{
 						var indexParams = propInfo.GetIndexParameters();
@@ -277,7 +280,7 @@ namespace Renvaren.UI.MonoDroid
 		internal void SetImplicitDataSource(IEnumerable dataSource)
 		{
 			_ImplicitDataSource = dataSource;
-			if (_DataSource == null)
+			if (_DataSource == null && !String.IsNullOrEmpty(_PropertyPath))
 				Reset();
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using Android.Views;
@@ -63,6 +64,29 @@ namespace Renvaren.Tests.Chart
 				shown.Tap(new Point(bars[1].Left + bars[1].Width / 2, bars[1].Top + bars[1].Height / 2));
 				Assert.Equal(1, clicked.DataPointIndex);
 				Assert.Equal(0, clicked.SeriesIndex);
+			}
+		}
+
+		[Fact]
+		public void ColumnChartReadsDataRowsThroughTheirColumnIndexer()
+		{
+			var table = new DataTable();
+			table.Columns.Add("Region");
+			table.Columns.Add("Amount", typeof(double));
+			foreach (var sale in Sales)
+				table.Rows.Add(sale.Region, sale.Amount);
+			using (var shown = new ShownView(typeof(IChartView), v =>
+			{
+				var chart = (IChartView)v;
+				chart.Type = ChartType.Column;
+				chart.Bindings = new[] { "[Region]", "[Amount]" };
+				chart.DataSource = table.Rows;
+				chart.Show();
+			}))
+			{
+				var bars = Items(shown);
+				Assert.Equal(3, bars.Count);
+				Assert.InRange(bars[2].Height / (double)bars[0].Height, 3.9, 4.1);
 			}
 		}
 
