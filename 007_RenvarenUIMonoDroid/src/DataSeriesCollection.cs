@@ -22,7 +22,11 @@ namespace Renvaren.UI.MonoDroid
 			set
 			{
 				// The list is copied, so later edits to the given list are not seen.
+				foreach (DataSeries old in _Series)
+					old.Changed -= OnItemChanged;
 				_Series = new List<DataSeries>(value);
+				foreach (DataSeries item in _Series)
+					item.Changed += OnItemChanged;
 				OnChanged(EventArgs.Empty);
 			}
 		}
@@ -94,9 +98,9 @@ namespace Renvaren.UI.MonoDroid
 		public DataSeries this[int index]
 		{
 			get { return _Series[index]; }
-			// Replacing by index raises Changed without moving the item subscription from the old
-			// series to the new one.
-			set { _Series[index] = value; OnChanged(EventArgs.Empty); }
+			// Replacing by index moves the item subscription from the old series to the new one
+			// and raises Changed.
+			set { _Series[index].Changed -= OnItemChanged; _Series[index] = value; value.Changed += OnItemChanged; OnChanged(EventArgs.Empty); }
 		}
 		
 		#endregion
