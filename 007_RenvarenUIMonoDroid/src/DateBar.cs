@@ -189,9 +189,9 @@ namespace Renvaren.UI.MonoDroid
 				// The arrow is a chevron 17/20 as wide as it is tall; a 20 px height gives a 17 px
 				// width.
 				var arrowWidth = 17f * arrowHeight / 20f;
-				// The left arrow's tip is offset by the search bar height from the view's Left
+				// The left arrow's tip is offset by the search bar height from the view's left
 				// edge.
-				float xC = Left + _searchBar.Height;
+				float xC = _searchBar.Height;
 
 				var yOffset = arrowHeight / 2f;
 
@@ -201,7 +201,7 @@ namespace Renvaren.UI.MonoDroid
 					path.LineTo(xC, yC + yOffset);
 					canvas.DrawPath(path, _paint);
 
-					xC = Right - _searchBar.Height;
+					xC = Width - _searchBar.Height;
 					path.Reset();
 					path.MoveTo(xC, yC - yOffset);
 					path.LineTo(xC + arrowWidth, yC);
@@ -219,7 +219,7 @@ namespace Renvaren.UI.MonoDroid
 				// Taps outside both arrow zones are consumed without raising Clicked.
 				if (e.GetX() < offset)
 					OnClick(true);
-				else if (e.GetX() > (Right - offset))
+				else if (e.GetX() > (Width - offset))
 					OnClick(false);
 			}
 
