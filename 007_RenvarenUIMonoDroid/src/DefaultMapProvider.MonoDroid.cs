@@ -221,6 +221,11 @@ namespace Renvaren.UI.MonoDroid
 					_initialCenter.Dispose();
 					_initialCenter = null;
 				}
+				if (_initCameraUpdate != null)
+				{
+					_initCameraUpdate.Dispose();
+					_initCameraUpdate = null;
+				}
 				_initialRegion = latlngBounds;
 				_initAnimate = animate;
 			}
@@ -294,7 +299,7 @@ namespace Renvaren.UI.MonoDroid
 						   // The loop stops early without posting a result if the view's native
 						   // handle is gone, the thread was interrupted, or any response returns
 						   // an error message.
-						   if (Handle != IntPtr.Zero && !thread.IsInterrupted && result.AddResponse(json) != null)
+						   if (Handle == IntPtr.Zero || thread.IsInterrupted || result.AddResponse(json) != null)
 							   return;
 					   }
 				   }
@@ -368,11 +373,13 @@ namespace Renvaren.UI.MonoDroid
 				{
 					if (_map != null)
 						_map.Clear();
+					_markers.Clear();
 					GC.Collect();
 				}
 			}
 			else
 			{
+				_markers.RemoveAll(kv => kv.Key == ann);
 				Marker m = ann.UIElement as Marker;
 				if (m != null)
 				{

@@ -73,7 +73,12 @@ namespace Renvaren.Tests.Map
 			var selected = new List<MapAnnotation>();
 			map.AnnotationSelected += (s, e) => selected.Add(e.Annotation);
 			var pins = new[] { Pin("Acme", 50.08, 14.42), Pin("Beta", 49.19, 16.61), Pin("Gamma", 48.2, 16.37) };
-			map.Annotations.AddRange(pins);
+			// Pins cleared or removed before the map is ready get no marker.
+			map.Annotations.Add(Pin("Gone", 45, 20));
+			map.Annotations.Clear();
+			var late = Pin("Late", 40, 10);
+			map.Annotations.AddRange(pins.Append(late));
+			map.Annotations.Remove(late);
 			AppHost.Run(activity);
 
 			Assert.Equal(new[] { "Acme@50.08,14.42", "Beta@49.19,16.61", "Gamma@48.2,16.37" }, Markers());
