@@ -676,7 +676,18 @@ namespace Renvaren.UI.MonoDroid
 							break;
 						}
 
-						// new root
+						// new root; after a suffixed attempt fails, the process temp folder is
+						// tried, and if that fails too the path is returned as it is
+						if (!String.IsNullOrEmpty(_rootSuffix))
+						{
+							string internalRoot = Path.Combine(Path.GetTempPath(), DocTmpFolderName);
+							if (_tmpRoot == internalRoot)
+							{
+								_tmpRoot = path;
+								break;
+							}
+							_tmpRoot = internalRoot;
+						}
 						_rootSuffix = (System.Environment.TickCount % 0xFFFF).ToString("X4");
 					}
 				}
@@ -948,6 +959,11 @@ namespace Renvaren.UI.MonoDroid
 
 		private void PasteFromFilePath(string path, string mime, string fileName)
 		{
+			if (String.IsNullOrEmpty(path) || !File.Exists(path))
+			{
+				OnDocumentReady(null, null);
+				return;
+			}
 			if (String.IsNullOrEmpty(fileName))
 				fileName = Path.GetFileName(path);
 			if (String.IsNullOrEmpty(mime))
@@ -970,8 +986,10 @@ namespace Renvaren.UI.MonoDroid
 			}
 			catch (System.Exception e)
 			{
+				_activity.ActivityResult -= new EventHandler<BaseActivity.ActivityResultEventArgs>(activity_ActivityResult);
 				string message = e.Message;
 				Form.MessageBox(null, message, true, null, "OK");
+				OnDocumentReady(null, null);
 			}
 		}
 

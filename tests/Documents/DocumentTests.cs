@@ -268,6 +268,22 @@ namespace Renvaren.Tests.Documents
 			Assert.Equal("3 stops, 12 km", overview.Text);
 		}
 
+		[Fact]
+		public void PasteOfAClipboardFileDeletedSinceGivesAnEmptyResult()
+		{
+			Android.OS.Build.VERSION.SdkInt = Android.OS.BuildVersionCodes.M; // the clipboard holds a file URI
+			HostState.GrantedPermissions.Add(Manifest.Permission.ReadExternalStorage);
+			var service = Renvaren.UI.Platform.GetDocumentService(Renvaren.UI.MonoDroid.FormFactory.MainForm);
+			service.CopyDataToClipboard("plan.png", new MemoryStream(Image(8, 8, Bitmap.CompressFormat.Png)), "image/png");
+			File.Delete(DocumentService.GetClipboardManager(activity).PrimaryClip.GetItemAt(0).Uri.Path);
+			var results = new List<string>();
+			service.DocumentReady += (sender, e) => results.Add(e.FileName);
+
+			service.ExecuteAction(DocumentAction.Paste);
+			AppHost.Run(activity, 100);
+			Assert.Equal(new string[] { null }, results);
+		}
+
 		/// <summary>The document view's capture-photo action: the camera intent it started, with the file the camera is to fill.</summary>
 		(HostState.ActivityStart, Android.Net.Uri) CapturePhoto(IDocumentView doc)
 		{
