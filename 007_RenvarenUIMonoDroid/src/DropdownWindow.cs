@@ -185,6 +185,7 @@ namespace Renvaren.UI.MonoDroid
 
 			if (_contentView != null)
 			{
+				RemoveFromParent(_contentView);
 				_mainLayout.AddView(_contentView, new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 0, 1.0f));
 			}
 
@@ -219,6 +220,7 @@ namespace Renvaren.UI.MonoDroid
                         params1.Weight = 1.0f;
                         params1.LeftMargin = separatorSize;
                     }
+					RemoveFromParent(_buttons[i]);
 					_buttonsLayout.AddView(_buttons[i], params1);
 				}
 

@@ -85,6 +85,23 @@ namespace Renvaren.Tests.Layout
 		}
 
 		[Fact]
+		public void DropdownWindowShowsItsContentAndButtonsEachTimeItShows()
+		{
+			var content = new Android.Widget.TextView(activity) { Text = "Status" };
+			var dropdown = new DropdownWindow(activity);
+			dropdown.SetContentView(content);
+			var ok = dropdown.AddButton("OK");
+			for (int shown = 0; shown < 2; shown++)
+			{
+				dropdown.Show();
+				AppHost.Run(activity);
+				Assert.True(content.IsShown && ok.IsShown);
+				dropdown.Dismiss();
+				AppHost.Run(activity);
+			}
+		}
+
+		[Fact]
 		public void ScrollViewScrollsToARectangle()
 		{
 			var grid = Screen.Show<IFlexiGridView>(activity, (form, g) =>
