@@ -340,6 +340,7 @@ namespace Renvaren.UI.MonoDroid
 					_list2.ScrollToRow(_list2.SelectedIndex, false);
 					_viewAnimator.DisplayedChild = 1;
 					_selectedFilter = 0;
+					ButtonsVisibility = filter.IsMultiSelect;
 				}
 			}
 		}

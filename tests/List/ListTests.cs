@@ -194,6 +194,16 @@ namespace Renvaren.Tests.List
 			Assert.Equal("Closed", status.SelectedText);
 			Assert.NotNull(changed);
 			Assert.DoesNotContain("Open", Screen.Drawn(activity));
+
+			status.IsMultiSelect = true;
+			Screen.Tap(activity, title, title.Width / 2, title.Height / 2);
+			closed = Screen.Tree(activity.Window.DecorView).Last(v => v.GetType().Name == "TemplateRowView");
+			Screen.Tap(activity, closed, closed.Width / 2, closed.Height / 2);
+			var ok = Screen.Tree(activity.Window.DecorView).OfType<TextView>().Last(v => v.Text == "OK");
+			Assert.True(ok.IsShown);
+			Screen.Tap(activity, ok, ok.Width / 2, ok.Height / 2);
+			Assert.Equal(new[] { 1 }, status.SelectedItems);
+			Assert.False(ok.IsShown);
 		}
 
 		[Fact]
