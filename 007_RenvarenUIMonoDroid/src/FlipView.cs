@@ -205,6 +205,13 @@ namespace Renvaren.UI.MonoDroid
 			}
 			else
 			{
+				if (index < _currentView)
+					_currentView++;
+				else if (index == _currentView)
+				{
+					newView.Visibility = ViewStates.Visible;
+					_views[index].Visibility = ViewStates.Gone;
+				}
 				if (index == _currentView && _views[index] is Reporting.IFilterGroupView)
 				{
 					((Reporting.IFilterGroupView)_views[index]).CaptionFilterGroupChanged -= new EventHandler(OnCaptionFilterGroupChanged);

@@ -68,6 +68,16 @@ namespace Renvaren.Tests.Layout
 			AppHost.Run(activity);
 			Assert.Equal(1, flip.SelectedViewIndex);
 			Assert.True(second.IsShown && !first.IsShown && second.Width == Width);
+
+			var third = new Android.Widget.TextView(activity) { Text = "Notes" };
+			var fourth = new Android.Widget.TextView(activity) { Text = "Files" };
+			flip.InsertView(0, third);
+			AppHost.Run(activity);
+			Assert.Equal(2, flip.SelectedViewIndex);
+			Assert.True(second.IsShown && !third.IsShown);
+			flip.InsertView(2, fourth);
+			AppHost.Run(activity);
+			Assert.True(fourth.IsShown && !second.IsShown && flip.SelectedViewIndex == 2);
 		}
 
 		[Fact]
