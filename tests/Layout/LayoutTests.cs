@@ -112,6 +112,24 @@ namespace Renvaren.Tests.Layout
 		}
 
 		[Fact]
+		public void FlexibleGridKeepsItsTabsSelectionWhenTheSelectedPanelIsRemoved()
+		{
+			var views = new IView[3];
+			var grid = Screen.Show<IFlexiGridView>(activity, (form, g) =>
+			{
+				g.IsFlexible = true;
+				g.MaxColumns = 1;
+				for (int i = 0; i < views.Length; i++)
+					g.InsertAt(-1, views[i] = form.CreateView(typeof(IListView), "List" + i, "List " + i), 1, false, GridUnit.Logical(1));
+			});
+			var tabs = Screen.Tree((View)grid).OfType<Renvaren.UI.MonoDroid.Forms.Tools.TabBar>().Single();
+			tabs.SelectedIndex = 2;
+			grid.RemoveView(views[2]);
+			AppHost.Run(activity);
+			Assert.Equal(1, tabs.SelectedIndex);
+		}
+
+		[Fact]
 		public void ScrollViewScrollsToARectangle()
 		{
 			var grid = Screen.Show<IFlexiGridView>(activity, (form, g) =>

@@ -120,7 +120,7 @@ namespace Renvaren.UI.MonoDroid.Forms.Tools
 						width = visItems;
 				}
 				
-				int visibleItems = width / _defaultItemWidth;
+				int visibleItems = System.Math.Max(1, width / _defaultItemWidth);
 
 				if (num > visibleItems)
 				{
@@ -354,6 +354,10 @@ namespace Renvaren.UI.MonoDroid.Forms.Tools
                 return;
             var item = _items[index];
             _items.RemoveAt(index);
+            if (index < _selectedIndex || _selectedIndex > 0 && _selectedIndex >= _items.Count)
+                _selectedIndex--;
+            if (_items.Count > 0)
+                SelectedIndex = _selectedIndex;
             item.Click -= OnTabClick;
             item.EnableStateChanged -= OnTabEnableStateChanged;
             RemoveView(item);
