@@ -821,8 +821,10 @@ namespace Renvaren.UI.MonoDroid
             Bitmap image = _bitmapBackgroundOriginal;
             if (_scaleFactor != 1)
                 image = Bitmap.CreateScaledBitmap(image, (int)Math.Round(image.Width * _scaleFactor), (int)Math.Round(image.Height * _scaleFactor), true);
-            // Disposing b also disposes _bitmapBackgroundOriginal when no scaled copy was made,
-            // that is when _scaleFactor is 1.
+            else
+                image = image.Copy(Bitmap.Config.Argb8888, true);
+            // When _scaleFactor is 1, a mutable copy of _bitmapBackgroundOriginal is drawn on,
+            // so disposing b leaves the original intact.
             using (Bitmap b = image)
             {
                 using (Canvas canvas = new Canvas(b))
