@@ -191,7 +191,7 @@ namespace Renvaren.UI.MonoDroid
 				else if (!landscapeViewPort & landscapeCanvas)
 				{
 					_matrix.PostRotate(90f);
-					_matrix.PostTranslate(w, 0);
+					_matrix.PostTranslate(_viewPort.Y, 0);
 					_matrix.Invert(_invertedMatrix);
 				}
 			}
@@ -214,7 +214,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				_emptyText.Measure(MeasureSpec.MakeMeasureSpec(r - l, MeasureSpecMode.Exactly),
 					MeasureSpec.MakeMeasureSpec(b - t, MeasureSpecMode.AtMost));
-				_emptyText.Layout(0, 0, r, _emptyText.MeasuredHeight);
+				_emptyText.Layout(0, 0, r - l, _emptyText.MeasuredHeight);
 			}
 		}
 
@@ -378,12 +378,14 @@ namespace Renvaren.UI.MonoDroid
 		{
 			Path wholePath = new Path();
 			_paths.ForEach((Path p) => { wholePath.AddPath(p); });
+			wholePath.Transform(_matrix);
 			RectF bounds = new RectF();
 			wholePath.ComputeBounds(bounds, false);
 			// The ink is shifted so it starts one stroke width from the origin, which leaves a
 			// margin for the stroke thickness.
 			wholePath.Offset(-(bounds.Left - _strokeWidth), -(bounds.Top - _strokeWidth));
 			wholePath.ComputeBounds(bounds, false);
+			wholePath.Transform(_invertedMatrix);
 
 			using (Bitmap bitmap = Bitmap.CreateBitmap((int)Math.Ceiling(bounds.Width() + _strokeWidth), (int)Math.Ceiling(bounds.Height() + _strokeWidth), Bitmap.Config.Argb8888))
 			{
@@ -540,10 +542,11 @@ namespace Renvaren.UI.MonoDroid
 
 		protected virtual void RedrawBackBuffer()
 		{
-			// Drawing transparent does not clear existing pixels with the default transfer mode.
+			// Drawing transparent does not clear existing pixels with the default transfer mode,
+			// so the clear mode is used.
 			_backBufferPaint.Color = Color.Transparent;
 			_backBufferPaint.SetStyle(Paint.Style.FillAndStroke);
-			_backBufferCanvas.DrawRect(0, 0, Width, Height, _backBufferPaint);
+			_backBufferCanvas.DrawColor(Color.Transparent, PorterDuff.Mode.Clear);
 			if (_paths.Count > 0)
 				Draw(_backBufferCanvas);
 		}

@@ -29,7 +29,7 @@ namespace Renvaren.UI.MonoDroid
 
 			if (_documentView.GetType() == typeof(WSInkBox))
 			{
-				((WSInkBox)_documentView).Layout(left, top, right, bottom);
+				((WSInkBox)_documentView).Layout(0, 0, right - left, bottom - top);
 			}
 		}
 

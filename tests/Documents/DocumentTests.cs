@@ -179,6 +179,17 @@ namespace Renvaren.Tests.Documents
 			var again = new MemoryStream();
 			doc.Save(again);
 			Assert.Equal(svg.ToArray(), again.ToArray());
+
+			((InkBox)doc.GetChildAt(0)).Scale(2);
+			doc.SaveSignatureAsImage = true;
+			var scaled = new MemoryStream();
+			doc.Save(scaled);
+			using (var image = BitmapFactory.DecodeByteArray(scaled.ToArray(), 0, (int)scaled.Length))
+			{
+				// the ink as the view shows it, twice the size: all of it, not its top left quarter
+				Assert.Equal((222, 162), (image.Width, image.Height));
+				Assert.Equal(Color.Black.ToArgb(), image.GetPixel(2, 2));
+			}
 		}
 
 		[Fact]
