@@ -48,6 +48,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			_internalCallbacks = new Dictionary<int, Action<object>>();
 			_pendingCommands = new Queue<string>();
+			_nPendingRequestObjects = 0;
 		}
 
 		public JSBridge(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)

@@ -280,6 +280,26 @@ namespace Renvaren.Tests.Documents
 		}
 
 		[Fact]
+		public void BridgeServesTheNextPageAfterAPageLeftWithAnUnansweredRequest()
+		{
+			var doc = (DocumentView)Show(typeof(IDocumentView));
+			var bridge = doc.CreateJavascriptBridge();
+			string received = null;
+			bridge.RegisterCallback("getAccount", (data, success, failure) => received = data);
+			bridge.ExposeObject("entity", new object(), o => "{}", (json, o) => { });
+			doc.Load("https://crm.example.com/a.html", "text/html", null);
+			AppHost.Run(activity, 100);
+			((Android.Webkit.WebView)doc.GetChildAt(0)).CallFromPage("CrmBridge", "println", "1;requestObj:entity");
+			AppHost.Run(activity, 100);
+
+			doc.Load("https://crm.example.com/b.html", "text/html", null);
+			AppHost.Run(activity, 100);
+			((Android.Webkit.WebView)doc.GetChildAt(0)).CallFromPage("CrmBridge", "println", "2;getAccount:42");
+			AppHost.Run(activity, 100);
+			Assert.Equal("42", received);
+		}
+
+		[Fact]
 		public void PasteOfAClipboardFileDeletedSinceGivesAnEmptyResult()
 		{
 			Android.OS.Build.VERSION.SdkInt = Android.OS.BuildVersionCodes.M; // the clipboard holds a file URI
