@@ -227,6 +227,8 @@ namespace Renvaren.UI.MonoDroid
 				return;
 			}
 			_ErrorDescription = null;
+			if (_timeoutRunnable != null && _handler != null && _handler.Handle != IntPtr.Zero)
+				_handler.RemoveCallbacks(_timeoutRunnable);
 			LocationUpdated?.Invoke(this, EventArgs.Empty);
 		}
 

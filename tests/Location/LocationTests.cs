@@ -61,6 +61,22 @@ namespace Renvaren.Tests.Tracking
 			Assert.Equal("NaN,NaN Request timed out", answers[1]);
 		}
 
+		[Fact]
+		public void AServiceWithATimeoutGoesOnAfterItsFix()
+		{
+			var service = Platform.GetService<ILocationService>();
+			var errors = new List<string>();
+			service.Timeout = 15000;
+			service.LocationUpdated += (s, e) => errors.Add(service.ErrorDescription);
+			service.Start();
+			AppHost.Run(activity, 100);
+			Report(50.08, 14.42);
+			Looper.MainLooper.Queue.Advance(15000);
+			Assert.Equal(new string[] { null }, errors);
+			Assert.True(service.IsStarted);
+			service.Dispose();
+		}
+
 		ILocationTrackingService Track(int from, int to, List<LocationTrackingRecord> records)
 		{
 			var tracking = LocationTracking.Instance;
