@@ -326,7 +326,7 @@ namespace Renvaren.UI.MonoDroid
 						if (!string.IsNullOrEmpty(className) && !string.IsNullOrEmpty(methodName))
 						{
 							var type = Type.GetType(className);
-							return type.GetMethod(methodName);
+							return type?.GetMethod(methodName);
 						}
 					}
 				}
@@ -366,9 +366,11 @@ namespace Renvaren.UI.MonoDroid
 						// Saturday 10:00 with the default mask gives 14 h + 24 h + 9 h = 47 h.
 						if ((GetBusinessDaysMask(prefs) & (1 << day)) == 0)
 						{
+							if (GetBusinessDaysMask(prefs) == 0)
+								return false;
 							var nextDay = now.Date.AddDays(1);
 							timeout += (int)(nextDay - now).TotalMilliseconds;
-							// If the mask has no bits for any day, this loop never ends.
+							// The mask has at least one day bit here, so this loop ends.
 							while ((GetBusinessDaysMask(prefs) & (1 << (day = ++day % 7))) == 0)
 							{
 								timeout += 24 * 60 * 60 * 1000;

@@ -112,6 +112,23 @@ namespace Renvaren.Tests.Tracking
 		}
 
 		[Fact]
+		public void TrackingOnNoBusinessDayStops()
+		{
+			var tracking = LocationTracking.Instance;
+			tracking.BusinessDaysEnabled = true;
+			tracking.BusinessDaysMask = 0;
+			try
+			{
+				Assert.False(Track(0, 24 * 60, new List<LocationTrackingRecord>()).IsStarted);
+			}
+			finally
+			{
+				tracking.BusinessDaysEnabled = false;
+				tracking.Stop();
+			}
+		}
+
+		[Fact]
 		public void TrackingOutsideBusinessHoursWaitsForThem()
 		{
 			var records = new List<LocationTrackingRecord>();
