@@ -85,6 +85,8 @@ namespace Renvaren.UI.MonoDroid
             // The callback returns true to ask for cancellation. The first call uses 0% with the
             // generic labels.
             _progress = progress;
+            _cancelDownload = false;
+            _errorMessage = null;
 
             //  If progress exists, we will call it switching between download regions
             if (_progress != null)
@@ -237,8 +239,8 @@ namespace Renvaren.UI.MonoDroid
                     // by a cancel request from the progress callback.
                     _wait.Wait();
 
-                    // An error stops the whole batch with an exception. _cancelDownload is not
-                    // reset on this path, only after the loop finishes normally.
+                    // An error stops the whole batch with an exception. The next call resets
+                    // _cancelDownload and the message before it starts.
                     if (_cancelDownload)
                         if (!string.IsNullOrEmpty(_errorMessage))
                         {
@@ -249,6 +251,9 @@ namespace Renvaren.UI.MonoDroid
                             };
                         }
 
+
+                    if (_cancelDownload)
+                        return CreateErrorMessage("Progress error");
 
                     _actualregionNo++;
                 }
@@ -356,13 +361,15 @@ namespace Renvaren.UI.MonoDroid
             }
 
             // Progress is only reported once the required count is precise, so the bar does not
-            // jump while the total is still an estimate. If the callback returns true, the wait is
-            // released without setting _cancelDownload, so the loop simply goes on to the next
-            // region.
+            // jump while the total is still an estimate. If the callback returns true, _cancelDownload
+            // is set and the wait is released, so the loop stops the remaining regions.
             if (status.IsRequiredResourceCountPrecise && status.DownloadState == OfflineRegion.StateActive)
                 if (_progress != null)
                     if (_progress(_progressLabels, (int)Math.Round(actualProgress)))
+                    {
+                        _cancelDownload = true;
                         Notify(_wait);
+                    }
 
         }
 

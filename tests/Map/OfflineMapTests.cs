@@ -120,6 +120,31 @@ namespace Renvaren.Tests.Map
 		}
 
 		[Fact]
+		public void AfterAFailedDownloadTheNextRunsAndItsProgressCanCancelIt()
+		{
+			var service = Service();
+			const string regions = "<regions><region><name>Prague</name></region><region><name>Brno</name></region></regions>";
+			var failed = Assert.Throws<AggregateException>(() => Run(() => service.DownloadOfflineRegions(regions, null), calls =>
+			{
+				foreach (var create in calls.Where(c => c.Method == "createOfflineRegion"))
+					JniHost.Callback(service, "mapboxTileCountLimitExceeded", "(J)V", 6000L);
+			}));
+			Assert.IsType<OfflineManagerException>(failed.InnerException);
+
+			var created = new List<JniCall>();
+			Assert.Equal("Offline maps download: Progress error", Run(() => service.DownloadOfflineRegions(regions, (labels, percent) => percent > 0), calls =>
+			{
+				foreach (var create in calls.Where(c => c.Method == "createOfflineRegion"))
+				{
+					created.Add(create);
+					JniHost.Callback(service, "onCreate", "(L" + Offline + "OfflineRegion;)V", JniHost.Allocate(Offline + "OfflineRegion"));
+					Status(service, 50, false);
+				}
+			}));
+			Assert.Single(created);
+		}
+
+		[Fact]
 		public void RegionWithoutBoundsOrZoomIsAskedForAtItsDefaults()
 		{
 			var created = Download(Service(), "<regions><region><name>Anywhere</name></region></regions>", new List<string>());
