@@ -285,9 +285,12 @@ namespace Renvaren.UI.MonoDroid
                 // The built-in styles number exactly two, so a count of three or more means OnList
                 // found offline regions. The caller then gets MapStyleWillChange with every style
                 // so it can choose, and the style is not switched here.
-                if (this._map != null && this._styles.Count < 3)
+                if (this._styles.Count < 3)
                 {
-                    this._map.StyleUrl = value ? "mapbox://styles/mapbox/satellite-v9" : "mapbox://styles/mapbox/streets-v9";
+                    if (this._map != null)
+                        this._map.StyleUrl = value ? "mapbox://styles/mapbox/satellite-v9" : "mapbox://styles/mapbox/streets-v9";
+                    else
+                        SetStyleUrl(value ? "mapbox://styles/mapbox/satellite-v9" : "mapbox://styles/mapbox/streets-v9");
                 }
                 else
                 {
@@ -339,12 +342,10 @@ namespace Renvaren.UI.MonoDroid
             set
             {
                 // Before the map exists the value is only stored and OnMapReady applies it. After
-                // that it goes straight to the map and the stored field is not updated, so the
-                // getter returns the value set before the map was ready.
+                // that it is stored and also goes straight to the map.
+                this._myLocationEnabled = value;
                 if (this._map != null)
                     this._map.MyLocationEnabled = value;
-                else  //delay initializing after _map was initialised
-                    this._myLocationEnabled = value;
             }
 
         }
@@ -571,6 +572,8 @@ namespace Renvaren.UI.MonoDroid
 
         void ClearAnnotation(MapAnnotation ann)
         {
+            if (this._markers != null)
+                this._markers.RemoveAll(kv => kv.Key == ann);
             var marker = ann.UIElement as Marker;
             if (marker != null)
             {
@@ -721,9 +724,9 @@ namespace Renvaren.UI.MonoDroid
                     if (json != null)
                     {
                         var regionObj = new JSONObject(json);
-                        var style = (string)regionObj.Get("style_url");
+                        var style = regionObj.OptString("style_url", null);
                         // A missing label falls back to "Error getting label".
-                        var label = (string)regionObj.Get("label") ?? "Error getting label";
+                        var label = regionObj.OptString("label", null) ?? "Error getting label";
                         if (style != null && !_styles.ContainsKey(style))
                             _styles.Add(style, label);
                     }

@@ -80,6 +80,8 @@ namespace Org.Json
 			return v is JsonValue jv && jv.TryGetValue (out string s) ? s : v.ToJsonString ();
 		}
 
+		public string OptString (string name, string fallback) => node.TryGetPropertyValue (name, out var v) && v != null ? GetString (name) : fallback;
+
 		public int GetInt (string name) => (int) Number (Value (name), name);
 		public double GetDouble (string name) => Number (Value (name), name);
 
