@@ -49,7 +49,7 @@ namespace Renvaren.UI.MonoDroid
 
 				filePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), FileName);
 
-				MarkupView.WriteStream((MemoryStream)stream, filePath);
+				MarkupView.WriteStream(stream, filePath);
 
 				Bitmap bitmap = DecodeBitmap(filePath, Renvaren.UI.Platform.Instance.ScreenWidth, Renvaren.UI.Platform.Instance.ScreenHeight);
 				bitmap = bitmap.Copy(Bitmap.Config.Argb8888, true);
@@ -72,8 +72,11 @@ namespace Renvaren.UI.MonoDroid
 				_documentView.Invalidate();
 				IsDirty = false;
 			}
-			catch
+			catch (Exception ex)
 			{
+				Log.Warn("MarkupView", "Bitmap load failed, loading as SVG: " + ex);
+				if (stream != null && stream.CanSeek)
+					stream.Position = 0;
 				base.Load("File.svg", "image/svg+xml", stream);
 			}
 		}

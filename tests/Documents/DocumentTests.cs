@@ -207,6 +207,20 @@ namespace Renvaren.Tests.Documents
 				Assert.Equal(Color.Green.ToArgb(), image.GetPixel(100, 100));
 				Assert.NotEqual(Color.Green.ToArgb(), image.GetPixel(100, 150));
 			}
+
+			var plan = Path.Combine(Path.GetTempPath(), "plan-2.png");
+			File.WriteAllBytes(plan, Image(200, 100, Bitmap.CompressFormat.Png));
+			using (var file = File.OpenRead(plan))
+				markup.Load(file, "floor.png");
+			AppHost.Run(activity, 100);
+			saved = Convert.FromBase64String(markup.Save());
+			using (var image = BitmapFactory.DecodeByteArray(saved, 0, saved.Length))
+				Assert.Equal((200, 100), (image.Width, image.Height));
+
+			var svg = new MemoryStream();
+			SVGParser.Parser.Save(svg, new List<SVGParser.SVGPathInfo> { new SVGParser.SVGPathInfo { PathData = { new SVGParser.PointF(10, 20), new SVGParser.PointF(30, 40) } } }, null);
+			markup.Load(new MemoryStream(svg.ToArray()));
+			Assert.False(markup.IsEmpty);
 		}
 
 		[Fact]
