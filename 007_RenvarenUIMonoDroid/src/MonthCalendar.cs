@@ -228,18 +228,14 @@ namespace Renvaren.UI.MonoDroid
 						if (_selectedItem != null && attr.Appointment == _selectedItem.Appointment)
 						{
 							oldItem = attr;
-							if (view == null)
-								break;
-							view.Selected = false;
-							break;
+							if (view != null)
+								view.Selected = false;
 						}
-						else if (attr.Appointment == item)
+						if (attr.Appointment == item)
 						{
 							selectedItem = attr;
-							if (view == null)
-								break;
-							view.Selected = true;
-							break;
+							if (view != null)
+								view.Selected = true;
 						}
 					}
 					// Stops scanning once both the old and the new selection are found.
