@@ -68,7 +68,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			string shortTimePattern = DateTime.Now.ToShortTimeString();
 			// The 12-hour wheels are used only when the current culture's short time format shows
 			// an AM or PM designator.
-			this._ampmVisible = shortTimePattern.Contains(info.AMDesignator) || shortTimePattern.Contains(info.PMDesignator); 
+			this._ampmVisible = (!string.IsNullOrEmpty(info.AMDesignator) && shortTimePattern.Contains(info.AMDesignator)) || (!string.IsNullOrEmpty(info.PMDesignator) && shortTimePattern.Contains(info.PMDesignator)); 
 
 			this._yearsPicker = new Picker(context) { DataSource = this };
 			this._yearsPicker.SelectedIndexChanged += OnSelectedIndexChanged;
