@@ -55,7 +55,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 					new int[][]
 					{
 						new int[] { -Android.Resource.Attribute.StateEnabled },
-						new int[] { Android.Resource.Attribute.StateActivated, Android.Resource.Attribute.StateChecked },
+						new int[] { Android.Resource.Attribute.StateChecked },
 						new int[0]
 					}, new int[] {
 						SetAlpha ((int)Design.AppColors.FormItemDisabled, 0x10),
@@ -68,7 +68,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 					new int[][]
 					{
 						new int[] { -Android.Resource.Attribute.StateEnabled },
-						new int[] { Android.Resource.Attribute.StateActivated, Android.Resource.Attribute.StateChecked },
+						new int[] { Android.Resource.Attribute.StateChecked },
 						new int[0]
 					}, new int[] {
 						(int)Design.AppColors.FormItemDisabled,
