@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using Android.App;
+using Android.Graphics;
 using Android.OS;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -296,6 +297,26 @@ namespace Renvaren.Tests.Detail
 			Assert.Equal((200 + third, va.Height), (vc.Left, vc.Top));
 			Assert.Equal(va.Height + vc.Height, ((View)grid).Height);
 			Assert.Equal(((View)grid).Bottom, ((View)after).Top);
+		}
+
+		[Fact]
+		public void GridItemSpanningRowsAddsOnlyTheHeightTheyLack()
+		{
+			var grid = (IDetailItemGrid)view.CreateItem(typeof(IDetailItemGrid));
+			grid.SetGrid(new[] { new DetailGridLength(1, DetailGridUnitType.Star), new DetailGridLength(1, DetailGridUnitType.Star) },
+				new[] { new DetailGridLength(0, DetailGridUnitType.Auto), new DetailGridLength(0, DetailGridUnitType.Auto) });
+			view.InsertItem(-1, grid, null);
+			var text = view.CreateItem(typeof(IDetailItemTextBox));
+			((IDetailItemGridSupport)text).Row = 1;
+			((IDetailView2)view).InsertItem(grid, text, null);
+			var image = view.CreateItem(typeof(IDetailItemImage));
+			((IDetailItemGridSupport)image).Column = 1;
+			((IDetailItemGridSupport)image).RowSpan = 2;
+			((IDetailView2)view).InsertItem(grid, image, null);
+			image.Value = Bitmap.CreateBitmap(100, 300, Bitmap.Config.Argb8888);
+			AppHost.Run(activity);
+
+			Assert.Equal((300, 300), (((View)image).Height, ((View)grid).Height));
 		}
 	}
 }

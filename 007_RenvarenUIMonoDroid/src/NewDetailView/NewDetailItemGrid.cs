@@ -211,12 +211,12 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 												if (rowHeights[i + j] > 0)
 													++count;
 
-											// The item height is shared between the start row and
+											// The shortfall is shared between the start row and
 											// the spanned rows that already have height; the start
 											// row also takes the rounding leftover. For example,
-											// 100 over 3 rows adds 33 to two rows and 34 to the
-											// start row.
-											int remainderHeight = itemHeight;
+											// a shortfall of 100 over 3 rows adds 33 to two rows
+											// and 34 to the start row.
+											int remainderHeight = itemHeight - sizeOfRows;
 											int extendRow = remainderHeight / count;
 											for (int j = spannedRowCount - 1; j > 0; --j)
 												if (rowHeights[i + j] > 0)
