@@ -108,6 +108,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 		/// <remarks>If you want only to clear the image, but keep the query, you can call Refresh method afterwards.</remarks>
 		public void ClearImage()
 		{
+			_imageQuery = null;
 			SetImage(null, false);
         }
 
