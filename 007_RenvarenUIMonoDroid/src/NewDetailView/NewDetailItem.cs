@@ -449,7 +449,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 
 		private float TextSize
 		{
-			get { return Platform.Scale(NewDetailView.DefaultFontHeight + Platform.Scale(ItemStyle.RelativeTextFontSize)); }
+			get { return Platform.Scale(NewDetailView.DefaultFontHeight + ItemStyle.RelativeTextFontSize); }
 		}
 
 		private static TypefaceStyle GetTypefaceStyle(FontWeight weight)

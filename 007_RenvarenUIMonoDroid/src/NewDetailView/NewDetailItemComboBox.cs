@@ -146,7 +146,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 					picker.SetForegroundColor(style.EditorForegroundColor);
 					picker.SetSelectorColor(style.LinkColor);
 					picker.ImageStyle = style.PickerImageStyle;
-					picker.TextSize = Platform.Scale(NewDetailView.DefaultFontHeight + Platform.Scale(style.RelativeTextFontSize));
+					picker.TextSize = Platform.Scale(NewDetailView.DefaultFontHeight + style.RelativeTextFontSize);
                     picker.CanHandleKeyboardInput = true;
 				}
 				// Gets -1 when the current value matches no item.
@@ -191,7 +191,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				// list has at most that many items. Otherwise the dropdown picker is used.
 				segment.Selectable = maxCount > 0 && list != null && list.Count <= maxCount;
 				segment.ImageStyle = style.PickerImageStyle;
-				segment.TextSize = Platform.Scale(NewDetailView.DefaultFontHeight + Platform.Scale(style.RelativeTextFontSize));
+				segment.TextSize = Platform.Scale(NewDetailView.DefaultFontHeight + style.RelativeTextFontSize);
 				// The enum value is used as an array index into EditorAlignment.
 				segment.TextAlignment = EditorAlignment[(int)style.EditorHorizontalAlignment];
 				segment.RequestLayout();

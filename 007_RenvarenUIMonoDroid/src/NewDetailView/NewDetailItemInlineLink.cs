@@ -397,7 +397,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				var editor = ValueView as LinkEditor;
 				if (editor != null)
 				{
-					editor.SetTextSize(Platform.Scale(NewDetailView.DefaultFontHeight + Platform.Scale(style.RelativeTextFontSize)));
+					editor.SetTextSize(Platform.Scale(NewDetailView.DefaultFontHeight + style.RelativeTextFontSize));
 					TypefaceStyle typeface = TypefaceStyle.Normal;
 					if (style.EditorFontWeight == FontWeight.Bold)
 						typeface = TypefaceStyle.Bold;
