@@ -156,6 +156,9 @@ namespace Renvaren.Tests.Detail
 			Assert.Equal("250.00", Find<EditText>(revenue).Text);
 			Assert.Equal(new IDetailItem[] { name, revenue }, changed);
 			Assert.True(view.IsDirty);
+
+			Type(revenue, "1.2345");
+			Assert.Equal(1.23m, account.Revenue);
 		}
 
 		[Fact]

@@ -626,7 +626,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 						{
 							// Fraction length after the edit; e.g. dest "1.2" with "345" typed at
 							// the end: 3 - 3 + 3 + 3 - 1 - 1 = 4, so with 2 places 2 chars are
-							// trimmed and "34" stays.
+							// trimmed and "3" stays.
 							int toRemove = len - dend + sourceLength + dstart - sepPos - 1;
 							if (toRemove > DecimalPlaces)
 							{
@@ -636,7 +636,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 									return EMPTY;
 								}
 								builder = new SpannableStringBuilder (source, 0, sourceLength);
-								builder.Delete (toRemove, sourceLength);
+								builder.Delete (sourceLength - toRemove, sourceLength);
 								result = builder;
 							}
 						}
