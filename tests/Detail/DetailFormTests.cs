@@ -300,6 +300,13 @@ namespace Renvaren.Tests.Detail
 			Assert.Equal((200 + third, va.Height), (vc.Left, vc.Top));
 			Assert.Equal(va.Height + vc.Height, ((View)grid).Height);
 			Assert.Equal(((View)grid).Bottom, ((View)after).Top);
+
+			var last = view.CreateItem(typeof(IDetailItemTextBox));
+			view.InsertItem(-1, last, null);
+			AppHost.Run(activity);
+			view.RemoveItem(4);
+			AppHost.Run(activity);
+			Assert.Equal((((View)grid).Bottom, ((View)last).Bottom), (((View)last).Top, ((NewDetailView)view).ContentSize.Height));
 		}
 
 		[Fact]

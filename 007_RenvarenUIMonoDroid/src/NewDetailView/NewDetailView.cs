@@ -123,13 +123,12 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
         }
 
         /// <summary>
-        /// Shared across instances and built lazily on first CreateItem. The factories capture the
-        /// Context of the view that built the map, so later views create items with that same
-        /// context.
+        /// Built lazily for each view on its first CreateItem. The factories capture this view's
+        /// Context, so items are created with it.
         /// </summary>
-        private static Dictionary<Type, Func<IDetailItem>> ItemTypes = null;
+        private Dictionary<Type, Func<IDetailItem>> ItemTypes = null;
 
-        private static void MakeTypeMap(Context context)
+        private void MakeTypeMap(Context context)
         {
             var map = new Dictionary<Type, Func<IDetailItem>>();
             map[typeof(IDetailItemTextBox)] = () => new NewDetailItemText(context);
@@ -631,6 +630,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
             NewDetailItem dvi = GetAllItems().ElementAtOrDefault(index);
             if (dvi.ParentItem == null)
             {
+                index = _items.IndexOf(dvi);
                 DisposeRootItem(dvi);
 
                 _items.Remove(dvi);
@@ -662,8 +662,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
                     var root = dvi.RootItem;
                     Rectangle itemRect = GetItemRect(root);
                     if (root.Parent == null)
-                        AddView(dvi);
-                    else
+                        AddView(root);
                     {
                         var item = dvi;
                         var parent = item.ParentItem;
@@ -1008,7 +1007,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
             if (SelectedItem != null)
             {
                 NewDetailItem next = null;
-                int index = _items.IndexOf(SelectedItem);
+                int index = _items.IndexOf(SelectedItem.RootItem);
                 do
                 {
                     next = GetNextVisibleRootItem(ref index);
@@ -1023,7 +1022,11 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
                     // The next row may be scrolled out and detached, and StartEdit needs it
                     // attached.
                     if (next.Parent == null)
+                    {
+                        Rectangle nextRect = GetItemRect(next);
                         AddView(next);
+                        next.Layout(nextRect.Left, nextRect.Top, nextRect.Right, nextRect.Bottom);
+                    }
                     next.StartEdit();
                     return true;
                 }
