@@ -421,9 +421,9 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			MeasureSpecMode modeHeight = MeasureSpec.GetMode(heightMeasureSpec);
 			int heightSize = MeasureSpec.GetSize(heightMeasureSpec);
 
-			// Only a height limit of AtMost is adjusted. For Exactly or Unspecified, the given
-			// size is used and _itemHeight keeps its previous value.
-			if (modeHeight == MeasureSpecMode.AtMost)
+			// AtMost and Unspecified heights are adjusted. For Exactly, the given size is used and
+			// _itemHeight keeps its previous value.
+			if (modeHeight != MeasureSpecMode.Exactly)
 			{
 				var itemHeight = _textHeight;
 				var ds = DataSource;
@@ -466,7 +466,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 				_itemHeight = itemHeight;
 
 				// Never taller than five rows.
-				heightSize = Math.Min(heightSize, Picker.ItemCount * itemHeight);
+				heightSize = modeHeight == MeasureSpecMode.AtMost ? Math.Min(heightSize, Picker.ItemCount * itemHeight) : Picker.ItemCount * itemHeight;
             }
 
             SetMeasuredDimension(widthSize, heightSize);

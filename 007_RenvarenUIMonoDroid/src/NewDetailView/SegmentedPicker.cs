@@ -222,9 +222,9 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 			int width = MeasureSpec.GetSize(widthMeasureSpec);
 			MeasureSpecMode heightMode = MeasureSpec.GetMode(heightMeasureSpec);
 			int height = MeasureSpec.GetSize(heightMeasureSpec);
-			// Only an AtMost spec shrinks the height to the content; Exactly and Unspecified keep
-			// the given height.
-			if (heightMode == MeasureSpecMode.AtMost)
+			// AtMost shrinks the height to the content and Unspecified takes the content height;
+			// Exactly keeps the given height.
+			if (heightMode != MeasureSpecMode.Exactly)
 			{
 				int itemHeight = this.textHeight;
 				IPickerDataSource dataSource = DataSource;
@@ -257,7 +257,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 							break;
 						}
 					}
-				height = Math.Min(height, itemHeight);
+				height = heightMode == MeasureSpecMode.AtMost ? Math.Min(height, itemHeight) : itemHeight;
 			}
 			SetMeasuredDimension(width, height);
 		}
