@@ -328,5 +328,16 @@ namespace Renvaren.Tests.Detail
 
 			Assert.Equal((300, 300), (((View)image).Height, ((View)grid).Height));
 		}
+
+		[Fact]
+		public void PanelIsDrawnBeforeItsViewIsLoaded()
+		{
+			var panel = view.CreateItem(typeof(IWSDetailItemPanel));
+			view.InsertItem(-1, panel, null);
+			AppHost.Run(activity);
+
+			activity.Window.DecorView.Draw(new Canvas(Bitmap.CreateBitmap(AppHost.Width, AppHost.Height, Bitmap.Config.Argb8888)));
+			Assert.True(((View)panel).IsShown);
+		}
 	}
 }

@@ -123,7 +123,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
             _editorArea.Height = ItemHeight;
             // The hosted view is attached the first time this panel draws with a parent. After
             // that, the view's own Parent stops this from running again.
-            if (Parent != null && ((View)_view).Parent == null)
+            if (Parent != null && _view != null && ((View)_view).Parent == null)
             {
                 this.CalculateAutoHeight();
                 _editorArea.Height = ItemHeight;
