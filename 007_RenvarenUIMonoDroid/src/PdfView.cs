@@ -672,7 +672,7 @@ namespace Renvaren.UI.MonoDroid
             }
 
             endIndex++;
-            while (endIndex < _pagesCount)
+            while (endIndex >= 0 && endIndex < _pagesCount)
             {
                 var pageSize = GetPageScaledSize(_pageSizes[endIndex], viewW, scale);
                 if (endY >= y2 || endY + pageSize.Height < y1)
@@ -923,6 +923,7 @@ namespace Renvaren.UI.MonoDroid
                         try
                         {
                             pdfPage = renderer.OpenPage(pageIndex);
+                            bitmap.EraseColor(Color.Transparent);
                             pdfPage.Render(bitmap, null, null, PdfRenderMode.ForDisplay);
                         }
                         catch
