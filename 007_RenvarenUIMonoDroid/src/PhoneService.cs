@@ -70,8 +70,7 @@ namespace Renvaren.UI.MonoDroid
 			get {
 				ContentResolver cr = Context.ContentResolver;
 
-				ICursor callCursor = cr.Query(CallLog.Calls.ContentUri, strFields, null, null, strOrder);
-
+				using (ICursor callCursor = cr.Query(CallLog.Calls.ContentUri, strFields, null, null, strOrder))
 				if (callCursor.MoveToFirst()) {
 					do {
 						string number = GetCallNumber(callCursor);
