@@ -151,8 +151,8 @@ namespace Renvaren.UI.MonoDroid
 						{
 							// Integer subsampling by the larger overshoot ratio, e.g. 4000x3000
 							// into 1000x1000 gives Max(4, 3) = 4, decoding about 1000x750. A zero
-							// target on one axis reaches this division when the other is non-zero.
-							options.InSampleSize = Math.Max(options.OutWidth > width ? options.OutWidth / width : 1, options.OutHeight > height ? options.OutHeight / height : 1);
+							// target on one axis leaves that axis unconstrained.
+							options.InSampleSize = Math.Max(width > 0 && options.OutWidth > width ? options.OutWidth / width : 1, height > 0 && options.OutHeight > height ? options.OutHeight / height : 1);
 						}
 					}
 					bitmap = BitmapFactory.DecodeByteArray(bytes, 0, bytes.Length, options);
@@ -160,7 +160,7 @@ namespace Renvaren.UI.MonoDroid
 					int h = bitmap.Height;
 					// Returns the decoded bitmap unscaled and clears the local so the finally
 					// block does not recycle the returned image.
-					if ((width == 0 && height == 0) || (width >= w && height >= h))     //no scaling
+					if ((width == 0 || width >= w) && (height == 0 || height >= h))     //no scaling
 					{
 						Bitmap res = bitmap;
 						bitmap = null;
@@ -169,7 +169,7 @@ namespace Renvaren.UI.MonoDroid
 					// Compares aspect ratios by cross-multiplying to stay in integers; e.g.
 					// 1000x750 into 500x500: 1000*500 > 750*500, so height becomes 750*500/1000 =
 					// 375.
-					if (w * height > h * width)           //width greater relatively
+					if (height == 0 || (width != 0 && w * height > h * width))           //width greater relatively
 					{
 						height = h * width / w;
 					}

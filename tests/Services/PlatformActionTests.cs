@@ -76,5 +76,13 @@ namespace Renvaren.Tests.Services
 			var files = send.GetParcelableArrayListExtra(Intent.ExtraStream).Select(u => activity.ContentResolver.OpenInputStream((Android.Net.Uri)u)).ToList();
 			Assert.Equal(new[] { new byte[] { 1, 2, 3 }, new byte[] { 4, 5 } }, files.Select(s => { var m = new MemoryStream(); s.CopyTo(m); s.Dispose(); return m.ToArray(); }));
 		}
+
+		[Fact]
+		public void AnImageLoadedForAHeightAloneKeepsItsAspect()
+		{
+			var png = Platform.SaveImage(Android.Graphics.Bitmap.CreateBitmap(400, 300, Android.Graphics.Bitmap.Config.Argb8888), true);
+			var image = (Android.Graphics.Bitmap)Platform.LoadImage(png, 0, 150);
+			Assert.Equal((200, 150), (image.Width, image.Height));
+		}
 	}
 }
