@@ -288,6 +288,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				// Height 0 with weight 1 lets the content take whatever space the title and
 				// buttons leave.
+				_contentView.RemoveFromParent ();
 				_mainLayout.AddView (_contentView, new LinearLayout.LayoutParams(-1, 0, 1));
 			}
 			if (_buttons != null && _buttons.Count > 0)
@@ -317,6 +318,7 @@ namespace Renvaren.UI.MonoDroid
 						layoutParams.Weight = 1;
 					    layoutParams.LeftMargin = separatorSize;
 					}
+					_buttons [i].RemoveFromParent ();
 					_buttonsLayout.AddView (_buttons [i], layoutParams);
 				}
 				_mainLayout.AddView (_buttonsLayout, -1, -2);
@@ -333,9 +335,13 @@ namespace Renvaren.UI.MonoDroid
 		    if (background != null)
             {
                 _frameLayout = new FrameLayout(Context);
-                // A new drawable is taken from the constant state so that dialogs sharing one
-                // style do not share mutable drawable state such as bounds.
-                _frameLayout.SetBackgroundDrawable(background.GetConstantState().NewDrawable());
+                // A new drawable is made (a padded colour drawable is copied directly, others are
+                // taken from the constant state) so that dialogs sharing one style do not share
+                // mutable drawable state such as bounds.
+                var paddedBackground = background as ColorDrawableWithPadding;
+                _frameLayout.SetBackgroundDrawable(paddedBackground != null
+                    ? new ColorDrawableWithPadding(paddedBackground.Color) { Padding = paddedBackground.Padding }
+                    : background.GetConstantState().NewDrawable());
                 _frameLayout.AddView(_mainLayout);
                 layoutWithBackground = _frameLayout; 
             }
@@ -349,6 +355,18 @@ namespace Renvaren.UI.MonoDroid
 		    }
             
 			_backgroundLayout.AddView (layoutWithBackground, backgroundLayoutParams);
+
+			if (IsMaximized)
+			{
+				var wrapper = _mainLayout as LinearLayoutMaxWidth;
+				if (wrapper != null)
+					wrapper.MaxWidthEnabled = false;
+				_mainLayout.LayoutParameters = _mainLayout.LayoutParameters is FrameLayout.LayoutParams
+					? (ViewGroup.LayoutParams) new FrameLayout.LayoutParams (-1, -1)
+					: new LinearLayout.LayoutParams (-1, -1);
+				if (layoutWithBackground != _mainLayout)
+					layoutWithBackground.LayoutParameters = new LinearLayout.LayoutParams (-1, -1);
+			}
 		}
 
 		private TextView CreateButton (string text, int textSize, PopupDialogStyle style = null)

@@ -112,6 +112,25 @@ namespace Renvaren.Tests.Layout
 		}
 
 		[Fact]
+		public void PopupDialogMaximizedBeforeShowFillsTheWindowInsideItsBorderEachTimeItShows()
+		{
+			var content = new Android.Widget.TextView(activity) { Text = "Notes" };
+			var dialog = new PopupDialog(activity) { Style = PopupDialog.GetDefaultStyle(activity) };
+			dialog.SetContentView(content);
+			dialog.AddButton("OK");
+			dialog.IsMaximized = true;
+			for (int shown = 0; shown < 2; shown++)
+			{
+				dialog.Show();
+				AppHost.Run(activity);
+				var main = (View)content.Parent;
+				Assert.Equal((2, 2, Width - 4, AppHost.Height - 4), (main.Left, main.Top, main.Width, main.Height));
+				dialog.Dismiss();
+				AppHost.Run(activity);
+			}
+		}
+
+		[Fact]
 		public void FlexibleGridKeepsItsTabsSelectionWhenTheSelectedPanelIsRemoved()
 		{
 			var views = new IView[3];
