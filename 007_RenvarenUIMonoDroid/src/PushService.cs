@@ -107,7 +107,7 @@ namespace Renvaren.UI.MonoDroid
 				var pending = PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.UpdateCurrent);
 
 				if (string.IsNullOrEmpty(title))
-					title = context.ApplicationInfo.NonLocalizedLabel.ToString();
+					title = context.ApplicationInfo.LoadLabel(context.PackageManager).ToString();
 
 				Notification n;
 				using (var builder = new Android.Support.V7.App.NotificationCompat.Builder(context)

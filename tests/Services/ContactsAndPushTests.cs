@@ -3,6 +3,7 @@ using System.Linq;
 using Android;
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.Gms.Common;
 using Android.Gms.Gcm.Iid;
 using Android.Provider;
@@ -33,6 +34,7 @@ namespace Renvaren.Tests.Services
 		{
 			HostState.GrantedPermissions.Clear();
 			GoogleApiAvailability.Status = ConnectionResult.ServiceMissing;
+			PackageManager.Packages.Remove(HostState.PackageName);
 			AppHost.Stop(activity);
 		}
 
@@ -99,6 +101,12 @@ namespace Renvaren.Tests.Services
 			Assert.Equal(new[] { "Approve", "Reject" }, shown.Actions.Select(a => a.Title.ToString()));
 			var approve = shown.Actions[0].ActionIntent.Intent;
 			Assert.Equal(("mobilecrm://open?order;7&requiresync", "btnaction/approve"), (approve.Data.ToString(), approve.Type));
+
+			// Without a title the notification takes the app's label, which has no literal text here.
+			PackageManager.Packages[HostState.PackageName] = new PackageInfo { PackageName = HostState.PackageName, ApplicationInfo = new ApplicationInfo { PackageName = HostState.PackageName } };
+			Push(("type", "chat"), ("message", "Call me"));
+			AppHost.Run(activity, 16);
+			Assert.Equal(HostState.PackageName, NotificationManager.Posted[(null, 1)].Extras.GetString(Notification.ExtraTitle));
 		}
 
 		[Fact]

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin's Android.Content.PM.ApplicationInfo (android.content.pm.ApplicationInfo): an application's label and flags, as the host declares them.
+// Stand-in for Xamarin's Android.Content.PM.ApplicationInfo (android.content.pm.ApplicationInfo): an application's package, label and flags, as the host declares them.
 using System;
 using Android.Runtime;
 
@@ -16,7 +16,11 @@ namespace Android.Content.PM
 		{
 		}
 
+		public string PackageName { get; set; }
 		public ApplicationInfoFlags Flags { get; set; }
 		public Java.Lang.ICharSequence NonLocalizedLabel { get; set; }
+
+		/// <summary>The literal label, else (no label resource being resolved here) the package name, as Android falls back.</summary>
+		public string LoadLabel (PackageManager pm) => NonLocalizedLabel?.ToString () ?? PackageName;
 	}
 }
