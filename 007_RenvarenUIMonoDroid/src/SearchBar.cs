@@ -175,6 +175,11 @@ namespace Renvaren.UI.MonoDroid
 		protected void RefreshButtonBitmap()
 		{
 			IImageProvider imgProv = BaseForm.ImageProvider;
+			if (imgProv == null)
+			{
+				this.ButtonImageBitmap = null;
+				return;
+			}
 
 			switch (ButtonImageState)
 			{
@@ -233,13 +238,13 @@ namespace Renvaren.UI.MonoDroid
 				int bih = (clipRectange.Height() - this.ButtonImageBitmap.Height) / 2;
 
 				canvas.DrawBitmap(this.ButtonImageBitmap, clipRectange.Right - biw, clipRectange.Top + bih, null);
-				// Records the hit area in canvas coordinates for OnTouchEvent; its height is the
-				// bitmap's, starting at the clip top rather than the drawn position.
+				// Records the hit area in view coordinates for OnTouchEvent; its height is the
+				// bitmap's, at the drawn position.
 				this.ButtonImageRectangle = new Rect(
-																				canvas.ClipBounds.Left + canvas.ClipBounds.Width() - this.ButtonImageBitmap.Width,
-																				canvas.ClipBounds.Top,
-																				canvas.ClipBounds.Left + canvas.ClipBounds.Width(),
-																				canvas.ClipBounds.Top + this.ButtonImageBitmap.Height);
+																				clipRectange.Right - biw - this.ScrollX,
+																				clipRectange.Top + bih - this.ScrollY,
+																				clipRectange.Right - this.ScrollX,
+																				clipRectange.Top + bih + this.ButtonImageBitmap.Height - this.ScrollY);
 
 			}
 		}
