@@ -115,7 +115,10 @@ namespace Renvaren.UI.MonoDroid
 
         private void Pulse()
         {
-            Monitor.Pulse(_lock);
+            if (this._autoResetSignal)
+                Monitor.Pulse(_lock);
+            else
+                Monitor.PulseAll(_lock);
         }
     }
 }
