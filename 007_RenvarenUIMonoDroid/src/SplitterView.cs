@@ -111,6 +111,8 @@ namespace Renvaren.UI.MonoDroid
 						else
 							panelWidth = (int)(sizeW * _splitPos);
 					}
+					else
+						panelWidth = sizeW;
 					if (_panel1 != null)
 						_panel1.Measure(MeasureSpec.MakeMeasureSpec(panelWidth, modeW), heightMeasureSpec);
 
@@ -137,6 +139,8 @@ namespace Renvaren.UI.MonoDroid
 						else
 							panelHeight = (int)(sizeH * _splitPos);
 					}
+					else
+						panelHeight = sizeH;
 					if (_panel1 != null)
 						_panel1.Measure(widthMeasureSpec, MeasureSpec.MakeMeasureSpec(panelHeight, modeH));
 					if (!_panel2Hidden)
@@ -255,6 +259,8 @@ namespace Renvaren.UI.MonoDroid
 				if (fgv != null)
 					fgv.CaptionFilterGroupChanged -= OnCaptionFilterGroupChanged;
 
+				if (_panel1 != null)
+					RemoveView(_panel1);
 				_panel1 = v;
 
 				fgv = _panel1 as IFilterGroupView;
@@ -262,7 +268,11 @@ namespace Renvaren.UI.MonoDroid
 					fgv.CaptionFilterGroupChanged += OnCaptionFilterGroupChanged;
 			}
 			else
+			{
+				if (_panel2 != null)
+					RemoveView(_panel2);
 				_panel2 = v;
+			}
 			AddView(v);
 		}
 

@@ -39,17 +39,25 @@ namespace Renvaren.Tests.Layout
 		[Fact]
 		public void SplitterPlacesTwoViewsAtItsSplit()
 		{
-			View first = null, second = null;
+			View first = null, second = null, third = null;
 			var splitter = Screen.Show<ISplitterView>(activity, (form, s) =>
 			{
 				s.InsertView(true, (IView)(first = (View)form.CreateView(typeof(IListView), "Contacts", "Contacts")));
 				s.InsertView(false, (IView)(second = (View)form.CreateView(typeof(IListView), "Orders", "Orders")));
+				third = (View)form.CreateView(typeof(IListView), "Notes", "Notes");
 			});
 			splitter.RelativeSplitPosition = 0.25;
 			AppHost.Run(activity);
 			Assert.Equal((0, Height / 4), (first.Top, first.Bottom));
 			Assert.Equal((Height / 4 + 1, Height), (second.Top, second.Bottom));
 			Assert.Same(first, splitter[0]);
+
+			splitter.IsSecondCollapsed = true;
+			AppHost.Run(activity);
+			Assert.Equal((0, Height), (first.Top, first.Bottom));
+			splitter.InsertView(true, (IView)third);
+			AppHost.Run(activity);
+			Assert.True(first.Parent == null && third.IsShown && third.Bottom == Height);
 		}
 
 		[Fact]
