@@ -19,10 +19,18 @@ namespace Renvaren.UI.MonoDroid
 			// set the field is swallowed.
 			try
 			{
-				var field = JNIEnv.GetFieldID(JNIEnv.FindClass(typeof(TextView)), "mCursorDrawableRes", "I");
-				if (field != IntPtr.Zero)
+				var klass = JNIEnv.FindClass(typeof(TextView));
+				try
 				{
-					JNIEnv.SetField(textView.Handle, field, 0);
+					var field = JNIEnv.GetFieldID(klass, "mCursorDrawableRes", "I");
+					if (field != IntPtr.Zero)
+					{
+						JNIEnv.SetField(textView.Handle, field, 0);
+					}
+				}
+				finally
+				{
+					JNIEnv.DeleteGlobalRef(klass);
 				}
 			}
 			catch { }
