@@ -268,6 +268,11 @@ namespace Renvaren.Tests.List
 			Screen.Frames(activity, 500);
 			Screen.Tap(activity, activity.Window.DecorView, 10, AppHost.Height - 10);
 			Assert.Equal(new object[] { "Won" }, finished);
+
+			list.StartComboEdit(2, 0, null, new string[0], null, null);
+			AppHost.Run(activity);
+			Screen.Tap(activity, activity.Window.DecorView, 10, AppHost.Height - 10);
+			Assert.Equal(new object[] { "Won", null }, finished);
 		}
 
 		[Fact]

@@ -58,7 +58,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 			get
 			{
 				var dataSource = ListDataSource as System.Collections.IList;
-				if (dataSource != null)
+				if (dataSource != null && SelectedIndex >= 0 && SelectedIndex < dataSource.Count)
 					return GetItemProperty(dataSource[SelectedIndex], ValueMember);
 				return null;
 			}
