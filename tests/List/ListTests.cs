@@ -167,6 +167,22 @@ namespace Renvaren.Tests.List
 		}
 
 		[Fact]
+		public void AListRowDrawsItsBoundInnerListAlsoWhenSelected()
+		{
+			var list = (IListView)FormFactory.MainForm.SelectedView;
+			Template(list);
+			list.AddTemplate("selected", 0, 320, 40, 0);
+			list.TemplateIndex = list.AddListTemplate("team", 320, 40, 0, 0, new[] { 0, 0, 0, 0 }, 0, "Value");
+			list.SelectedTemplateIndex = list.AddTemplate("team selected", list.TemplateIndex, 320, 40, 0);
+			list.DataSource = new[] { KeyValuePair.Create("Team", Accounts.ToList()) };
+			AppHost.Run(activity);
+			Assert.Contains("Alice", Screen.Drawn(activity));
+			list.SetSelectedIndex(0, true);
+			AppHost.Run(activity);
+			Assert.Contains("Alice", Screen.Drawn(activity));
+		}
+
+		[Fact]
 		public void SearchTextFiltersTheRows()
 		{
 			var list = Screen.Show<IFilterListView>(activity, (form, l) => { Template(l); l.DataSource = Accounts.ToList(); });

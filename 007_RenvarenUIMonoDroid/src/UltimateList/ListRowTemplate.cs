@@ -15,13 +15,16 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 		}
 
 		/// <summary>
-		/// Copies Margins besides what the base copies; TemplateIndex, Binding and
-		/// ListBackgroundColor start at their defaults in the copy.
+		/// Copies Margins, TemplateIndex, Binding and ListBackgroundColor besides what the
+		/// base copies.
 		/// </summary>
 		public ListRowTemplate(ListRowTemplate from)
 			: base(from)
 		{
 			this.Margins = from.Margins;
+			this.TemplateIndex = from.TemplateIndex;
+			this.Binding = from.Binding;
+			this.ListBackgroundColor = from.ListBackgroundColor;
 		}
 
 		public override RowTemplate Clone(Size newDesignSize)
