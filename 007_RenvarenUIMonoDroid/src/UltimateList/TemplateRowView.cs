@@ -45,6 +45,11 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 
 			if (from.Buttons != null)
 				this.Buttons = from.Buttons.Select(btn => btn.Clone()).ToArray();
+
+			this.BackgroundColor = from.BackgroundColor;
+			this.BorderColor = from.BorderColor;
+			if (from.MoreButton != null)
+				this.MoreButton = from.MoreButton.Clone();
 		}
 
 		public virtual RowTemplate Clone(Size newDesignSize)
