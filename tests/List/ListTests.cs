@@ -131,7 +131,8 @@ namespace Renvaren.Tests.List
 		[Fact]
 		public void EditingACellRaisesStartAndFinishForItsRow()
 		{
-			var list = MainList(Accounts.ToList(), ListCellKind.Text | ListCellKind.Editable);
+			var accounts = new System.ComponentModel.BindingList<Account>(Accounts.ToList());
+			var list = MainList(accounts, ListCellKind.Text | ListCellKind.Editable);
 			EditingStartEventArgs start = null;
 			EditingFinishEventArgs finish = null;
 			list.EditingStart += (s, e) =>
@@ -149,6 +150,12 @@ namespace Renvaren.Tests.List
 			editor.Text = "Caroline";
 			editor.OnEditorAction(editor.ImeOptions);
 			Assert.Equal((2, 0, "Caroline"), (finish.Row, finish.Cell, finish.EditValue));
+
+			list.StartTextEdit(2, 0, "Carol", 40);
+			accounts.RemoveAt(0);
+			editor = Screen.Tree((View)list).OfType<EditText>().Single();
+			editor.OnEditorAction(editor.ImeOptions);
+			Assert.Equal((1, "Carol"), (finish.Row, finish.EditValue));
 		}
 
 		[Fact]

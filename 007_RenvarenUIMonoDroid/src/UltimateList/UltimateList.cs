@@ -1338,6 +1338,8 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                         _selectedIndex = -1;
                     else if (_selectedIndex > e.NewIndex)
                         _selectedIndex--;
+                    if (_rowInEdit > e.NewIndex)
+                        _rowInEdit--;
                     ReloadData();
                     break;
                 case ListChangedType.Reset:
