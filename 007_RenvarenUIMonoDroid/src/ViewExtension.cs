@@ -34,11 +34,19 @@ namespace Renvaren.UI.MonoDroid
 			// is not found, the result stays false.
 			var result = false;
 			const string name = "mPrivateFlags";
-			var field = JNIEnv.GetFieldID(JNIEnv.FindClass(view.GetType()), name, "I");
-			if (field != IntPtr.Zero)
+			var klass = JNIEnv.FindClass(view.GetType());
+			try
 			{
-				var privateFlags = JNIEnv.GetIntField(view.Handle, field);
-				result = (privateFlags & PFLAG_SCROLL_CONTAINER_ADDED) != 0;
+				var field = JNIEnv.GetFieldID(klass, name, "I");
+				if (field != IntPtr.Zero)
+				{
+					var privateFlags = JNIEnv.GetIntField(view.Handle, field);
+					result = (privateFlags & PFLAG_SCROLL_CONTAINER_ADDED) != 0;
+				}
+			}
+			finally
+			{
+				JNIEnv.DeleteGlobalRef(klass);
 			}
 			return result;
 		}
