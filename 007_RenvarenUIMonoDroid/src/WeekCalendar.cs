@@ -888,7 +888,8 @@ namespace Renvaren.UI.MonoDroid
 					string time = DateTime.Now.ToShortTimeString();
 					// Decided once per view from the current culture's short time string: 12-hour
 					// labels if it shows an AM or PM designator, otherwise 24-hour.
-					_ampm = time.Contains(info.AMDesignator) || time.Contains(info.PMDesignator);
+					_ampm = (!string.IsNullOrEmpty(info.AMDesignator) && time.Contains(info.AMDesignator))
+						|| (!string.IsNullOrEmpty(info.PMDesignator) && time.Contains(info.PMDesignator));
 				}
 
 				public HourRowView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
@@ -1704,7 +1705,10 @@ namespace Renvaren.UI.MonoDroid
 									_dragAppointmentView.Layout(rect.Left, rect.Top, rect.Right, rect.Bottom);
 									_dragAppointmentView.AppointmentAttributes = view.AppointmentAttributes.Clone();
 									_dragAppointmentView.SetContinuousEdges(ContinuousEdge.None);
-									AddAppointmentView(_dragAppointmentView, ChildCount);
+									if (IndexOfChild(_dragAppointmentView) < 0)
+									{
+										AddAppointmentView(_dragAppointmentView, ChildCount);
+									}
 
 									_dragStartDate = PointToDate(lpX, lpY);
 									// The finger's offset from the view top is kept for all later
@@ -2009,6 +2013,7 @@ namespace Renvaren.UI.MonoDroid
 
 								// Runs after the handler so the grid shows the data source's
 								// updated times.
+								_dragging = false;
 								UpdateDataSourceEvents();
 							}
 							#endregion
@@ -3900,7 +3905,7 @@ namespace Renvaren.UI.MonoDroid
 							foreach (EventAttributes[] j in result)
 							{
 								bool fits = true;
-								for (int l = from; l < to && l < visibleDays; l++)
+								for (int l = from; l < Math.Max(to, from + 1) && l < visibleDays; l++)
 								{
 									if (j[l] != null)
 									{
@@ -3940,7 +3945,7 @@ namespace Renvaren.UI.MonoDroid
 						{
 							days.Add(new EventAttributes[visibleDays]);
 						}
-						int count = IsDayCalendar ? 1 : 7;
+						int count = IsDayCalendar ? 1 : (AllowedDays == WeekDay.All ? VisibleDays : 7);
 						for (int i = 0, j = 0; i < count; i++)
 						{
 							DateTime day = fromDate.AddDays(i).Date;
@@ -3948,6 +3953,10 @@ namespace Renvaren.UI.MonoDroid
 							{
 								if (day < ((DateTime)MinimumDate).Date)
 								{
+									if ((((int)AllowedDays) & (1 << (int)day.DayOfWeek)) != 0)
+									{
+										j++;
+									}
 									continue;
 								}
 							}

@@ -131,6 +131,7 @@ namespace Renvaren.Tests.Calendar
 				Assert.Same(meeting, ended.Appointment);
 				Assert.Equal(Wednesday.AddHours(10), ended.StartDate);
 				Assert.Equal(Wednesday.AddHours(11), ended.EndDate);
+				Assert.Single(Shown(shown, meeting));
 
 				// Held on an empty slot: a new appointment of an hour from the quarter at the finger's
 				// slot (the new box is centred on the finger).
@@ -140,6 +141,36 @@ namespace Renvaren.Tests.Calendar
 				shown.Drag(week.At(slot));
 				Assert.Equal(Wednesday.AddDays(1).AddHours(11), created.StartDate);
 				Assert.Equal(Wednesday.AddDays(1).AddHours(12), created.EndDate);
+
+				// Held on the meeting again while the new appointment's box is still shown.
+				ended = null;
+				shown.Drag(grab, new Point(grab.X + week.Column, grab.Y + week.Hour));
+				Assert.Same(meeting, ended.Appointment);
+			}
+		}
+
+		[Fact]
+		public void WeekShowsEachAllDayAppointmentInItsDayColumn()
+		{
+			var fair = new Appointment { Title = "Fair", Start = Wednesday.AddDays(1), End = Wednesday.AddDays(2).AddSeconds(-1) };
+			var holiday = new Appointment { Title = "Holiday", Start = fair.Start, End = fair.End };
+			source.Items.Add(fair);
+			source.Items.Add(holiday);
+			using (var shown = Show(AppointmentViewMode.Week, v => ((IAppointmentViewEx)v).SetAllowedRange(Wednesday, null)))
+			{
+				var week = new Week(shown);
+				var strip = Tree(shown.View).Single(v => v.GetType().Name == "AllDayEventsView");
+				var rows = Tree(strip).Where(v => v.GetType().Name == "TemplateRowView").Select(ShownView.Frame).OrderBy(r => r.Top).ToList();
+				var clicked = new List<object>();
+				((AppointmentView)shown.View).AppointmentClick += (s, e) => clicked.Add(e.Appointment);
+				foreach (var row in rows)
+					shown.Tap(new Point(week.At(fair.Start).X, row.Top + row.Height / 2));
+				Assert.Equal(new object[] { fair, holiday }, clicked);
+
+				// A three-day view from Wednesday takes in Thursday's all-day appointments.
+				var calendar = Tree(shown.View).OfType<WeekCalendar>().Single();
+				calendar.VisibleDays = 3;
+				calendar.Date = Wednesday;
 			}
 		}
 
