@@ -45,13 +45,13 @@ namespace Renvaren.Data
         /// </summary>
         internal static void WriteIndexCondition(StringBuilder sb, IList<string> indexColumns)
         {
-            // first is false only until the first column is written, so AND goes between columns
+            // appended is false only until the first column is written, so AND goes between columns
             // and never before them.
-            bool first = false;
+            bool appended = false;
             foreach (string columnName in indexColumns)
             {
-                if (first) sb.Append(" AND ");
-                first = true;
+                if (appended) sb.Append(" AND ");
+                appended = true;
                 sb.Append('[');
                 sb.Append(columnName);
                 sb.Append("]=?");
