@@ -161,18 +161,18 @@ namespace Renvaren.Data
             }
             else
             {
-                // Despite its name, this flag ends up false when some slot is unset; in that case
-                // a column list naming only the set slots is written.
-                bool containsNull = true;
+                // This flag ends up false when some slot is unset; in that case a column list
+                // naming only the set slots is written.
+                bool allSet = true;
                 foreach (var o in m_values)
                 {
                     if (o == null)
                     {
-                        containsNull = false;
+                        allSet = false;
                         break;
                     }
                 }
-                if (!containsNull)
+                if (!allSet)
                 {
                     sb.Append('(');
 
