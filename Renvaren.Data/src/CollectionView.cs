@@ -66,8 +66,7 @@ namespace Renvaren.Data
 						m_list[v]--;
 				}
 				if (idx >= 0) {
-					object removed = null;
-					DeleteItem(idx, removed);
+					DeleteItem(idx, null);
 				}
 			}
 			else if (e.ListChangedType == ListChangedType.ItemChanged) {
@@ -79,8 +78,7 @@ namespace Renvaren.Data
 						if (count > 1 && Sort != null) {
 							//check if item is not in right place
 							if ((idx > 0 && CompareItems(m_list[idx - 1], itemIndex) > 0) || (idx + 1 < count && CompareItems(itemIndex, m_list[idx + 1]) > 0)) {
-								var innerInfex = m_list[idx];
-								DeleteItem(idx, m_bindingList[innerInfex]);
+								DeleteItem(idx, m_bindingList[m_list[idx]]);
 								idx = AddItem(itemIndex);
 							}
 						}
