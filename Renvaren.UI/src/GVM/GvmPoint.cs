@@ -215,8 +215,7 @@ namespace Renvaren.UI.GVM
 			_sum = pt1.Longitude + pt2.Longitude;
 			_sumSqr = ptSqr1.Longitude + ptSqr2.Longitude;
 
-			var var1 = var + _sumSqr - _sum * _sum / M;
-			return var1;
+			return var + _sumSqr - _sum * _sum / M;
 		}
 	}
 }
