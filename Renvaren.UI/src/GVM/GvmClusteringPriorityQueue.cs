@@ -179,10 +179,9 @@ namespace Renvaren.UI.GVM
 
         GvmClusterPair removeAt(int i)
         {
-            GvmClusterPairs that = this;
             int s;
-            --that.size;
-            s = that.size;
+            --this.size;
+            s = this.size;
             // Removing the last slot needs no reordering.
             if (s == i) // removed last pair
             {
