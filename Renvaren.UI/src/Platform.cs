@@ -170,8 +170,7 @@ namespace Renvaren.UI
         /// </summary>
         public static T GetService<T>() where T : class
         {
-            Type type = typeof(T);
-            return (T)Instance.GetService(type, null);
+            return (T)Instance.GetService(typeof(T), null);
         }
         public static IDocumentService GetDocumentService(IForm form)
         {
