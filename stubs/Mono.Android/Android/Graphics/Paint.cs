@@ -206,7 +206,7 @@ namespace Android.Graphics
 			int count;
 			float width;
 			if (measureForwards) {
-				count = (int) Font.BreakText (text, maxWidth, out width, SK);
+				count = Font.BreakText (text, maxWidth, out width, SK);
 			} else {
 				count = 0;
 				width = 0;
