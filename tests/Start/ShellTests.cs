@@ -105,7 +105,7 @@ namespace Renvaren.Tests.Start
 			Assert.Equal(2, form.SelectedViewIndex);
 			Assert.True(views[2].IsShown && !views[0].IsShown);
 
-			var more = (View)Screen.Tree(form.TabBar).Last();
+			var more = Screen.Tree(form.TabBar).Last();
 			Screen.Tap(activity, more, more.Width / 2, more.Height / 2);
 			var rows = Screen.Tree(Window).Where(v => v.GetType().Name == "TemplateRowView" && v.IsShown).ToList();
 			Assert.Equal(3, rows.Count);
