@@ -23,7 +23,7 @@ namespace Renvaren.Tests.Layout
 		public void GridLaysOutViewsInTheirCells()
 		{
 			View first = null, second = null;
-			var grid = Screen.Show<IGridView>(activity, (form, g) =>
+			Screen.Show<IGridView>(activity, (form, g) =>
 			{
 				g.Columns = 2;
 				g.Rows = 2;
