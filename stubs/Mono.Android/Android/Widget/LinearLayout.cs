@@ -197,7 +197,7 @@ namespace Android.Widget
 		{
 			bool v = Vertical;
 			int width = r - l, height = b - t;
-			var mainGravity = v ? (int) (gravity & GravityFlags.VerticalGravityMask) >> 4 : (int) gravity & 7;
+			var mainGravity = v ? (int) (gravity & GravityFlags.VerticalGravityMask) >> 4 : (int) (gravity & GravityFlags.HorizontalGravityMask);
 			int main = (v ? PaddingTop : PaddingLeft) + ((mainGravity & 6) == 4 ? (v ? height : width) - totalLength : (mainGravity & 7) == 1 ? ((v ? height : width) - totalLength) / 2 : 0);
 			int crossStart = v ? PaddingLeft : PaddingTop, crossEnd = v ? width - PaddingRight : height - PaddingBottom;
 			for (int i = 0; i < ChildCount; i++) {
