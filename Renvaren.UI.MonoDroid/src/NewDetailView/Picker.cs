@@ -595,7 +595,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
 								// once rather than animating. ScrollBy updates SelectedIndex
 								// before the handler runs.
 								EventHandler onValueClickedCopy = this.ValueClicked;
-								int deltaIndex = ((int)(upY) / _elementHeight) - MiddleItemIndex;
+								int deltaIndex = (upY / _elementHeight) - MiddleItemIndex;
 								if (onValueClickedCopy != null)
 								{
 									bool flingScrollerFinished = MoveToFinalScrollerPosition(_flingScroller);

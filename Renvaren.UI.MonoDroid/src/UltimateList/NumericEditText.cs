@@ -15,8 +15,8 @@ namespace Renvaren.UI.MonoDroid.UltimateList
          // The key listener limits input to the given range and number of decimal places.
          _keyListener= new Renvaren.UI.MonoDroid.NewDetailView.NewDetailItemNumeric.DigitsKeyListenerEx()
          {
-            Minimum= (decimal)minimum,
-            Maximum= (decimal)maximum,
+            Minimum= minimum,
+            Maximum= maximum,
             DecimalPlaces= decimalPlaces
          };
          base.KeyListener= _keyListener;

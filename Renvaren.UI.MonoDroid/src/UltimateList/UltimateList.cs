@@ -2784,7 +2784,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
         internal int AddCellPrescaled(int templateIndex, ListCellKind kind, string name, bool isDataConstant, object data, int[] bounds, ListCellAnchor anchor, ListCellStyle style)
         {
             ListCellKind style1 = kind;
-            kind &= (ListCellKind)(~ListCellKind.ActionMask);
+            kind &= ~ListCellKind.ActionMask;
 
             // Read once into a static shared by all lists; later calls skip this while it is not
             // 0.
