@@ -568,8 +568,7 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
             if (!ItemTypes.TryGetValue(itemType, out ctor))
                 return null;
 
-            var item = (IDetailItem)ctor.Invoke();
-            return item;
+            return ctor.Invoke();
         }
 
         /// <summary>
