@@ -933,9 +933,9 @@ namespace Renvaren.UI.MonoDroid
 						EventHandler<BaseActivity.ActivityResultEventArgs> cleanupEmailResult = null;
 						cleanupEmailResult = delegate (object sender, BaseActivity.ActivityResultEventArgs args)
 						{
-							// Request code 1 ties this handler to the chooser started below; it
+							// RequestCodes.SendEmail ties this handler to the chooser started below; it
 							// unsubscribes itself so temporary files are deleted once.
-							if (args.RequestCode == 1)
+							if (args.RequestCode == RequestCodes.SendEmail)
 							{
 								baseActivity.ActivityResult -= cleanupEmailResult;
 								CleanupFileUris(filepaths);
@@ -947,7 +947,7 @@ namespace Renvaren.UI.MonoDroid
 						try
 						{
 							Intent mailChooserIntent = Intent.CreateChooser(mailIntent, "Send to " + address);
-							baseActivity.StartActivityForResult(mailChooserIntent, 1);
+							baseActivity.StartActivityForResult(mailChooserIntent, RequestCodes.SendEmail);
 						}
 						catch (Exception e)
 						{

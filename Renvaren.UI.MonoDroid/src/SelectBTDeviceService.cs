@@ -66,7 +66,7 @@ namespace Renvaren.UI.MonoDroid
 				BaseActivity activity = (BaseActivity)_context;
 				var intent = new Intent(BluetoothAdapter.ActionRequestEnable);
 				activity.ActivityResult += this.OnEnableBTActivityResult;
-				activity.StartActivityForResult(intent, 20000);
+				activity.StartActivityForResult(intent, RequestCodes.EnableBluetooth);
 			  }
 			  else
 			  {
@@ -77,9 +77,9 @@ namespace Renvaren.UI.MonoDroid
 
 		void OnEnableBTActivityResult(object sender, BaseActivity.ActivityResultEventArgs e)
 		{
-			// 20000 must match the request code passed in SelectBTDevice. Results with other codes
-			// are left for other handlers.
-			if (e.RequestCode == 20000)
+			// RequestCodes.EnableBluetooth is the request code passed in SelectBTDevice. Results
+			// with other codes are left for other handlers.
+			if (e.RequestCode == RequestCodes.EnableBluetooth)
 			{
 				((BaseActivity)_context).ActivityResult -= this.OnEnableBTActivityResult;
 				if (e.ResultCode == Android.App.Result.Ok)
