@@ -81,10 +81,10 @@ namespace Renvaren.UI.MonoDroid
 			// forwarded or queued. All others use id 1, so each one replaces the previous
 			// notification with that id.
 			if (msgType != "chat" && !string.IsNullOrEmpty(entity))
-				notificationId = 3; // no canceling of "entity update request"/"missing token" notification
+				notificationId = NotificationIds.EntityNotification; // no canceling of "entity update request"/"missing token" notification
 			else
 			{
-				notificationId = 1;
+				notificationId = NotificationIds.ChatNotification;
 				if (BaseActivity.IsActivityRunning)
 					SendIntent(GCM_MESSAGE, request, context);
 				else

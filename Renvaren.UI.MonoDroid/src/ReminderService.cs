@@ -295,7 +295,7 @@ namespace Renvaren.UI.MonoDroid
 							NotificationManager notificationManager = (NotificationManager)GetSystemService(NotificationService);
 							using (PendingIntent intent = CreatePendingIntent(item.Context))
 							using (Notification notification = Platform.CreateNotification(this, item.Title, item.Message, item.Title, true, -1, intent))
-								notificationManager.Notify(name, 4, notification);
+								notificationManager.Notify(name, NotificationIds.ReminderNotification, notification);
 
 							// Removed after showing so a reboot does not schedule it again.
 							storage.RemoveReminder(name);
