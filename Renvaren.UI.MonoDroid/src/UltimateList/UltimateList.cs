@@ -3448,8 +3448,8 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                             int[] loc = new int[2];
                             ((View)rowView).GetLocationOnScreen(loc);
 
-                            IViewManager atb = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
-                            View rootView = atb as View;
+                            IViewManager viewManager = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
+                            View rootView = viewManager as View;
                             if (rootView != null)
                             {
                                 int[] rootLoc = new int[2];
@@ -3505,8 +3505,8 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                             RectangleF df = item.GetCellFrame(c, contentSize.Width, contentSize.Height);
                             int[] loc = new int[2];
                             ((View)rowView).GetLocationOnScreen(loc);
-                            IViewManager atb = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
-                            View rootView = atb as View;
+                            IViewManager viewManager = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
+                            View rootView = viewManager as View;
                             if (rootView != null)
                             {
                                 int[] rootLoc = new int[2];
