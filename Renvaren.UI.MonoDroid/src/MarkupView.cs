@@ -65,8 +65,8 @@ namespace Renvaren.UI.MonoDroid
 				var resources = new Resources(Context.Assets, metrics,
 								Context.Resources.Configuration);
 
-				Bitmap test = BitmapFactory.DecodeFile(filePath);
-				BitmapDrawable drawable = new BitmapDrawable(resources, test);
+				Bitmap background = BitmapFactory.DecodeFile(filePath);
+				BitmapDrawable drawable = new BitmapDrawable(resources, background);
 
 				_documentView.SetBackgroundDrawable(drawable.Current);
 				_documentView.Invalidate();
