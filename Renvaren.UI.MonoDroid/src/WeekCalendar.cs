@@ -3586,7 +3586,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				SetSeparatorColors(0, 0);
 				DataSource = new List<EventAttributes[]>();
-				CellClick += OnCellClick2;
+				CellClick += OnAllDayCellClick;
 				// The single template row is anchored on all sides so it stretches. The setters
 				// below reach the cell through RowTemplates[0], which holds while this is the only
 				// template.
@@ -3603,11 +3603,11 @@ namespace Renvaren.UI.MonoDroid
 
 			protected override void Dispose(bool disposing)
 			{
-				CellClick -= OnCellClick2;
+				CellClick -= OnAllDayCellClick;
 				base.Dispose(disposing);
 			}
 
-			void OnCellClick2(object sender, CellClickEventArgs e)
+			void OnAllDayCellClick(object sender, CellClickEventArgs e)
 			{
 				// Clicks select events, not list rows.
 				e.CancelRowSelect = true;
