@@ -2784,7 +2784,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
         internal int AddCellPrescaled(int templateIndex, ListCellKind kind, string name, bool isDataConstant, object data, int[] bounds, ListCellAnchor anchor, ListCellStyle style)
         {
             ListCellKind style1 = kind;
-            kind &= (ListCellKind)(~ListCellKind.ActionMask);
+            kind &= ~ListCellKind.ActionMask;
 
             // Read once into a static shared by all lists; later calls skip this while it is not
             // 0.
@@ -3448,8 +3448,8 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                             int[] loc = new int[2];
                             ((View)rowView).GetLocationOnScreen(loc);
 
-                            IViewManager atb = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
-                            View rootView = atb as View;
+                            IViewManager viewManager = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
+                            View rootView = viewManager as View;
                             if (rootView != null)
                             {
                                 int[] rootLoc = new int[2];
@@ -3505,8 +3505,8 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                             RectangleF df = item.GetCellFrame(c, contentSize.Width, contentSize.Height);
                             int[] loc = new int[2];
                             ((View)rowView).GetLocationOnScreen(loc);
-                            IViewManager atb = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
-                            View rootView = atb as View;
+                            IViewManager viewManager = BaseWindow.PopupViewManager ?? Android.Runtime.Extensions.JavaCast<IWindowManager>(base.Context.GetSystemService(Context.WindowService));
+                            View rootView = viewManager as View;
                             if (rootView != null)
                             {
                                 int[] rootLoc = new int[2];
