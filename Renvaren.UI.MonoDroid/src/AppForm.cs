@@ -151,7 +151,7 @@ namespace Renvaren.UI.MonoDroid
 			var inchWidth = ((float) pwidth / platform.ScreenDensity);
 			var inchHeight = ((float) pheight / platform.ScreenDensity);
 
-			HomeFormWidth = Platform.Scale(AnimationDuration);
+			HomeFormWidth = Platform.Scale(250);
 			HomeFormThinWidth = Platform.Scale(80);
 			_landscapePanelsCount = GetPanelsCount(inchWidth, pwidth);
 			_portraitPanelsCount = GetPanelsCount(inchHeight, pheight);
