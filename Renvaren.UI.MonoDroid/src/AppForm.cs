@@ -290,7 +290,7 @@ namespace Renvaren.UI.MonoDroid
 					form._Maximized = true;
 				}
 				viewGroup = _panels[placementPolicy];
-				if (((placementPolicy == 1 && _maximizedPanel == MaximizedPanel.Middle) || (placementPolicy == 2 && _maximizedPanel == MaximizedPanel.Right))
+				if (((placementPolicy == (int)FormPlacementPolicy.Middle && _maximizedPanel == MaximizedPanel.Middle) || (placementPolicy == (int)FormPlacementPolicy.Right && _maximizedPanel == MaximizedPanel.Right))
 					&& form.CanMaximize)
 				{
 					form._Maximized = true;
