@@ -681,7 +681,7 @@ namespace Renvaren.UI.MonoDroid
 					var intent = new Intent(BluetoothAdapter.ActionRequestEnable);
 
 					activity.ActivityResult += OnEnableBTActivityResult;
-					activity.StartActivityForResult(intent, 20000);
+					activity.StartActivityForResult(intent, RequestCodes.EnableBluetooth);
 				}
 				else
 					CheckLocationPermission();
@@ -864,7 +864,7 @@ namespace Renvaren.UI.MonoDroid
 
 		private void OnEnableBTActivityResult(object sender, BaseActivity.ActivityResultEventArgs e)
 		{
-			if (e.RequestCode == 20000)
+			if (e.RequestCode == RequestCodes.EnableBluetooth)
 			{
 				var activity = (BaseActivity)this._context;
 				activity.ActivityResult -= OnEnableBTActivityResult;

@@ -54,7 +54,7 @@ namespace Renvaren.UI.MonoDroid
 				{
 					var intent = new Intent(activity, typeof(BarcodeActivity));
 					intent.PutExtra(RequiredLengthKey, this.RequiredLength);
-					activity.StartActivityForResult(intent, 10000);
+					activity.StartActivityForResult(intent, RequestCodes.Barcode);
 				}
 				else
 				{

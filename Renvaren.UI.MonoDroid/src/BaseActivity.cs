@@ -316,7 +316,7 @@ namespace Renvaren.UI.MonoDroid
 
 			// Request code 10000 is kept for the barcode scanner. Its result never reaches
 			// ActivityResult subscribers or the base handler.
-			if (requestCode == 10000)
+			if (requestCode == RequestCodes.Barcode)
 			{
 				if ((int)resultCode == BarcodeActivity.ResultNoCamera)
 					Toast.MakeText(this, "Unable to access back-facing camera", ToastLength.Short).Show();
@@ -715,7 +715,7 @@ namespace Renvaren.UI.MonoDroid
 				var intent = new Intent("android.settings.action.MANAGE_OVERLAY_PERMISSION", Android.Net.Uri.Parse("package:" + PackageName));
 				// The result of this request goes through ActivityResult, because only code 10000
 				// is handled here.
-				StartActivityForResult(intent, 17365488);
+				StartActivityForResult(intent, RequestCodes.SystemOverlay);
 			}
 		}
 	}

@@ -101,7 +101,7 @@ namespace Renvaren.UI.MonoDroid
                             "com.intsig.camcard.api.OpenApiActivity");
                         // The result comes back to the activity under request code 4097. Result
                         // handling must match the same number.
-                        _activity.StartActivityForResult(intent, 4097);
+                        _activity.StartActivityForResult(intent, RequestCodes.CamCardScanning);
                     }
                 });
         }

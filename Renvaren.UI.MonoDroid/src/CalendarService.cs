@@ -307,7 +307,7 @@ namespace Renvaren.UI.MonoDroid
 			EventHandler<BaseActivity.ActivityResultEventArgs> handler = null;
 			handler = new EventHandler<BaseActivity.ActivityResultEventArgs>((object sender, BaseActivity.ActivityResultEventArgs args) =>
 			{
-				if (args.RequestCode == 10001 /*eventCreateId*/)
+				if (args.RequestCode == RequestCodes.NewCalendarEvent)
 				{
 					// Handles one result only, so each launch calls the refresh callback at most
 					// once.
@@ -320,7 +320,7 @@ namespace Renvaren.UI.MonoDroid
 			_baseActivity.ActivityResult += handler;
 			try
 			{
-				_baseActivity.StartActivityForResult(intent, 10001/*eventCreateId*/);
+				_baseActivity.StartActivityForResult(intent, RequestCodes.NewCalendarEvent);
 			}
 			catch
 			{

@@ -67,7 +67,7 @@ namespace Renvaren.UI.MonoDroid
 
 		private static bool IsDocumentServiceRequest(int requestCode)
 		{
-			return requestCode >= 1000 && requestCode <= 1004;
+			return requestCode >= RequestCodes.CapturePhoto && requestCode <= RequestCodes.RecordVideo;
 		}
 
 		~DocumentService()
@@ -193,7 +193,7 @@ namespace Renvaren.UI.MonoDroid
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 				{
 					if(Result[0] == Android.Content.PM.Permission.Granted)
-						StartActivity(MediaStore.Audio.Media.RecordSoundAction, 1003);
+						StartActivity(MediaStore.Audio.Media.RecordSoundAction, RequestCodes.RecordAudio);
 				});
 				break;
 			case DocumentAction.RecordVideo:
@@ -201,7 +201,7 @@ namespace Renvaren.UI.MonoDroid
 					(string[] permissions, Android.Content.PM.Permission[] Result) =>
 				{
 					if (Result.Length == 2 && Result[0] == Android.Content.PM.Permission.Granted && Result[1] == Android.Content.PM.Permission.Granted)
-						StartActivity(MediaStore.ActionVideoCapture, 1004);
+						StartActivity(MediaStore.ActionVideoCapture, RequestCodes.RecordVideo);
 				});
 				break;
 			case DocumentAction.SelectFile:
@@ -240,7 +240,7 @@ namespace Renvaren.UI.MonoDroid
 							// 1002 is handled only by OnOpenFromActivityResult, which detaches
 							// itself on the first result it receives.
 							_activity.ActivityResult += OnOpenFromActivityResult;
-							_activity.StartActivityForResult(intent, 1002);
+							_activity.StartActivityForResult(intent, RequestCodes.OpenDocument);
 						}
 					});
 				break;
@@ -871,9 +871,9 @@ namespace Renvaren.UI.MonoDroid
 					int reqCode;
 					// The request codes must match activity_ActivityResult: 1000 capture, 1001
 					// single pick, 1005 multi-pick.
-					if (action == DocumentAction.CapturePhoto) reqCode = 1000;
-					else if (action == DocumentAction.SelectPhoto) reqCode = 1001;
-					else reqCode = 1005;
+					if (action == DocumentAction.CapturePhoto) reqCode = RequestCodes.CapturePhoto;
+					else if (action == DocumentAction.SelectPhoto) reqCode = RequestCodes.ChoosePhoto;
+					else reqCode = RequestCodes.ChooseMultiplePhoto;
 					_activity.StartActivityForResult(intent, reqCode);
 				}
 				catch
@@ -1110,7 +1110,7 @@ namespace Renvaren.UI.MonoDroid
 		/// </summary>
 		private void activity_ActivityResult(object sender, BaseActivity.ActivityResultEventArgs e)
 		{
-			if (e.RequestCode >= 1000 && e.RequestCode <= 1005)
+			if (e.RequestCode >= RequestCodes.CapturePhoto && e.RequestCode <= RequestCodes.ChooseMultiplePhoto)
 			{
 				_activity.ActivityResult -= new EventHandler<BaseActivity.ActivityResultEventArgs>(activity_ActivityResult);
 				if (e.ResultCode == Android.App.Result.Ok)
@@ -1119,15 +1119,15 @@ namespace Renvaren.UI.MonoDroid
 					string mimeType = null;
 					// A 1005 result that came back as a single Data URI, with no ClipData, is
 					// handled like a single pick.
-					if ((e.RequestCode == 1001 || e.RequestCode == 1000 || e.RequestCode == 1003 ||
-						e.RequestCode == 1004 || (e.Data != null && e.Data.ClipData == null && e.RequestCode == 1005)))
+					if ((e.RequestCode == RequestCodes.ChoosePhoto || e.RequestCode == RequestCodes.CapturePhoto || e.RequestCode == RequestCodes.RecordAudio ||
+						e.RequestCode == RequestCodes.RecordVideo || (e.Data != null && e.Data.ClipData == null && e.RequestCode == RequestCodes.ChooseMultiplePhoto)))
 					{
 						Intent img = e.Data;
 						if (img != null && img.Data != null)
 						{
 							path = GetImageFileFromUri(img.Data, out mimeType);
 						}
-						else if (e.RequestCode == 1000 && _fileBeingCaptured != null)
+						else if (e.RequestCode == RequestCodes.CapturePhoto && _fileBeingCaptured != null)
 						{
 							// The camera returns no URI when EXTRA_OUTPUT was given. The image was
 							// written into the placeholder file, which is then shrunk to the
@@ -1146,7 +1146,7 @@ namespace Renvaren.UI.MonoDroid
 							return;
 						}
 					}
-					else if (e.RequestCode == 1005 && e.Data != null)
+					else if (e.RequestCode == RequestCodes.ChooseMultiplePhoto && e.Data != null)
 					{
 						var clip = e.Data.ClipData;
 						for (int i = 0; i < clip.ItemCount; i++)
@@ -1163,7 +1163,7 @@ namespace Renvaren.UI.MonoDroid
 						}
 					}
 				}
-				else if (e.RequestCode == 1000 && _fileBeingCaptured != null)
+				else if (e.RequestCode == RequestCodes.CapturePhoto && _fileBeingCaptured != null)
 				{
 					// A cancelled or failed capture leaves an empty placeholder behind. It is
 					// deleted and dropped from _tmpFiles so Clear does not try to delete it again.

@@ -829,7 +829,7 @@ namespace Renvaren.UI.MonoDroid
 											file.SetWritable(true, false);
 											_lastModified = file.LastModified();
 											Activity.ActivityResult += OnOpenActivityResult;
-											Activity.StartActivityForResult(openIntent, 1002);
+											Activity.StartActivityForResult(openIntent, RequestCodes.OpenDocument);
 										}
 									}
 									catch
