@@ -440,16 +440,15 @@ namespace Renvaren.UI.MonoDroid
 				// the same as the ids used in the AddRule calls below.
 				header.Id = 1001;
 				var p = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-				// -1 is RelativeLayout.TRUE, which turns a parent-alignment rule on.
-				p.AddRule(LayoutRules.AlignParentStart, -1);
-				p.AddRule(LayoutRules.AlignParentTop, -1);
+				p.AddRule(LayoutRules.AlignParentStart, RelativeLayout.True);
+				p.AddRule(LayoutRules.AlignParentTop, RelativeLayout.True);
 				root.AddView(header, p);
 
 				var logo = new ImageView(context);
 				logo.SetImageBitmap(BaseForm.ImageProvider.GetImage("Controls", "fingerprint.png", ImageFormat.NoChange));
 				logo.Id = 1002;
 				p = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-				p.AddRule(LayoutRules.AlignParentStart, -1);
+				p.AddRule(LayoutRules.AlignParentStart, RelativeLayout.True);
 				p.AddRule(LayoutRules.Below, 1001);
 				p.TopMargin = Platform.Scale(20);
 				root.AddView(logo, p);

@@ -129,7 +129,7 @@ namespace Renvaren.UI.MonoDroid
                 _contentLayoutParams = layoutParams;
 
                 _windowLayout.Visibility = ViewStates.Visible;
-                _windowLayout.AddView(view, _maximized ? new RelativeLayout.LayoutParams(-1, -1) : layoutParams);
+                _windowLayout.AddView(view, _maximized ? new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) : layoutParams);
 
                 var windowLayoutParams = new WindowManagerLayoutParams
                 {
@@ -343,8 +343,8 @@ namespace Renvaren.UI.MonoDroid
 				if (value != _maximized)
 				{
 					_maximized = value;
-				    // -1 is MATCH_PARENT for both sides. Restoring uses the params given to Show.
-				    var layoutParams = _maximized ? new RelativeLayout.LayoutParams(-1, -1) : _contentLayoutParams;
+				    // Restoring uses the params given to Show.
+				    var layoutParams = _maximized ? new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) : _contentLayoutParams;
 					if (_contentView != null)
 					{
 						_contentView.LayoutParameters = layoutParams;

@@ -148,7 +148,7 @@ namespace Renvaren.UI.MonoDroid
 				_NoDataLabel.SetTextSize(Android.Util.ComplexUnitType.Px, Platform.Scale(20f));
 				_NoDataLabel.SetBackgroundColor(Color.White);
 				_NoDataLabel.SetTextColor(Color.Black);
-				AddView(_NoDataLabel, -1, -1);
+				AddView(_NoDataLabel, ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 			} else
 				_NoDataLabel.Text = text;
 		}
@@ -230,7 +230,7 @@ namespace Renvaren.UI.MonoDroid
 					// when the data arrives.
 					UpdateBindings();
 					_Chart.DataSource = _DataSource;
-					AddView(_Chart, -1, -1);
+					AddView(_Chart, ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 				}
 			}
 		}

@@ -231,7 +231,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				if (!(_documentView is VideoView))
 					_documentView.SetBackgroundColor(Design.AppColors.ListBackground);
-				base.AddView(_documentView, -1, -1);
+				base.AddView(_documentView, ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 			}
 		}
 
@@ -638,7 +638,7 @@ namespace Renvaren.UI.MonoDroid
 				var pdfView = new PdfView(Context);
 				pdfView.Load(_filePath);
 				_documentView = pdfView;
-				base.AddView(pdfView, -1, -1);
+				base.AddView(pdfView, ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 				return;
 			}
 			ShowViewForDocumentType(DocumentType.Web);

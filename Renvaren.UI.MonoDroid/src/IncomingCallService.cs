@@ -585,7 +585,7 @@ namespace Renvaren.UI.MonoDroid
                 // The view sets its own size and right alignment while drawing; the three lines
                 // form a drag handle inside a 140 by 100 px box.
                 RelativeLayout.LayoutParams layout_params = new RelativeLayout.LayoutParams(140, 100);
-                layout_params.AddRule(LayoutRules.AlignParentRight, -1);
+                layout_params.AddRule(LayoutRules.AlignParentRight, RelativeLayout.True);
                 LayoutParameters = layout_params;
 
                 canvas.DrawLine(0, 45, 94, 45, paint);
