@@ -151,8 +151,8 @@ namespace Renvaren.UI.MonoDroid
 			foreach (Renvaren.UI.MonoDroid.UltimateList.Cell cell in _list1.RowTemplates[templateIndex].Cells)
 				cell.Style.ForeColor = (int)Design.AppColors.ListSelForeground;
 
-			_checkOn = BaseForm.ImageProvider.GetImage("Controls", "CheckBoxChecked.png", 0);
-			_checkOff = BaseForm.ImageProvider.GetImage("Controls", "CheckBox.png", 0);
+			_checkOn = BaseForm.ImageProvider.GetImage("Controls", "CheckBoxChecked.png", ImageFormat.NoChange);
+			_checkOff = BaseForm.ImageProvider.GetImage("Controls", "CheckBox.png", ImageFormat.NoChange);
 
 			// Fall back to the platform checkbox drawables if either app image is missing; the
 			// flag records that these bitmaps are owned here and must be recycled in Dispose.

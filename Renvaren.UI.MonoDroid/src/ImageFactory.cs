@@ -406,7 +406,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			// An empty tag returns the untinted image through its own cache entry.
 			if (string.IsNullOrEmpty(tag))
-				return GetImage(path, 0);
+				return GetImage(path, ImageFormat.NoChange);
 
 			if (_cache == null)
 				_cache = new Dictionary<string, Bitmap>();
@@ -417,7 +417,7 @@ namespace Renvaren.UI.MonoDroid
 			var key = string.Format("{0}[T:{1}]", path, tag);
 			if (!_cache.TryGetValue(key, out result))
 			{
-				var image = GetImage(path, 0);
+				var image = GetImage(path, ImageFormat.NoChange);
 				if (image != null)
 				{
 					result = GetTaggedBitmap(image, tag, textSize);

@@ -554,7 +554,7 @@ namespace Renvaren.UI.MonoDroid
 
                 else
                 {
-                    img = BaseForm.ImageProvider.GetImage(data.ImagePath, 0);
+                    img = BaseForm.ImageProvider.GetImage(data.ImagePath, ImageFormat.NoChange);
                 }
                 result.SetImageBitmap(img);
             }
