@@ -131,7 +131,7 @@ namespace Renvaren.UI.MonoDroid
 			// give ownership to myself
 			var old_form_parent = form.Parent as ViewGroup;
 			if (old_form_parent != null)
-				(old_form_parent as ViewGroup).RemoveView(form);
+				old_form_parent.RemoveView(form);
 
 			ViewGroup.LayoutParams parameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 			this.SetContentView(form, parameters);

@@ -10,8 +10,8 @@ namespace Renvaren.UI.MonoDroid
 		/// </summary>
 		public static Color HSLToColor(byte a, float h, float s, float l)
 		{
-			float c = (1 - (float)Math.Abs(2 * l - 1)) * s;
-			float x = c * (1 - (float)Math.Abs(((h / 60) % 2) - 1));
+			float c = (1 - Math.Abs(2 * l - 1)) * s;
+			float x = c * (1 - Math.Abs(((h / 60) % 2) - 1));
 			float m = l - (c / 2);
 			float r = c;
 			float g = 0;

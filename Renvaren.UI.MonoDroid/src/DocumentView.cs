@@ -1147,7 +1147,7 @@ namespace Renvaren.UI.MonoDroid
 							using (var file = new Java.IO.File(_filePath))
 								openWithIntent.SetDataAndType(Uri.FromFile(file), mt);
 							var pm = Activity.PackageManager;
-							var availableActivities = pm.QueryIntentActivities(openWithIntent, (PackageInfoFlags)PackageInfoFlags.MatchDefaultOnly);
+							var availableActivities = pm.QueryIntentActivities(openWithIntent, PackageInfoFlags.MatchDefaultOnly);
 							if (availableActivities != null && availableActivities.Count > 0)
 							{
 								_fileHasOpenIntentHandler = true;
