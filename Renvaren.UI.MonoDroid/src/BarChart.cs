@@ -229,8 +229,7 @@ namespace Renvaren.UI.MonoDroid
 			double[][] values = new double[nSeries][];
 			foreach (DataSeries series in this.DataSeriesCollection)
 			{
-				double[] vals = series.Values.ToArray();
-				values[j++] = vals;
+				values[j++] = series.Values.ToArray();
 			}
 
 			int y = posY;

@@ -233,8 +233,7 @@ namespace Renvaren.UI.MonoDroid
 			double[][] values = new double[nSeries][];
 			foreach (DataSeries series in this.DataSeriesCollection)
 			{
-				double[] vv = series.Values.ToArray();
-				values[i++] = vv;
+				values[i++] = series.Values.ToArray();
 			}
 
 			int xPos = pos;

@@ -1308,9 +1308,8 @@ namespace Renvaren.UI.MonoDroid
 
 			public static bool ParseUrl(string url, out string authority, out int port, out string user, out string password)
 			{
-				string auth = null, pass = null;
-				authority = user = auth;
-				password = pass;
+				authority = user = null;
+				password = null;
 				port = -1;
 				try
 				{

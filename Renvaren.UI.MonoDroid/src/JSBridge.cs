@@ -227,7 +227,7 @@ namespace Renvaren.UI.MonoDroid
 		static bool ParseCmd(string command, out string id, out string name, out string cmdParams)
 		{
 			int i;
-			string s = id = name = cmdParams = null;
+			id = name = cmdParams = null;
 			if (command != null && (i = command.IndexOf(';')) > 0)
 			{
 				int j = command.IndexOf(':');
