@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Views.Animations;
 
 using Matrix = Android.Graphics.Matrix;
-using Reporting = Renvaren.UI.MonoDroid;
 
 namespace Renvaren.UI.MonoDroid
 {
@@ -62,9 +61,9 @@ namespace Renvaren.UI.MonoDroid
 						if (view != null)
 						{
 							view.ClearAnimation();
-							if (view is Reporting.IFilterGroupView)
+							if (view is IFilterGroupView)
 							{
-								((Reporting.IFilterGroupView)view).CaptionFilterGroupChanged -= new EventHandler(OnCaptionFilterGroupChanged);
+								((IFilterGroupView)view).CaptionFilterGroupChanged -= new EventHandler(OnCaptionFilterGroupChanged);
 							}
 							this.RemoveView(view);
 							view.Dispose();
@@ -212,9 +211,9 @@ namespace Renvaren.UI.MonoDroid
 					newView.Visibility = ViewStates.Visible;
 					_views[index].Visibility = ViewStates.Gone;
 				}
-				if (index == _currentView && _views[index] is Reporting.IFilterGroupView)
+				if (index == _currentView && _views[index] is IFilterGroupView)
 				{
-					((Reporting.IFilterGroupView)_views[index]).CaptionFilterGroupChanged -= new EventHandler(OnCaptionFilterGroupChanged);
+					((IFilterGroupView)_views[index]).CaptionFilterGroupChanged -= new EventHandler(OnCaptionFilterGroupChanged);
 				}
 				_views.Insert(index, newView);
 				this.AddView(newView, index);
@@ -223,9 +222,9 @@ namespace Renvaren.UI.MonoDroid
 			{
 				ViewAdded(this, new ViewAddedEventArgs() { View = view });
 			}
-			if (index == _currentView && view is Reporting.IFilterGroupView)
+			if (index == _currentView && view is IFilterGroupView)
 			{
-				((Reporting.IFilterGroupView)view).CaptionFilterGroupChanged += new EventHandler(OnCaptionFilterGroupChanged);
+				((IFilterGroupView)view).CaptionFilterGroupChanged += new EventHandler(OnCaptionFilterGroupChanged);
 				OnCaptionFilterGroupChanged(this, EventArgs.Empty);
 			}
 		}
@@ -238,9 +237,9 @@ namespace Renvaren.UI.MonoDroid
 				Android.Views.View old = _views[_currentView];
 				Android.Views.View newView = _views[viewIndex];
 
-				if (old is Reporting.IFilterGroupView)
+				if (old is IFilterGroupView)
 				{
-					((Reporting.IFilterGroupView)old).CaptionFilterGroupChanged -= new EventHandler(OnCaptionFilterGroupChanged);
+					((IFilterGroupView)old).CaptionFilterGroupChanged -= new EventHandler(OnCaptionFilterGroupChanged);
 				}
 
 				if (animate)
@@ -258,9 +257,9 @@ namespace Renvaren.UI.MonoDroid
 				old.Visibility = ViewStates.Gone;
 				_currentView = viewIndex;
 
-				if (newView is Reporting.IFilterGroupView)
+				if (newView is IFilterGroupView)
 				{
-					((Reporting.IFilterGroupView)newView).CaptionFilterGroupChanged += new EventHandler(OnCaptionFilterGroupChanged);
+					((IFilterGroupView)newView).CaptionFilterGroupChanged += new EventHandler(OnCaptionFilterGroupChanged);
 				}
 				if (Flipped != null)
 					Flipped(this, EventArgs.Empty);
@@ -285,7 +284,7 @@ namespace Renvaren.UI.MonoDroid
 			get
 			{
 				if (_views.Count == 0) return null;
-				var group = this._views[_currentView] as Reporting.IFilterGroupView;
+				var group = this._views[_currentView] as IFilterGroupView;
 				if (group != null)
 					return group.Caption;
 				else
@@ -298,7 +297,7 @@ namespace Renvaren.UI.MonoDroid
 		{
 			get
 			{
-				var group = this._views[_currentView] as Reporting.IFilterGroupView;
+				var group = this._views[_currentView] as IFilterGroupView;
 				if (group != null)
 					return group.FilterGroup;
 				else
@@ -308,7 +307,7 @@ namespace Renvaren.UI.MonoDroid
 
 		public void RaiseFilterChanged()
 		{
-			var group = this._views[_currentView] as Reporting.IFilterGroupView;
+			var group = this._views[_currentView] as IFilterGroupView;
 			if (group != null)
 				group.RaiseFilterChanged();
 		}

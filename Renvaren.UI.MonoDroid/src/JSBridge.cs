@@ -10,7 +10,6 @@ using Android.Runtime;
 using Android.Webkit;
 using Android.Util;
 using Android.Content;
-using Reporting = Renvaren.UI.MonoDroid;
 
 namespace Renvaren.UI.MonoDroid
 {
@@ -460,7 +459,7 @@ namespace Renvaren.UI.MonoDroid
 				name = data.Substring(cp + 1);
 			}
 
-			string url = Reporting.BaseForm.ImageProvider.GetImageAsDataUrl(name, color);
+			string url = BaseForm.ImageProvider.GetImageAsDataUrl(name, color);
 			if (url != null)
 				success('\'' + url + '\'');
 			else
