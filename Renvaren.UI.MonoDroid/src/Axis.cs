@@ -284,22 +284,22 @@ namespace Renvaren.UI.MonoDroid
 		}
 
 		/// <summary>
-		/// _Min is always the smaller end. When num1 is the larger one, values map from _Max
+		/// _Min is always the smaller end. When start is the larger one, values map from _Max
 		/// downwards. Initialize must run first. With a zero value range every value maps to the
 		/// middle, which avoids dividing by zero.
 		/// </summary>
-		internal void Arrange(double num1, double num2)
+		internal void Arrange(double start, double end)
 		{
-			if (num1 < num2)
+			if (start < end)
 			{
-				_Min = num1;
-				_Max = num2;
+				_Min = start;
+				_Max = end;
 				ValueToPos = new Func<double, double>(ValueToPosForward);
 			}
 			else
 			{
-				_Min = num2;
-				_Max = num1;
+				_Min = end;
+				_Max = start;
 				ValueToPos = new Func<double, double>(ValueToPosBackward);
 			}
 			if (_Chart.ValuesDifference == 0)
