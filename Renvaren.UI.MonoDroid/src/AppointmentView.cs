@@ -329,9 +329,9 @@ namespace Renvaren.UI.MonoDroid
 					        // matches the visible day columns.
 					        if (((int)m_weekCalendar.AllowedDays & 1 << (int)currentDate.DayOfWeek) != 0)
 					        {
-					            var stdd = culture.DateTimeFormat.GetAbbreviatedDayName(currentDate.DayOfWeek);
+					            var dayName = culture.DateTimeFormat.GetAbbreviatedDayName(currentDate.DayOfWeek);
 
-					            labelsTemp.Add(string.Format("{0} {1,2}", stdd, currentDate.Day));
+					            labelsTemp.Add(string.Format("{0} {1,2}", dayName, currentDate.Day));
 					            // Today is highlighted. Days outside the allowed range are drawn
 					            // in half-transparent black.
 					            labelColorsTemp.Add(currentDate.Date == DateTime.Now.Date
@@ -1006,11 +1006,11 @@ namespace Renvaren.UI.MonoDroid
                 {
                     // A color value of 0 means no custom color, so the drawing attributes keep
                     // their default background.
-                    var custID = (int)m_dataSource.GetBindingValue(appointment, AppointmentProperty.Color);
-                    if (custID != 0)
+                    var color = (int)m_dataSource.GetBindingValue(appointment, AppointmentProperty.Color);
+                    if (color != 0)
                     {
-                        attribs.BackgroundColor = GetColor(custID, false);
-                        attribs.SelectedBackgroundColor = GetColor(custID, true);
+                        attribs.BackgroundColor = GetColor(color, false);
+                        attribs.SelectedBackgroundColor = GetColor(color, true);
                     }
                 }
 				return attribs;
