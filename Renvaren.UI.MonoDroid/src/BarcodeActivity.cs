@@ -449,8 +449,8 @@ namespace Renvaren.UI.MonoDroid
 		/// </summary>
 		private void ProcessDmtx()
 		{
-			bool striped = false;
-			while (!striped)
+			bool stopped = false;
+			while (!stopped)
 			{
 				_dmtxSignal.Wait();
 
@@ -489,7 +489,7 @@ namespace Renvaren.UI.MonoDroid
 								Finish();
 								_scanState |= ScanState.Finished;
 							}
-							striped = true;
+							stopped = true;
 						}
 					}
 				}
@@ -500,7 +500,7 @@ namespace Renvaren.UI.MonoDroid
 					if ((_scanState & (ScanState.CanCleanZbar | ScanState.Clean)) == (ScanState.CanCleanZbar | ScanState.Clean))
 					{
 						Cleanup();
-						striped = true;
+						stopped = true;
 					}
 					_scanState |= ScanState.CanCleanDmtx;
 					_scanState &= ~ScanState.ScanningDmtx;
