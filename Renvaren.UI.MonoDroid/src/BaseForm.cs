@@ -366,24 +366,24 @@ namespace Renvaren.UI.MonoDroid
 
 			if (_tabBar.Visibility == ViewStates.Visible)
 			{
-				int pomHeight = height;
+				int barBottom = height;
 				height -= _tabBar.MeasuredHeight;
-				_tabBar.Layout(0, height, width, pomHeight);
+				_tabBar.Layout(0, height, width, barBottom);
 			}
 			else
 			{
 				if (_statusBarView != null && _statusBarView.Visibility != ViewStates.Gone)
 				{
-					int pomHeight = height;
+					int barBottom = height;
 					height -= _statusBarView.MeasuredHeight;
-					_statusBarView.Layout(0, height, width, pomHeight);
+					_statusBarView.Layout(0, height, width, barBottom);
 				}
 
 				if (_statusBarSeparator != null && _statusBarSeparator.Visibility != ViewStates.Gone)
 				{
-					int pomHeight = height;
+					int barBottom = height;
 					height -= _statusBarSeparator.MeasuredHeight;
-					_statusBarSeparator.Layout(0, height, width, pomHeight);
+					_statusBarSeparator.Layout(0, height, width, barBottom);
 				}
 			}
 
