@@ -143,11 +143,11 @@ namespace Renvaren.UI.MonoDroid
 
                 // When the host is a view, the layout is measured and laid out to the host's size
                 // before being added.
-                var view2 = _windowManager as AView;
-                if (view2 != null)
+                var hostView = _windowManager as AView;
+                if (hostView != null)
                 {
-                    var width = view2.Width;
-                    var height = view2.Height;
+                    var width = hostView.Width;
+                    var height = hostView.Height;
                     _windowLayout.Measure(AView.MeasureSpec.MakeMeasureSpec(width, MeasureSpecMode.Exactly), AView.MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Exactly));
                     _windowLayout.Layout(0, 0, width, height);
                 }
@@ -171,11 +171,11 @@ namespace Renvaren.UI.MonoDroid
     	protected void GetViewLocation(AView view, int[] location)
 		{
 			view.GetLocationOnScreen(location);
-			var view2 = _windowManager as AView;
-			if (view2 != null)
+			var hostView = _windowManager as AView;
+			if (hostView != null)
 			{
 				int[] popupLocation = new int[2];
-				view2.GetLocationOnScreen(popupLocation);
+				hostView.GetLocationOnScreen(popupLocation);
 				location[0] -= popupLocation[0];
 				location[1] -= popupLocation[1];
 			}
@@ -304,8 +304,8 @@ namespace Renvaren.UI.MonoDroid
 		/// </summary>
 		public static bool HandleBackKey()
 		{
-			var form = CurrentPopup as WindowLayout;
-			return form != null && form.HandleBackKey();
+			var layout = CurrentPopup as WindowLayout;
+			return layout != null && layout.HandleBackKey();
 		}
 
 		/// <summary>
