@@ -324,12 +324,12 @@ namespace Renvaren.UI.MonoDroid
 					// SeriesTitles is indexed without a length check, so when set it needs one
 					// entry for each binding after the first.
 					var title = SeriesTitles != null ? SeriesTitles[n - 1] : _Bindings[n].Trim("[]".ToCharArray());
-					var attributno = new CDataSeries(_Bindings[n]) { Title = title };
+					var series = new CDataSeries(_Bindings[n]) { Title = title };
 					var colorIndex = n - 1;
 					// Series beyond the end of SeriesColors keep the chart's own default color.
 					if (SeriesColors != null && colorIndex < SeriesColors.Length)
-						attributno.Color = SeriesColors[colorIndex];
-					s.Add(attributno);
+						series.Color = SeriesColors[colorIndex];
+					s.Add(series);
 				}
 			} else
 				_Chart.LabelSeries = null;
