@@ -126,9 +126,9 @@ namespace Renvaren.UI.MonoDroid
 		{
 			var width = MeasureSpec.GetSize(widthMeasureSpec);
 			var height = MeasureSpec.GetSize(heightMeasureSpec);
-			// Despite its name this spec is AtMost, so a label can be shorter than the full height
+			// This spec is AtMost, so a label can be shorter than the full height
 			// offered.
-			var hSpecExact = MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.AtMost);
+			var hSpecAtMost = MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.AtMost);
 
 			if ((_searchBar != null) && (_searchBar.Visibility != ViewStates.Gone)) {
 				// The search bar is narrowed by one arrow width on each side to leave room for the
@@ -147,7 +147,7 @@ namespace Renvaren.UI.MonoDroid
 				var wSpecExact = MeasureSpec.MakeMeasureSpec((width - LabelsOffset) / _labels.Count, MeasureSpecMode.Exactly);
 				var maxHeight = 0;
 				foreach (var t in _labels) {
-					t.Measure(wSpecExact, hSpecExact);
+					t.Measure(wSpecExact, hSpecAtMost);
 					if (t.MeasuredHeight > maxHeight)
 						maxHeight = t.MeasuredHeight;
 				}
