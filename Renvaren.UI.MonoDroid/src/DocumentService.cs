@@ -151,9 +151,9 @@ namespace Renvaren.UI.MonoDroid
 				if (item != null && item.ItemCount > 0)
 				{
 					using (var i = item.GetItemAt(0))
-					using (var ureq = i.Uri)
-						if (ureq != null && (ureq.Scheme.Equals("file", StringComparison.OrdinalIgnoreCase) ||
-							BaseActivity.Instance.ContentResolver.GetType(ureq) != null))
+					using (var uri = i.Uri)
+						if (uri != null && (uri.Scheme.Equals("file", StringComparison.OrdinalIgnoreCase) ||
+							BaseActivity.Instance.ContentResolver.GetType(uri) != null))
 							ret |= DocumentAction.Paste;
 				}
 			}
