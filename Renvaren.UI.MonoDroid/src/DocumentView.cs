@@ -1320,11 +1320,11 @@ namespace Renvaren.UI.MonoDroid
 					var userInfo = uri.UserInfo;
 					if (!string.IsNullOrEmpty(userInfo))
 					{
-						var pos = userInfo.Split(':');
-						if (pos.Length > 0)
-							user = pos[0];
-						if (pos.Length > 1)
-							password = pos[1];
+						var parts = userInfo.Split(':');
+						if (parts.Length > 0)
+							user = parts[0];
+						if (parts.Length > 1)
+							password = parts[1];
 					}
 					return true;
 				}
