@@ -342,10 +342,10 @@ namespace Renvaren.UI.MonoDroid
             }
             // Overflow is measured against the display width. For example, left 900, width 300 and
             // display 1080 give an overflow of 120, so left becomes 780.
-            var right = left + width - Context.Resources.DisplayMetrics.WidthPixels;
-            if(right > 0)
+            var overflow = left + width - Context.Resources.DisplayMetrics.WidthPixels;
+            if(overflow > 0)
             {
-                left -= right;
+                left -= overflow;
             }
             params1.LeftMargin = left;
             params1.TopMargin = top;
