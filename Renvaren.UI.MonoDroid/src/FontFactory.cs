@@ -37,16 +37,16 @@ namespace Renvaren.UI.MonoDroid
 		{
 			// The cache key packs the style into the low byte and the variation above it, so
 			// Medium with Bold gives 4<<8|1 = 1025.
-			int typeface = (int)style | ((int)variation << 8);
+			int key = (int)style | ((int)variation << 8);
 			Typeface result = null;
-			if (!_fonts.TryGetValue (typeface, out result))
+			if (!_fonts.TryGetValue (key, out result))
 			{
 				result = Typeface.Create(GetFamilyName(variation), style);
 				// Falls back to the system default typeface for the style when the family cannot
 				// be created.
 				if (result == null)
 					result = Typeface.DefaultFromStyle(style);
-				_fonts.Add (typeface, result);
+				_fonts.Add (key, result);
 			}
 			return result;
 		}
