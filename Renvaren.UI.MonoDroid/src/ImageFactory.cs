@@ -646,7 +646,7 @@ namespace Renvaren.UI.MonoDroid
 			try
 			{
 				// Any exception from OpenFd counts as the asset not existing.
-				using (var db = _context.Assets.OpenFd(path))
+				using (var fd = _context.Assets.OpenFd(path))
 				{
 					return true;
 				}
