@@ -219,7 +219,7 @@ namespace Renvaren.UI.MonoDroid
 			float radius = (this._LinePointSize / 2f);
 			AxisLabels labels = axisY.DataLabels;
 
-			int r = 0;
+			int seriesIndex = 0;
 			foreach (DataSeries series in this.DataSeriesCollection)
 			{
 				this._LinePaint.Color = new Android.Graphics.Color(series.Color);
@@ -228,7 +228,7 @@ namespace Renvaren.UI.MonoDroid
 				System.Drawing.PointF pt1 = System.Drawing.PointF.Empty;
 				
 				float x = rect.Left;
-				int r2 = 0;
+				int valueIndex = 0;
 				foreach (double value in series.Values)
 				{
 					if (Double.IsNaN(value))
@@ -269,7 +269,7 @@ namespace Renvaren.UI.MonoDroid
 							// OnDraw.
 							ChartDataPoint point = new ChartDataPoint(this.Context, this._PointPaint, radius, this._LinePointColor)
 							{
-								ItemArgs = new ChartItemEventArgs(r, series, r2),
+								ItemArgs = new ChartItemEventArgs(seriesIndex, series, valueIndex),
 							};
 
 							this.AddView(point);
@@ -279,9 +279,9 @@ namespace Renvaren.UI.MonoDroid
 					// Advances for NaN values too, so later points keep their positions and item
 					// indices.
 					x += barW;
-					r2++;
+					valueIndex++;
 				}
-				r++;
+				seriesIndex++;
 			}
 		}
 
