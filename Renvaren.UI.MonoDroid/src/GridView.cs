@@ -212,15 +212,15 @@ namespace Renvaren.UI.MonoDroid
 						// never more than the screen minus two margins, plus the header. Example:
 						// column 490, height 800, margin 20: min(max(490,400),760) = 490, plus the
 						// header.
-						Size dialogSize = new Size(cellWidth - margin, Math.Min(Math.Max(columnWidth, height / 2), height - 2 * margin) + cell.HeaderHeight);
+						Size viewSize = new Size(cellWidth - margin, Math.Min(Math.Max(columnWidth, height / 2), height - 2 * margin) + cell.HeaderHeight);
 						// NewDetailView couldn't fit on the screen if we pass this height. Since ratio doesn't make much sense for NDV, we can just ignore AtMost flag.
 						if (cell.View is NewDetailView.NewDetailView)
 						{
-							cell.Measure(MeasureSpec.MakeMeasureSpec(dialogSize.Width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Unspecified));
+							cell.Measure(MeasureSpec.MakeMeasureSpec(viewSize.Width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Unspecified));
 						}
 						else
 						{
-							cell.Measure(MeasureSpec.MakeMeasureSpec(dialogSize.Width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(dialogSize.Height, MeasureSpecMode.AtMost));
+							cell.Measure(MeasureSpec.MakeMeasureSpec(viewSize.Width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(viewSize.Height, MeasureSpecMode.AtMost));
 						}
 						int contentHeight = cell.MeasuredHeight;
 						// A lone visible cell shorter than the viewport is grown to the full
@@ -231,30 +231,30 @@ namespace Renvaren.UI.MonoDroid
 						{
 							contentHeight = height;
 						}
-						dialogSize.Height = contentHeight;
+						viewSize.Height = contentHeight;
 
 						if (doubleSize)
 						{
 							for (int i = 0; i < colHeight.Length; i++)
 							{
-								colHeight[i] += dialogSize.Height + margin;
+								colHeight[i] += viewSize.Height + margin;
 							}
 						}
 						else
 						{
-							colHeight[colIndex] += dialogSize.Height + margin;
+							colHeight[colIndex] += viewSize.Height + margin;
 						}
 
 						// fillHeight tracks, per column, the height taken by stretchable cells.
 						// FillHeight later shares the leftover space among them in proportion to
 						// these heights.
 						if (cell.CanStretchView)
-							fillHeight[colIndex] += dialogSize.Height + margin;
+							fillHeight[colIndex] += viewSize.Height + margin;
 
 						if (singleViewHeight)
 						{
 							// ensure we get exactly the same height
-							cell.Measure(MeasureSpec.MakeMeasureSpec(dialogSize.Width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(dialogSize.Height, MeasureSpecMode.Exactly));
+							cell.Measure(MeasureSpec.MakeMeasureSpec(viewSize.Width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(viewSize.Height, MeasureSpecMode.Exactly));
 						}
 
 						// The measured column is stored in CellBounds.X. OnLayout reads it back,
