@@ -334,12 +334,12 @@ namespace Renvaren.UI.MonoDroid
 				option.SetPosition(new LatLng(ann.Latitude, ann.Longitude));
 				option.SetTitle(ann.Title);
 				option.SetSnippet(ann.Subtitle);
-				MapAnnotationCluster _clusterAnn = ann as MapAnnotationCluster;
+				MapAnnotationCluster clusterAnn = ann as MapAnnotationCluster;
 				BitmapDescriptor img = GetAnnotationIcon(ann);
 				option.SetIcon(img);
 				// Cluster icons are centred on their point; ordinary pins are anchored at the
 				// bottom centre so the tip marks the location.
-				option.Anchor(0.5f, _clusterAnn != null ? 0.5f : 1);
+				option.Anchor(0.5f, clusterAnn != null ? 0.5f : 1);
 				option.Visible(true);
 				// Until the map is ready, the marker options are queued and then added in
 				// OnMapReady.
@@ -636,12 +636,12 @@ namespace Renvaren.UI.MonoDroid
 		{
 			Bitmap icon = null;
 			MapAnnotation ann = FindAnnotation(marker);
-			MapAnnotationCluster _imgClusterAnn = ann as MapAnnotationCluster;
+			MapAnnotationCluster clusterAnn = ann as MapAnnotationCluster;
 			if (ann != null && ann.HasCallout)
 			{
 				// Clusters always show an arrow icon; other annotations use their callout command
 				// image, or the info icon when none is set.
-				string resName = _imgClusterAnn != null ? "Controls.arrow_right.png" : ann.CalloutCommand;
+				string resName = clusterAnn != null ? "Controls.arrow_right.png" : ann.CalloutCommand;
 				string imgName = string.IsNullOrEmpty(resName) ? "Cmd.Info.png" : resName;
 				icon = BaseForm.ImageProvider.GetImage(imgName, Color.Blue.ToArgb());
 			}
