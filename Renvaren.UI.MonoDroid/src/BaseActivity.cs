@@ -131,7 +131,7 @@ namespace Renvaren.UI.MonoDroid
 			// give ownership to myself
 			var old_form_parent = form.Parent as ViewGroup;
 			if (old_form_parent != null)
-				(old_form_parent as ViewGroup).RemoveView(form);
+				old_form_parent.RemoveView(form);
 
 			ViewGroup.LayoutParams parameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 			this.SetContentView(form, parameters);
@@ -316,7 +316,7 @@ namespace Renvaren.UI.MonoDroid
 
 			// Request code 10000 is kept for the barcode scanner. Its result never reaches
 			// ActivityResult subscribers or the base handler.
-			if (requestCode == 10000)
+			if (requestCode == RequestCodes.Barcode)
 			{
 				if ((int)resultCode == BarcodeActivity.ResultNoCamera)
 					Toast.MakeText(this, "Unable to access back-facing camera", ToastLength.Short).Show();
@@ -440,16 +440,15 @@ namespace Renvaren.UI.MonoDroid
 				// the same as the ids used in the AddRule calls below.
 				header.Id = 1001;
 				var p = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-				// -1 is RelativeLayout.TRUE, which turns a parent-alignment rule on.
-				p.AddRule(LayoutRules.AlignParentStart, -1);
-				p.AddRule(LayoutRules.AlignParentTop, -1);
+				p.AddRule(LayoutRules.AlignParentStart, RelativeLayout.True);
+				p.AddRule(LayoutRules.AlignParentTop, RelativeLayout.True);
 				root.AddView(header, p);
 
 				var logo = new ImageView(context);
 				logo.SetImageBitmap(BaseForm.ImageProvider.GetImage("Controls", "fingerprint.png", ImageFormat.NoChange));
 				logo.Id = 1002;
 				p = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-				p.AddRule(LayoutRules.AlignParentStart, -1);
+				p.AddRule(LayoutRules.AlignParentStart, RelativeLayout.True);
 				p.AddRule(LayoutRules.Below, 1001);
 				p.TopMargin = Platform.Scale(20);
 				root.AddView(logo, p);
@@ -715,7 +714,7 @@ namespace Renvaren.UI.MonoDroid
 				var intent = new Intent("android.settings.action.MANAGE_OVERLAY_PERMISSION", Android.Net.Uri.Parse("package:" + PackageName));
 				// The result of this request goes through ActivityResult, because only code 10000
 				// is handled here.
-				StartActivityForResult(intent, 17365488);
+				StartActivityForResult(intent, RequestCodes.SystemOverlay);
 			}
 		}
 	}

@@ -231,7 +231,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				if (!(_documentView is VideoView))
 					_documentView.SetBackgroundColor(Design.AppColors.ListBackground);
-				base.AddView(_documentView, -1, -1);
+				base.AddView(_documentView, ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 			}
 		}
 
@@ -638,7 +638,7 @@ namespace Renvaren.UI.MonoDroid
 				var pdfView = new PdfView(Context);
 				pdfView.Load(_filePath);
 				_documentView = pdfView;
-				base.AddView(pdfView, -1, -1);
+				base.AddView(pdfView, ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 				return;
 			}
 			ShowViewForDocumentType(DocumentType.Web);
@@ -829,7 +829,7 @@ namespace Renvaren.UI.MonoDroid
 											file.SetWritable(true, false);
 											_lastModified = file.LastModified();
 											Activity.ActivityResult += OnOpenActivityResult;
-											Activity.StartActivityForResult(openIntent, 1002);
+											Activity.StartActivityForResult(openIntent, RequestCodes.OpenDocument);
 										}
 									}
 									catch
@@ -1147,7 +1147,7 @@ namespace Renvaren.UI.MonoDroid
 							using (var file = new Java.IO.File(_filePath))
 								openWithIntent.SetDataAndType(Uri.FromFile(file), mt);
 							var pm = Activity.PackageManager;
-							var availableActivities = pm.QueryIntentActivities(openWithIntent, (PackageInfoFlags)PackageInfoFlags.MatchDefaultOnly);
+							var availableActivities = pm.QueryIntentActivities(openWithIntent, PackageInfoFlags.MatchDefaultOnly);
 							if (availableActivities != null && availableActivities.Count > 0)
 							{
 								_fileHasOpenIntentHandler = true;
@@ -1308,9 +1308,8 @@ namespace Renvaren.UI.MonoDroid
 
 			public static bool ParseUrl(string url, out string authority, out int port, out string user, out string password)
 			{
-				string auth = null, pass = null;
-				authority = user = auth;
-				password = pass;
+				authority = user = null;
+				password = null;
 				port = -1;
 				try
 				{
@@ -1321,11 +1320,11 @@ namespace Renvaren.UI.MonoDroid
 					var userInfo = uri.UserInfo;
 					if (!string.IsNullOrEmpty(userInfo))
 					{
-						var pos = userInfo.Split(':');
-						if (pos.Length > 0)
-							user = pos[0];
-						if (pos.Length > 1)
-							password = pos[1];
+						var parts = userInfo.Split(':');
+						if (parts.Length > 0)
+							user = parts[0];
+						if (parts.Length > 1)
+							password = parts[1];
 					}
 					return true;
 				}

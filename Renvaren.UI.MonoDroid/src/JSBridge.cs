@@ -10,7 +10,6 @@ using Android.Runtime;
 using Android.Webkit;
 using Android.Util;
 using Android.Content;
-using Reporting = Renvaren.UI.MonoDroid;
 
 namespace Renvaren.UI.MonoDroid
 {
@@ -227,7 +226,7 @@ namespace Renvaren.UI.MonoDroid
 		static bool ParseCmd(string command, out string id, out string name, out string cmdParams)
 		{
 			int i;
-			string s = id = name = cmdParams = null;
+			id = name = cmdParams = null;
 			if (command != null && (i = command.IndexOf(';')) > 0)
 			{
 				int j = command.IndexOf(':');
@@ -460,7 +459,7 @@ namespace Renvaren.UI.MonoDroid
 				name = data.Substring(cp + 1);
 			}
 
-			string url = Reporting.BaseForm.ImageProvider.GetImageAsDataUrl(name, color);
+			string url = BaseForm.ImageProvider.GetImageAsDataUrl(name, color);
 			if (url != null)
 				success('\'' + url + '\'');
 			else
