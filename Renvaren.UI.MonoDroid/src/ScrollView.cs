@@ -106,7 +106,7 @@ namespace Renvaren.UI.MonoDroid {
 			if (_canSetScrollBarDrawable && Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop) {
 				try {
 					if (_mScrollCachePtr == IntPtr.Zero) {
-						_mScrollCachePtr = JNIEnv.GetFieldID(JNIEnv.FindClass(this.GetType()), "mScrollCache", "Landroid/view/View$ScrollabilityCache;");
+						_mScrollCachePtr = ViewExtension.GetFieldID(this.GetType(), "mScrollCache", "Landroid/view/View$ScrollabilityCache;");
 					}
 					var scrollCache = JNIEnv.GetObjectField(this.Handle, _mScrollCachePtr);
 					if (_scrollBarPtr == IntPtr.Zero) {

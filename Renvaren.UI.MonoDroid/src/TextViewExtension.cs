@@ -19,18 +19,10 @@ namespace Renvaren.UI.MonoDroid
 			// set the field is swallowed.
 			try
 			{
-				var klass = JNIEnv.FindClass(typeof(TextView));
-				try
+				var field = ViewExtension.GetFieldID(typeof(TextView), "mCursorDrawableRes", "I");
+				if (field != IntPtr.Zero)
 				{
-					var field = JNIEnv.GetFieldID(klass, "mCursorDrawableRes", "I");
-					if (field != IntPtr.Zero)
-					{
-						JNIEnv.SetField(textView.Handle, field, 0);
-					}
-				}
-				finally
-				{
-					JNIEnv.DeleteGlobalRef(klass);
+					JNIEnv.SetField(textView.Handle, field, 0);
 				}
 			}
 			catch { }

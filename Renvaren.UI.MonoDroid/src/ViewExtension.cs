@@ -34,21 +34,29 @@ namespace Renvaren.UI.MonoDroid
 			// is not found, the result stays false.
 			var result = false;
 			const string name = "mPrivateFlags";
-			var klass = JNIEnv.FindClass(view.GetType());
+			var field = GetFieldID(view.GetType(), name, "I");
+			if (field != IntPtr.Zero)
+			{
+				var privateFlags = JNIEnv.GetIntField(view.Handle, field);
+				result = (privateFlags & PFLAG_SCROLL_CONTAINER_ADDED) != 0;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Looks up a field of the type's Java class; the class reference is released afterwards.
+		/// </summary>
+		internal static IntPtr GetFieldID(Type type, string name, string signature)
+		{
+			var klass = JNIEnv.FindClass(type);
 			try
 			{
-				var field = JNIEnv.GetFieldID(klass, name, "I");
-				if (field != IntPtr.Zero)
-				{
-					var privateFlags = JNIEnv.GetIntField(view.Handle, field);
-					result = (privateFlags & PFLAG_SCROLL_CONTAINER_ADDED) != 0;
-				}
+				return JNIEnv.GetFieldID(klass, name, signature);
 			}
 			finally
 			{
 				JNIEnv.DeleteGlobalRef(klass);
 			}
-			return result;
 		}
 	}
 }

@@ -2796,7 +2796,7 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                         HighlightColor = (int)Android.Runtime.Extensions.JavaCast<TextView>(tv).HighlightColor;
                     else
                     {
-                        IntPtr fidHighlightColor = JNIEnv.GetFieldID(JNIEnv.FindClass(tv.GetType()), "mHighlightColor", "I");
+                        IntPtr fidHighlightColor = ViewExtension.GetFieldID(tv.GetType(), "mHighlightColor", "I");
                         if (fidHighlightColor != IntPtr.Zero)
                             HighlightColor = JNIEnv.GetIntField(tv.Handle, fidHighlightColor);
                         else if (Build.VERSION.SdkInt >= BuildVersionCodes.Honeycomb)
