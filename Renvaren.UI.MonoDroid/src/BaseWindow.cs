@@ -129,7 +129,7 @@ namespace Renvaren.UI.MonoDroid
                 _contentLayoutParams = layoutParams;
 
                 _windowLayout.Visibility = ViewStates.Visible;
-                _windowLayout.AddView(view, _maximized ? new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) : layoutParams);
+                _windowLayout.AddView(view, ContentLayoutParams);
 
                 var windowLayoutParams = new WindowManagerLayoutParams
                 {
@@ -343,15 +343,21 @@ namespace Renvaren.UI.MonoDroid
 				if (value != _maximized)
 				{
 					_maximized = value;
-				    // Restoring uses the params given to Show.
-				    var layoutParams = _maximized ? new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) : _contentLayoutParams;
 					if (_contentView != null)
 					{
-						_contentView.LayoutParameters = layoutParams;
+						_contentView.LayoutParameters = ContentLayoutParams;
 						_contentView.RequestLayout();
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Full screen when maximized; otherwise, and when restoring, the params given to Show.
+		/// </summary>
+		private RelativeLayout.LayoutParams ContentLayoutParams
+		{
+			get { return _maximized ? new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent) : _contentLayoutParams; }
 		}
 
 		private bool _downEventOutOfBounds;
