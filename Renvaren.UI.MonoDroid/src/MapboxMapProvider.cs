@@ -287,10 +287,11 @@ namespace Renvaren.UI.MonoDroid
                 // so it can choose, and the style is not switched here.
                 if (this._styles.Count < 3)
                 {
+                    var styleUrl = value ? "mapbox://styles/mapbox/satellite-v9" : "mapbox://styles/mapbox/streets-v9";
                     if (this._map != null)
-                        this._map.StyleUrl = value ? "mapbox://styles/mapbox/satellite-v9" : "mapbox://styles/mapbox/streets-v9";
+                        this._map.StyleUrl = styleUrl;
                     else
-                        SetStyleUrl(value ? "mapbox://styles/mapbox/satellite-v9" : "mapbox://styles/mapbox/streets-v9");
+                        SetStyleUrl(styleUrl);
                 }
                 else
                 {
