@@ -662,18 +662,16 @@ namespace Renvaren.UI.MonoDroid.NewDetailView
                     Rectangle itemRect = GetItemRect(root);
                     if (root.Parent == null)
                         AddView(root);
+                    var item = dvi;
+                    var parent = item.ParentItem;
+                    while (parent != null)
                     {
-                        var item = dvi;
-                        var parent = item.ParentItem;
-                        while (parent != null)
+                        if (item.Parent == null)
                         {
-                            if (item.Parent == null)
-                            {
-                                parent.AddView(item);
-                            }
-                            item = parent;
-                            parent = item.ParentItem;
+                            parent.AddView(item);
                         }
+                        item = parent;
+                        parent = item.ParentItem;
                     }
                     // The root is laid out at its computed content position, because it may have
                     // been attached outside a layout pass.
