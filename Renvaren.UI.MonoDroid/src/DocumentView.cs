@@ -475,6 +475,11 @@ namespace Renvaren.UI.MonoDroid
 			{
 				ShowViewForDocumentType(DocumentType.Web);
 				var webView = _documentView as WebViewEx;
+				if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.JellyBean)
+				{
+					webView.Settings.AllowUniversalAccessFromFileURLs = false;
+					webView.Settings.AllowFileAccessFromFileURLs = false;
+				}
 				webView.FixFileUrl(ref fileName);
 				if (!string.IsNullOrEmpty(ExplicitUserAgent))
 					webView.Settings.UserAgentString = ExplicitUserAgent;

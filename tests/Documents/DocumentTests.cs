@@ -303,6 +303,8 @@ namespace Renvaren.Tests.Documents
 			bridge.ExposeObject("entity", new object(), o => "{}", (json, o) => { });
 			doc.Load("https://crm.example.com/a.html", "text/html", null);
 			AppHost.Run(activity, 100);
+			var settings = ((Android.Webkit.WebView)doc.GetChildAt(0)).Settings;
+			Assert.False(settings.AllowFileAccessFromFileURLs || settings.AllowUniversalAccessFromFileURLs);
 			((Android.Webkit.WebView)doc.GetChildAt(0)).CallFromPage("CrmBridge", "println", "1;requestObj:entity");
 			AppHost.Run(activity, 100);
 
