@@ -664,10 +664,10 @@ namespace Renvaren.UI.MonoDroid
 			{
 				string script;
 				if (_filePath.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || _filePath.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
-					script = "PDFViewerApplication.open('" + _filePath + "')";
+					script = "PDFViewerApplication.open(" + System.Text.Json.JsonSerializer.Serialize(_filePath) + ")";
 				else if (File.Exists(_filePath))
 					if ((int) Build.VERSION.SdkInt > (int) BuildVersionCodes.Kitkat)
-						script = "PDFViewerApplication.open('file://" + System.Uri.EscapeUriString(_filePath) + "')";
+						script = "PDFViewerApplication.open(" + System.Text.Json.JsonSerializer.Serialize("file://" + System.Uri.EscapeUriString(_filePath)) + ")";
 					else // workaround for older Android versions, the file content is passed to PDF.JS as base64
 					{
 						StringBuilder content;

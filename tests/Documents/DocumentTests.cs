@@ -73,6 +73,13 @@ namespace Renvaren.Tests.Documents
 			return paths;
 		}
 
+		/// <summary>The string literal that a script hands the page between the given texts, as the page reads it.</summary>
+		static string Literal(string script, string before, string after)
+		{
+			int start = script.IndexOf(before) + before.Length;
+			return System.Text.Json.JsonSerializer.Deserialize<string>(script.Substring(start, script.LastIndexOf(after) - start));
+		}
+
 		[Fact]
 		public void ImageLoadedIntoTheDocumentViewReportsItsInfo()
 		{
@@ -91,7 +98,7 @@ namespace Renvaren.Tests.Documents
 		public void PdfOpensInTheViewerPageFromTheAssets()
 		{
 			var doc = (DocumentView)Show(typeof(IDocumentView));
-			var pdf = Path.Combine(Path.GetTempPath(), "offer.pdf");
+			var pdf = Path.Combine(Path.GetTempPath(), "O'Brien offer.pdf");
 			File.WriteAllText(pdf, "%PDF-1.4");
 			doc.Load(pdf, "application/pdf", null);
 			AppHost.Run(activity, 100);
@@ -99,7 +106,12 @@ namespace Renvaren.Tests.Documents
 			var page = (Android.Webkit.WebView)doc.GetChildAt(0);
 			Assert.Equal("file:///android_asset/www/PDF/web/viewer.html", page.Url);
 			activity.Assets.Open("www/PDF/web/viewer.html").Dispose();
-			Assert.Equal("PDFViewerApplication.open('file://" + pdf + "')", page.Scripts.Last().Script);
+			Assert.Equal("file://" + pdf.Replace(" ", "%20"), Literal(page.Scripts.Last().Script, "PDFViewerApplication.open(", ")"));
+
+			doc.Load("https://crm.example.com/files/O'Brien.pdf", "application/pdf", null);
+			AppHost.Run(activity, 100);
+			page = (Android.Webkit.WebView)doc.GetChildAt(0);
+			Assert.Equal("https://crm.example.com/files/O'Brien.pdf", Literal(page.Scripts.Last().Script, "PDFViewerApplication.open(", ")"));
 		}
 
 		[Fact]
