@@ -614,7 +614,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				int angle = GetExifOrientationAngle(_filePath);
 				var layerPath = "null";
-				bridge.InvokeScript("openImageFromUrl({imagePath: '" + System.Uri.EscapeUriString(_filePath) + "', mimeType: '" + _mimeType + "', layerPath: " + layerPath + ", rotation: " + angle + ", isFormDirty: " + (IsDirty ? "true" : "false") + "})");
+				bridge.InvokeScript("openImageFromUrl({imagePath: " + System.Text.Json.JsonSerializer.Serialize(System.Uri.EscapeUriString(_filePath)) + ", mimeType: '" + _mimeType + "', layerPath: " + layerPath + ", rotation: " + angle + ", isFormDirty: " + (IsDirty ? "true" : "false") + "})");
 			}
 		}
 

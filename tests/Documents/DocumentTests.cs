@@ -273,14 +273,16 @@ namespace Renvaren.Tests.Documents
 		public void ImageEditorPageFromTheAssetsEditsTheDocumentsImage()
 		{
 			var doc = (DocumentView)Show(typeof(IDocumentView));
-			doc.Load("photo.png", "image/png", new MemoryStream(Image(64, 48, Bitmap.CompressFormat.Png)));
+			doc.Load("Jane's photo.png", "image/png", new MemoryStream(Image(64, 48, Bitmap.CompressFormat.Png)));
 			doc.ExecuteAction(DocumentAction.EditImage);
 			AppHost.Run(activity, 100);
 			var page = (Android.Webkit.WebView)doc.GetChildAt(0);
 			Assert.Equal("file:///android_asset/www/ImageEditor/index.html", page.Url);
 			using (var html = new StreamReader(activity.Assets.Open("www/ImageEditor/index.html")))
 				Assert.Contains("function openImageFromUrl(", html.ReadToEnd());
-			Assert.StartsWith("openImageFromUrl({imagePath: '" + Path.GetTempPath(), page.Scripts.Last().Script);
+			var imagePath = Literal(page.Scripts.Last().Script, "openImageFromUrl({imagePath: ", ", mimeType:");
+			Assert.StartsWith(Path.GetTempPath(), imagePath);
+			Assert.Contains("/Jane's%20photo", imagePath);
 
 			var edited = Image(32, 24, Bitmap.CompressFormat.Png);
 			page.CallFromPage("CrmBridge", "println", "2;handleExportedImage:data:image/png;base64," + Convert.ToBase64String(edited));
