@@ -776,14 +776,13 @@ namespace Renvaren.UI.MonoDroid
 			{
 				if (file.Exists())
 				{
-					// Makes the file world-readable so the viewing app can open it through a file
-					// URI.
-					file.SetReadable(true, false);
+					// The viewing app opens the file through the app's FileProvider, with a read
+					// grant for this intent alone.
 					try
 					{
 						Intent i = new Intent(Intent.ActionView);
-						i.SetDataAndType(Uri.FromFile(file), mimeType);
-						i.SetFlags(ActivityFlags.ClearTop);
+						i.SetDataAndType(Android.Support.V4.Content.FileProvider.GetUriForFile(context, context.PackageName + ".provider", file), mimeType);
+						i.SetFlags(ActivityFlags.ClearTop | ActivityFlags.GrantReadUriPermission);
 						StartActivity(context, i, "open " + file.Name);
 					}
 					catch

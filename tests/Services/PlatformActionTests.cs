@@ -45,6 +45,13 @@ namespace Renvaren.Tests.Services
 			Assert.Equal((Intent.ActionSendto, "mailto:jane%40example.com"), (mail.Action, mail.Data.ToString()));
 			var navigate = Execute(PlatformAction.NavigateTo, "48.14,17.10");
 			Assert.Equal((Intent.ActionView, "http://maps.google.com/maps?daddr=48.14,17.10"), (navigate.Action, navigate.Data.ToString()));
+			var offer = Path.Combine(activity.FilesDir.AbsolutePath, "offer.pdf");
+			File.WriteAllText(offer, "%PDF-1.4");
+			File.SetUnixFileMode(offer, UnixFileMode.UserRead | UnixFileMode.UserWrite); // as the app's files are made
+			var open = Execute(PlatformAction.OpenDocument, offer);
+			Assert.Equal((UnixFileMode.UserRead | UnixFileMode.UserWrite, ActivityFlags.GrantReadUriPermission), (File.GetUnixFileMode(offer), open.Flags & ActivityFlags.GrantReadUriPermission));
+			using (var viewer = new StreamReader(activity.ContentResolver.OpenInputStream(open.Data)))
+				Assert.Equal("%PDF-1.4", viewer.ReadToEnd());
 			Renvaren.UI.MonoDroid.Platform.LaunchExternalUrl("https://example.com/help");
 			Assert.Equal((Intent.ActionView, "https://example.com/help"), (HostState.StartedActivities.Last().Intent.Action, HostState.StartedActivities.Last().Intent.Data.ToString()));
 		}
