@@ -927,7 +927,13 @@ namespace Renvaren.UI.MonoDroid
 					var indicating = _connectedCentrals.ContainsKey(item.Identifier);
 					var writting = _connectedPeripherals.ContainsKey(item.Identifier);
 					if (!indicating && !writting)
-						return false;
+					{
+						_sendQueue.RemoveAt(0);
+						var evnt = DataSent;
+						if (evnt != null)
+							evnt.Invoke(this, new BLEChatDataSentEventArgs(item.Identifier, item.DataId, false));
+						return _sendQueue.Count > 0 && ProcessSendQueue();
+					}
 
 					var flags = DataHeaderFlags.Continue;
 					if (item.Offset == 0)

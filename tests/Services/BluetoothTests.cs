@@ -70,14 +70,16 @@ namespace Renvaren.Tests.Services
 		public void Job19_BLEChatSendsAMessageThatTheGattHostReceivesInChunksAndReassembles()
 		{
 			Connect();
-			var sent = new List<int>();
-			chat.DataSent += (s, e) => sent.Add(e.DataId);
+			var sent = new List<(int, bool)>();
+			chat.DataSent += (s, e) => sent.Add((e.DataId, e.Success));
 			var message = Encoding.UTF8.GetBytes("Meeting moved to 10:30, room 4 at Acme Ltd.");
+			// A message to a device that is not connected fails and holds up no other.
+			Assert.False(chat.SendData(6, message, "77:66:55:44:33:22"));
 			Assert.True(chat.SendData(7, message, central.Address));
 			var chunks = Indications();
 			Assert.Equal(new byte[] { 1, 0, 2 }, chunks.Select(c => c[0]));
 			Assert.Equal(message, chunks.SelectMany(c => c.Skip(1)));
-			Assert.Equal(new[] { 7 }, sent);
+			Assert.Equal(new[] { (6, false), (7, true) }, sent);
 		}
 
 		[Fact]
