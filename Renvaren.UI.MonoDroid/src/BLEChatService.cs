@@ -955,14 +955,15 @@ namespace Renvaren.UI.MonoDroid
 					data[0] = (byte)flags;
 					Array.Copy(item.Data, item.Offset, data, 1, packetSize - 1);
 
-					item.Offset = item.Offset + packetSize - 1;
-
 					if (item.Indicating)
 						_sending = IndicateData(data, item.Identifier);
 					else
 						_sending = WriteData(data, item.Identifier);
 
-					ConsoleWriteLine("{0} {1} data with id {2} at offset {3} of length {4} to device {5}", item.Indicating ? "Indicating" : "Writing", _sending ? "" : "not", item.DataId, item.Offset - packetSize + 1, packetSize - 1, item.Identifier);
+					ConsoleWriteLine("{0} {1} data with id {2} at offset {3} of length {4} to device {5}", item.Indicating ? "Indicating" : "Writing", _sending ? "" : "not", item.DataId, item.Offset, packetSize - 1, item.Identifier);
+
+					if (_sending)
+						item.Offset = item.Offset + packetSize - 1;
 
 					return _sending;
 				}

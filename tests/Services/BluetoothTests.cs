@@ -5,6 +5,7 @@ using System.Text;
 using Android;
 using Android.App;
 using Android.Bluetooth;
+using Android.Bluetooth.LE;
 using Android.Content.PM;
 using AndroidHost;
 using Renvaren.UI;
@@ -52,6 +53,23 @@ namespace Renvaren.Tests.Services
 			server.Callback.OnConnectionStateChange(central, ProfileState.Connected, ProfileState.Connected);
 		}
 
+		readonly BluetoothDevice peripheral = new BluetoothDevice("AA:BB:CC:DD:EE:01");
+
+		/// <summary>The chat's scan finds a peripheral running the chat, whose GATT server the chat connects to as a client.</summary>
+		BluetoothGatt ConnectPeripheral()
+		{
+			BluetoothAdapter.DefaultAdapter.BluetoothLeScanner.Scans.Single().Callback.OnScanResult(ScanCallbackType.AllMatches, new ScanResult(peripheral, -60, 0));
+			var gatt = BluetoothGatt.Opened.Last();
+			gatt.Callback.OnConnectionStateChange(gatt, GattStatus.Success, ProfileState.Connected);
+			var own = server.Services.Single();
+			var data = new BluetoothGattCharacteristic(own.Characteristics[0].Uuid, own.Characteristics[0].Properties, own.Characteristics[0].Permissions);
+			data.AddDescriptor(new BluetoothGattDescriptor(own.Characteristics[0].Descriptors[0].Uuid, GattDescriptorPermission.Write));
+			gatt.Services.Add(new BluetoothGattService(own.Uuid, GattServiceType.Primary));
+			gatt.Services[0].AddCharacteristic(data);
+			gatt.Callback.OnServicesDiscovered(gatt, GattStatus.Success);
+			return gatt;
+		}
+
 		/// <summary>The packets the chat indicates to the central, each confirmed as the central gets it.</summary>
 		List<byte[]> Indications()
 		{
@@ -94,6 +112,19 @@ namespace Renvaren.Tests.Services
 			foreach (var chunk in Indications())
 				server.Callback.OnCharacteristicWriteRequest(central, 1, server.Services.Single().Characteristics.Single(), false, false, 0, chunk);
 			Assert.Equal(new[] { message }, received);
+		}
+
+		[Fact]
+		public void AMessageWhoseWriteIsRefusedIsWrittenWholeOnTheNextTry()
+		{
+			Connect();
+			var gatt = ConnectPeripheral();
+			// The peripheral's indications are being turned on, so the write is refused; the next send tries it again.
+			var message = Encoding.UTF8.GetBytes("Call me back");
+			Assert.False(chat.SendData(1, message, peripheral.Address));
+			gatt.Answered();
+			chat.SendData(2, message, peripheral.Address);
+			Assert.EndsWith(" 03-" + BitConverter.ToString(message), gatt.Requests.Last());
 		}
 	}
 }

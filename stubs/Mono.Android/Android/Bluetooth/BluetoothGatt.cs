@@ -1,5 +1,6 @@
 // Stand-in for Xamarin's Android.Bluetooth.BluetoothGatt (android.bluetooth.BluetoothGatt): the app's GATT client to a remote device.
-// It keeps what the app asks (Requests, for the host to answer through Callback) and the remote's services, which the host sets.
+// It keeps what the app asks (Requests, for the host to answer through Callback) and the remote's services, which the host sets;
+// as on Android, a write is refused while the one before it waits for its answer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +15,7 @@ namespace Android.Bluetooth
 		static readonly List<BluetoothGatt> open = new List<BluetoothGatt> ();
 		readonly List<string> requests = new List<string> ();
 		readonly List<BluetoothGattService> services = new List<BluetoothGattService> ();
-		bool closed, disconnected;
+		bool closed, disconnected, busy;
 
 		BluetoothGatt (BluetoothDevice device, BluetoothGattCallback callback)
 		{
@@ -48,6 +49,9 @@ namespace Android.Bluetooth
 
 		public BluetoothGattService GetService (UUID uuid) => services.FirstOrDefault (s => s.Uuid.Equals (uuid));
 
+		/// <summary>Host side: the remote answered the write in progress (the host then reports it through Callback).</summary>
+		public void Answered () => busy = false;
+
 		bool Request (string what)
 		{
 			if (closed || disconnected)
@@ -76,19 +80,19 @@ namespace Android.Bluetooth
 			return !closed && characteristic != null;
 		}
 
-		/// <summary>Starts a write of the characteristic's value; false when the characteristic cannot be written.</summary>
+		/// <summary>Starts a write of the characteristic's value; false when the characteristic cannot be written or a write is in progress.</summary>
 		public bool WriteCharacteristic (BluetoothGattCharacteristic characteristic)
 		{
-			if ((characteristic.Properties & (GattProperty.Write | GattProperty.WriteNoResponse)) == 0 || characteristic.GetValue () == null)
+			if (busy || (characteristic.Properties & (GattProperty.Write | GattProperty.WriteNoResponse)) == 0 || characteristic.GetValue () == null)
 				return false;
-			return Request ("writeCharacteristic " + characteristic.Uuid + " " + BitConverter.ToString (characteristic.GetValue ()));
+			return busy = Request ("writeCharacteristic " + characteristic.Uuid + " " + BitConverter.ToString (characteristic.GetValue ()));
 		}
 
 		public bool WriteDescriptor (BluetoothGattDescriptor descriptor)
 		{
-			if (descriptor.GetValue () == null)
+			if (busy || descriptor.GetValue () == null)
 				return false;
-			return Request ("writeDescriptor " + descriptor.Uuid + " " + BitConverter.ToString (descriptor.GetValue ()));
+			return busy = Request ("writeDescriptor " + descriptor.Uuid + " " + BitConverter.ToString (descriptor.GetValue ()));
 		}
 	}
 }
