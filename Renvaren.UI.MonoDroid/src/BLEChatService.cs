@@ -740,6 +740,7 @@ namespace Renvaren.UI.MonoDroid
 					peripheral.Disconnect();
 
 				this._connectedPeripherals.Clear();
+				this._discoveredCharacteristics.Clear();
 
 				if (this._centralCallback != null)
 				{

@@ -40,11 +40,11 @@ namespace Renvaren.Tests.Services
 		BluetoothGattServer server;
 		readonly BluetoothDevice central = new BluetoothDevice("66:55:44:33:22:11");
 
-		/// <summary>Starts the chat and connects a central to its GATT server.</summary>
+		/// <summary>Starts the chat (again, once stopped) and connects a central to its GATT server.</summary>
 		void Connect()
 		{
 			HostState.GrantedPermissions.Add(Manifest.Permission.AccessCoarseLocation);
-			chat = Platform.GetService<IBLEChatService>();
+			chat = chat ?? Platform.GetService<IBLEChatService>();
 			bool? started = null;
 			chat.Start(ok => started = ok);
 			AppHost.Run(activity, 16);
@@ -125,6 +125,19 @@ namespace Renvaren.Tests.Services
 			gatt.Answered();
 			chat.SendData(2, message, peripheral.Address);
 			Assert.EndsWith(" 03-" + BitConverter.ToString(message), gatt.Requests.Last());
+		}
+
+		[Fact]
+		public void APeripheralFoundAgainAfterARestartIsWrittenTo()
+		{
+			Connect();
+			ConnectPeripheral();
+			chat.Stop();
+			Connect();
+			var gatt = ConnectPeripheral();
+			gatt.Answered();
+			Assert.True(chat.SendData(1, new byte[] { 42 }, peripheral.Address));
+			Assert.EndsWith(" 03-2A", gatt.Requests.Last());
 		}
 	}
 }
