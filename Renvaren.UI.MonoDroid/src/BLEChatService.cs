@@ -599,6 +599,8 @@ namespace Renvaren.UI.MonoDroid
 			if (disposing)
 			{
 				this.Stop();
+				if (this._context is BaseActivity activity)
+					activity.ActivityResult -= OnEnableBTActivityResult;
 
 				if (this._btStateChanged != null)
 				{

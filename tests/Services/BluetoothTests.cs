@@ -139,5 +139,17 @@ namespace Renvaren.Tests.Services
 			Assert.True(chat.SendData(1, new byte[] { 42 }, peripheral.Address));
 			Assert.EndsWith(" 03-2A", gatt.Requests.Last());
 		}
+
+		[Fact]
+		public void AChatDisposedWhileAskingToTurnBluetoothOnLeavesTheAnswerToTheActivity()
+		{
+			BluetoothAdapter.DefaultAdapter.State = State.Off;
+			chat = Platform.GetService<IBLEChatService>();
+			chat.Start(ok => { });
+			var ask = HostState.StartedActivities.Last();
+			Assert.Equal(BluetoothAdapter.ActionRequestEnable, ask.Intent.Action);
+			chat.Dispose();
+			HostState.DeliverResult(activity, ask.RequestCode, Result.Ok, null);
+		}
 	}
 }
