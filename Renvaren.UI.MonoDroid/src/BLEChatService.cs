@@ -1242,7 +1242,7 @@ namespace Renvaren.UI.MonoDroid
 											}
 										}
 										var skip = e.Offset == 0 ? 1 : 0;
-										ms.Position = e.Offset;
+										ms.Position = e.Offset + skip - 1;
 										ms.Write(e.Value, skip, e.Value.Length - skip);
 										ConsoleWriteLine("Data cached");
 									}

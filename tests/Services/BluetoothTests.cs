@@ -115,6 +115,22 @@ namespace Renvaren.Tests.Services
 		}
 
 		[Fact]
+		public void ALongWriteInPreparedPartsIsReceivedWhole()
+		{
+			Connect();
+			var received = new List<byte[]>();
+			chat.DataReceived += (s, e) => received.Add(e.Data);
+			// The value is the header and the message; each part comes at its offset in the value.
+			var message = Encoding.UTF8.GetBytes("A message too long for one packet of the link");
+			var value = new byte[] { 3 }.Concat(message).ToArray();
+			var characteristic = server.Services.Single().Characteristics.Single();
+			for (var offset = 0; offset < value.Length; offset += 18)
+				server.Callback.OnCharacteristicWriteRequest(central, offset, characteristic, true, true, offset, value.Skip(offset).Take(18).ToArray());
+			server.Callback.OnExecuteWrite(central, 99, true);
+			Assert.Equal(new[] { message }, received);
+		}
+
+		[Fact]
 		public void AMessageWhoseWriteIsRefusedIsWrittenWholeOnTheNextTry()
 		{
 			Connect();
