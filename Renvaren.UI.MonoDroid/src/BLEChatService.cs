@@ -1368,8 +1368,7 @@ namespace Renvaren.UI.MonoDroid
 										}
 										this._discoveredCharacteristics.Remove(e.Gatt.Device.Address);
 									}
-									else
-										e.Gatt.Close();
+									e.Gatt.Close();
 								}
 								break;
 							}

@@ -157,6 +157,15 @@ namespace Renvaren.Tests.Services
 		}
 
 		[Fact]
+		public void APeripheralThatDisconnectsHasItsClientClosed()
+		{
+			Connect();
+			var gatt = ConnectPeripheral();
+			gatt.Callback.OnConnectionStateChange(gatt, GattStatus.Success, ProfileState.Disconnected);
+			Assert.DoesNotContain(gatt, BluetoothGatt.Opened);
+		}
+
+		[Fact]
 		public void AChatDisposedWhileAskingToTurnBluetoothOnLeavesTheAnswerToTheActivity()
 		{
 			BluetoothAdapter.DefaultAdapter.State = State.Off;
