@@ -743,6 +743,7 @@ namespace Renvaren.UI.MonoDroid
 
 				this._connectedPeripherals.Clear();
 				this._discoveredCharacteristics.Clear();
+				this._sending = false; // a packet on its way gets no callback once stopped
 
 				if (this._centralCallback != null)
 				{

@@ -98,6 +98,13 @@ namespace Renvaren.Tests.Services
 			Assert.Equal(new byte[] { 1, 0, 2 }, chunks.Select(c => c[0]));
 			Assert.Equal(message, chunks.SelectMany(c => c.Skip(1)));
 			Assert.Equal(new[] { (6, false), (7, true) }, sent);
+			// Stopped while a message is on its way, then started again: the next message goes out.
+			chat.SendData(8, message, central.Address);
+			chat.Stop();
+			Connect();
+			Assert.True(chat.SendData(9, message, central.Address));
+			Indications();
+			Assert.Equal(new[] { (6, false), (7, true), (8, true), (9, true) }, sent);
 		}
 
 		[Fact]
