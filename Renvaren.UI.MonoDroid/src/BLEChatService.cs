@@ -599,6 +599,8 @@ namespace Renvaren.UI.MonoDroid
 			if (disposing)
 			{
 				this.Stop();
+				if (this._context is BaseActivity activity)
+					activity.ActivityResult -= OnEnableBTActivityResult;
 
 				if (this._btStateChanged != null)
 				{
@@ -740,6 +742,8 @@ namespace Renvaren.UI.MonoDroid
 					peripheral.Disconnect();
 
 				this._connectedPeripherals.Clear();
+				this._discoveredCharacteristics.Clear();
+				this._sending = false; // a packet on its way gets no callback once stopped
 
 				if (this._centralCallback != null)
 				{
@@ -927,7 +931,13 @@ namespace Renvaren.UI.MonoDroid
 					var indicating = _connectedCentrals.ContainsKey(item.Identifier);
 					var writting = _connectedPeripherals.ContainsKey(item.Identifier);
 					if (!indicating && !writting)
-						return false;
+					{
+						_sendQueue.RemoveAt(0);
+						var evnt = DataSent;
+						if (evnt != null)
+							evnt.Invoke(this, new BLEChatDataSentEventArgs(item.Identifier, item.DataId, false));
+						return _sendQueue.Count > 0 && ProcessSendQueue();
+					}
 
 					var flags = DataHeaderFlags.Continue;
 					if (item.Offset == 0)
@@ -949,14 +959,15 @@ namespace Renvaren.UI.MonoDroid
 					data[0] = (byte)flags;
 					Array.Copy(item.Data, item.Offset, data, 1, packetSize - 1);
 
-					item.Offset = item.Offset + packetSize - 1;
-
 					if (item.Indicating)
 						_sending = IndicateData(data, item.Identifier);
 					else
 						_sending = WriteData(data, item.Identifier);
 
-					ConsoleWriteLine("{0} {1} data with id {2} at offset {3} of length {4} to device {5}", item.Indicating ? "Indicating" : "Writing", _sending ? "" : "not", item.DataId, item.Offset - packetSize + 1, packetSize - 1, item.Identifier);
+					ConsoleWriteLine("{0} {1} data with id {2} at offset {3} of length {4} to device {5}", item.Indicating ? "Indicating" : "Writing", _sending ? "" : "not", item.DataId, item.Offset, packetSize - 1, item.Identifier);
+
+					if (_sending)
+						item.Offset = item.Offset + packetSize - 1;
 
 					return _sending;
 				}
@@ -1232,7 +1243,7 @@ namespace Renvaren.UI.MonoDroid
 											}
 										}
 										var skip = e.Offset == 0 ? 1 : 0;
-										ms.Position = e.Offset;
+										ms.Position = e.Offset + skip - 1;
 										ms.Write(e.Value, skip, e.Value.Length - skip);
 										ConsoleWriteLine("Data cached");
 									}
@@ -1358,8 +1369,7 @@ namespace Renvaren.UI.MonoDroid
 										}
 										this._discoveredCharacteristics.Remove(e.Gatt.Device.Address);
 									}
-									else
-										e.Gatt.Close();
+									e.Gatt.Close();
 								}
 								break;
 							}
