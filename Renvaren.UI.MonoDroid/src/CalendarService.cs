@@ -263,9 +263,10 @@ namespace Renvaren.UI.MonoDroid
 			{
 				op.Dispose();
 			}
-			// The batch is used up; both lists are released after one commit.
-			Operations = null;
-			_eventsToCommit = null;
+			// The batch is used up; both lists are emptied for the next one, which the calendars
+			// already handed out queue into as well.
+			Operations.Clear();
+			_eventsToCommit.Clear();
 		}
 
 		public void ShowEventDialog(string eventId, Action refreshCallBack)

@@ -76,6 +76,10 @@ namespace Renvaren.Tests.Services
 
 			Assert.True(work.RemoveEvent(written.ItemId));
 			Assert.Empty(work.GetItems(start.AddDays(-1), start.AddDays(1)));
+
+			var second = work.CreateEvent("Call Acme", start, start.AddHours(1), null);
+			service.Commit();
+			Assert.Equal("Call Acme", service.GetEvent(second.ItemId).Title);
 		}
 
 		[Fact]
