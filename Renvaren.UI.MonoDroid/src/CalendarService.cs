@@ -146,7 +146,7 @@ namespace Renvaren.UI.MonoDroid
 
 			using (ICursor cur = _activity.ContentResolver.Query(ContentUri.CalendarContentUri, mProjection, "_id=?", new String[] { calendarId }, null))
 			{
-				if (cur != null)
+				if (cur != null && cur.Count != 0)
 				{
 					cur.MoveToFirst();
 					Calendar cal = new Calendar(cur.GetString(0), cur.GetString(1), cur.GetString(2), _activity, Operations, _eventsToCommit);

@@ -80,6 +80,7 @@ namespace Renvaren.Tests.Services
 			var second = work.CreateEvent("Call Acme", start, start.AddHours(1), null);
 			service.Commit();
 			Assert.Equal("Call Acme", service.GetEvent(second.ItemId).Title);
+			Assert.Null(service.GetCalendar("999"));
 		}
 
 		[Fact]
