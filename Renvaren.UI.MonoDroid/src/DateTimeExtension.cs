@@ -12,9 +12,9 @@ namespace Renvaren.UI.MonoDroid
 	public static class DateTimeExtension
 	{
 		/// <summary>
-		/// When the culture's week starts on Monday, days Monday to Wednesday are moved three days
-		/// on and counted with the first-four-day rule; all other cases use the first-day rule with
-		/// the culture's first day.
+		/// When the culture's week starts on Monday, every day is counted with the first-four-day
+		/// rule, and days Monday to Wednesday are moved three days on to their week's Thursday; all
+		/// other cases use the first-day rule with the culture's first day.
 		/// </summary>
 		public static int GetWeekOfYear(this DateTime dt)
 		{
@@ -24,11 +24,11 @@ namespace Renvaren.UI.MonoDroid
 
 			if (firstDay == System.DayOfWeek.Monday)
 			{
+				rule = System.Globalization.CalendarWeekRule.FirstFourDayWeek;
 				System.DayOfWeek day = cal.GetDayOfWeek(dt);
 				if (day >= System.DayOfWeek.Monday && day <= System.DayOfWeek.Wednesday)
 				{
 					dt = dt.AddDays(3);
-					rule = System.Globalization.CalendarWeekRule.FirstFourDayWeek;
 				}
 			}
 

@@ -106,6 +106,22 @@ namespace Renvaren.Tests.Calendar
 		}
 
 		[Fact]
+		public void AMondayFirstCultureGivesTheDaysOfOneWeekOneNumber()
+		{
+			var culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				// 2021 starts on a Friday: Monday 4 and Thursday 7 January are in week 1.
+				Assert.Equal((1, 1), (new DateTime(2021, 1, 4).GetWeekOfYear(), new DateTime(2021, 1, 7).GetWeekOfYear()));
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
+		}
+
+		[Fact]
 		public void WeekShowsAppointmentsOnTheirDaysAndHoursTapDragAndCreate()
 		{
 			using (var shown = Show(AppointmentViewMode.Week))
