@@ -382,10 +382,9 @@ namespace Renvaren.Data
 
         public void AddRow(object[] values)
         {
-            // The wrapper is bound to the array from the first call. Later calls reuse that same
-            // array, so callers must refill that array and not pass a new one.
-            if (m_rowRecord == null)
-                m_rowRecord = new InsertDataRecord(m_db, values);
+            // The wrapper is bound to the array of each call, so callers may refill one array or
+            // pass a new one.
+            m_rowRecord = new InsertDataRecord(m_db, values);
 
 
             if (m_nRecords > 0)

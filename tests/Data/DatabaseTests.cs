@@ -117,6 +117,9 @@ namespace Renvaren.Tests.Data
             Assert.Equal(11L, m_db.ExecuteScalar("SELECT COUNT(*) FROM Note"));
             multi.Flush();
             Assert.Null(m_db.ExecuteSingleScalar("SELECT Text FROM Note WHERE Rev = 12"));
+            multi.AddRow(new object[] { 2, 1, "own array" });
+            multi.Flush();
+            Assert.Equal("own array", m_db.ExecuteSingleScalar("SELECT Text FROM Note WHERE Id = 2"));
         }
 
         [Fact]
