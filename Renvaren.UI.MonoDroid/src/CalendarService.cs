@@ -146,7 +146,7 @@ namespace Renvaren.UI.MonoDroid
 
 			using (ICursor cur = _activity.ContentResolver.Query(ContentUri.CalendarContentUri, mProjection, "_id=?", new String[] { calendarId }, null))
 			{
-				if (cur != null)
+				if (cur != null && cur.Count != 0)
 				{
 					cur.MoveToFirst();
 					Calendar cal = new Calendar(cur.GetString(0), cur.GetString(1), cur.GetString(2), _activity, Operations, _eventsToCommit);
@@ -263,9 +263,10 @@ namespace Renvaren.UI.MonoDroid
 			{
 				op.Dispose();
 			}
-			// The batch is used up; both lists are released after one commit.
-			Operations = null;
-			_eventsToCommit = null;
+			// The batch is used up; both lists are emptied for the next one, which the calendars
+			// already handed out queue into as well.
+			Operations.Clear();
+			_eventsToCommit.Clear();
 		}
 
 		public void ShowEventDialog(string eventId, Action refreshCallBack)
