@@ -409,10 +409,12 @@ namespace Renvaren.UI.MonoDroid
 
 		public void ClearToolbarItems ()
 		{
-			_footerView.ItemSelected -= OnFooterViewItemSelected;
-			RemoveView (_footerView);
-			_footerView.Dispose ();
-			_footerView = null;
+			if (_footerView != null) {
+				_footerView.ItemSelected -= OnFooterViewItemSelected;
+				RemoveView (_footerView);
+				_footerView.Dispose ();
+				_footerView = null;
+			}
 		}
 
 		public event EventHandler<WebViewToolbarClickEventArgs> ToolbarClicked;

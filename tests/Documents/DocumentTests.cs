@@ -246,6 +246,7 @@ namespace Renvaren.Tests.Documents
 		{
 			var web = (WebViewImpl)Show(typeof(IWebView));
 			var toolbar = (IWebView2)web;
+			toolbar.ClearToolbarItems();
 			toolbar.AddToolbarItem("save", "Save");
 			AppHost.Run(activity, 100);
 			toolbar.ClearToolbarItems();
