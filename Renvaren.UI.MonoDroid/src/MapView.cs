@@ -55,13 +55,14 @@ namespace Renvaren.UI.MonoDroid
 
         void CreateMapView()
         {
-            // Only the default provider is created here. With any other provider value, _view
-            // stays null and the calls below will throw.
+            // The default provider is the Google map; any other provider value gets the MapBox map.
             if (_provider == MapProvider.Default)
             {
                 _view = new DefaultMapProvider(Context, Annotations);
                 IsLocationBtnVisible = false;
             }
+            else
+                _view = new MapBoxMapProvider(Context, Annotations);
 
             var activity = Context as BaseActivity;
             try

@@ -124,6 +124,22 @@ namespace Renvaren.Tests.Map
 		}
 
 		[Fact]
+		public void AMapOfTheOtherProviderShowsTheMapboxMapWhenGivenAPinAndARegion()
+		{
+			var form = (BaseForm)Renvaren.UI.FormFactory.Create();
+			Renvaren.UI.Platform.MapProvider = (MapProvider)1;
+			var other = (IMapView)form.CreateView(typeof(IMapView), "Other", "Other");
+			Renvaren.UI.Platform.MapProvider = MapProvider.Default;
+			form.InsertView(0, other);
+			form.EndCreate();
+			form.Show();
+			other.Annotations.Add(Pin("Acme", 50.08, 14.42));
+			other.SetRegion(49, 14, 51, 15, false);
+			AppHost.Run(activity);
+			Assert.True(Tree((Android.Views.View)other).OfType<Com.Mapbox.Lorvobex.Maps.MapView>().Single().IsShown);
+		}
+
+		[Fact]
 		public void Job10_ClosePinsClusterAtALowZoomAndSplitWhenZoomedIn()
 		{
 			var pins = new[] { Pin("a", 50.080, 14.420), Pin("b", 50.083, 14.425), Pin("c", 50.078, 14.417), Pin("far", 45, 20) };
