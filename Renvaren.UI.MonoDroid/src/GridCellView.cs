@@ -704,6 +704,7 @@ namespace Renvaren.UI.MonoDroid
                 double scaleFactorW = ((double)w / (double)_bitmapBackgroundOriginal.Width);
                 _scaleFactor = Math.Min(scaleFactorH, scaleFactorW);
 
+                if (_bitmapBackgroundScaled != _bitmapBackgroundOriginal) _bitmapBackgroundScaled.Recycle();
                 _bitmapBackgroundScaled = Bitmap.CreateScaledBitmap(_bitmapBackgroundOriginal, (int)Math.Round(_bitmapBackgroundOriginal.Width * _scaleFactor), (int)Math.Round(_bitmapBackgroundOriginal.Height * _scaleFactor), true);
 
                 DisplayMetrics dispMetricsOriginal = new DisplayMetrics();

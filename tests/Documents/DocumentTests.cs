@@ -198,6 +198,12 @@ namespace Renvaren.Tests.Documents
 			var markup = (MarkupView)Show(typeof(IMarkupView));
 			markup.Load(new MemoryStream(Image(360, 270, Bitmap.CompressFormat.Png)), "plan.png");
 			AppHost.Run(activity, 100);
+			// each layout pass of the ink box scales the image anew, and recycles the one it scaled before
+			var scaled = typeof(WSInkBox).GetField("_bitmapBackgroundScaled", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			var shown = (Bitmap)scaled.GetValue(markup.GetChildAt(0));
+			markup.RequestLayout();
+			AppHost.Run(activity);
+			Assert.True(shown.IsRecycled && !((Bitmap)scaled.GetValue(markup.GetChildAt(0))).IsRecycled);
 			Stroke(markup.GetChildAt(0), (20, 300), (400, 300));
 
 			var saved = Convert.FromBase64String(markup.Save());
