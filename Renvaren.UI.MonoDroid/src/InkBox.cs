@@ -37,9 +37,10 @@ namespace Renvaren.UI.MonoDroid
 			set
 			{
 				_strokeWidth = value;
-				// The back buffer paint uses the platform-scaled width. SaveAsPNG temporarily
-				// switches it to the unscaled width and sets it back afterwards.
-				_backBufferPaint.StrokeWidth = Platform.Scale(_strokeWidth);
+				// The back buffer paint uses the platform-scaled width, divided by the scale of
+				// _matrix, which the paint draws under and so scales the stroke again. SaveAsPNG
+				// temporarily switches it to the unscaled width and sets it back afterwards.
+				_backBufferPaint.StrokeWidth = Platform.Scale(_strokeWidth) / _matrix.MapRadius(1);
 				if (_paths.Count > 0)
 				{
 					if (_backBufferBitmap != null)
@@ -393,10 +394,10 @@ namespace Renvaren.UI.MonoDroid
 				{
 					_backBufferPaint.Color = Color.White;
 					_backBufferPaint.SetStyle(Paint.Style.FillAndStroke);
-					_backBufferPaint.StrokeWidth = _strokeWidth;
+					_backBufferPaint.StrokeWidth = _strokeWidth / _matrix.MapRadius(1);
 					canvas.DrawRect(0, 0, bitmap.Width, bitmap.Height, _backBufferPaint);
 					Draw(canvas, wholePath);
-					_backBufferPaint.StrokeWidth = Platform.Scale(_strokeWidth);
+					_backBufferPaint.StrokeWidth = Platform.Scale(_strokeWidth) / _matrix.MapRadius(1);
 				}
 				// PNG is lossless, so the quality argument of 0 is ignored.
 				bitmap.Compress(Bitmap.CompressFormat.Png, 0, stream);

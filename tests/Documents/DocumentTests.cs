@@ -180,7 +180,15 @@ namespace Renvaren.Tests.Documents
 			doc.Save(again);
 			Assert.Equal(svg.ToArray(), again.ToArray());
 
-			((InkBox)doc.GetChildAt(0)).Scale(2);
+			var box = (InkBox)doc.GetChildAt(0);
+			box.Scale(2);
+			// strokes twice the size are twice as thick (the width of 1 is 2 pixels on the screen), not four times
+			int Thick(Bitmap b, int x, int y) => Enumerable.Range(y - 10, 20).Count(i => (b.GetPixel(x, i) & 0xFF) < 128);
+			using (var shown = Bitmap.CreateBitmap(box.Width, box.Height, Bitmap.Config.Argb8888))
+			{
+				box.Draw(new Canvas(shown));
+				Assert.Equal(4, Thick(shown, 80, 85));
+			}
 			doc.SaveSignatureAsImage = true;
 			var scaled = new MemoryStream();
 			doc.Save(scaled);
@@ -189,6 +197,7 @@ namespace Renvaren.Tests.Documents
 				// the ink as the view shows it, twice the size: all of it, not its top left quarter
 				Assert.Equal((222, 162), (image.Width, image.Height));
 				Assert.Equal(Color.Black.ToArgb(), image.GetPixel(2, 2));
+				Assert.Equal(2, Thick(image, 62, 47));
 			}
 		}
 

@@ -67,6 +67,9 @@ namespace Android.Graphics
 			}
 		}
 
+		/// <summary>The mean radius of a circle of the radius after it is mapped by the matrix.</summary>
+		public float MapRadius (float radius) => SK.MapRadius (radius);
+
 		public bool MapRect (RectF rect)
 		{
 			var r = SK.MapRect (rect.ToSK ());
