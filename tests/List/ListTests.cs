@@ -118,6 +118,27 @@ namespace Renvaren.Tests.List
 		}
 
 		[Fact]
+		public void AStyledCellDrawsItsTextAndItsBackgroundWhereTheStyleSays()
+		{
+			var list = (IListView)FormFactory.MainForm.SelectedView;
+			var style = new ListCellStyle { FontSize = 32, FontWeight = FontWeight.Bold, ForeColor = Color.Black.ToArgb(), BackColor = Color.Red.ToArgb(), BackgroundStyle = ListCellBackgroundStyle.ContentOnly };
+			list.AddCell(list.AddTemplate("row", -1, 320, 40, 0), ListCellKind.Text, "name", false, "Name", new[] { 8, 4, 200, 32 }, ListCellAnchor.Left, style);
+			list.DataSource = Accounts.ToList();
+			AppHost.Run(activity);
+			var at = new int[2];
+			((View)list).GetLocationInWindow(at);
+			using (var bitmap = Bitmap.CreateBitmap(AppHost.Width, AppHost.Height, Bitmap.Config.Argb8888))
+			using (var bold = new Paint { TextSize = 32, FakeBoldText = true })
+			{
+				activity.Window.DecorView.Draw(new Canvas(bitmap));
+				// the text-only background is as wide as the bold text
+				var red = (from y in Enumerable.Range(at[1], Row) from x in Enumerable.Range(0, AppHost.Width) where bitmap.GetPixel(x, y) == Color.Red.ToArgb() select x).ToList();
+				bold.SetTypeface(Renvaren.UI.MonoDroid.FontFactory.GetDefault(TypefaceStyle.Bold));
+				Assert.InRange(red.Max() - red.Min() + 1 - bold.MeasureText("Alice"), -1, 1);
+			}
+		}
+
+		[Fact]
 		public void TappingARowSelectsItAndRaisesRowClick()
 		{
 			var list = MainList(Accounts.ToList());

@@ -335,12 +335,11 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                 var density = Renvaren.UI.Platform.Instance.ScreenDensity;
                 textPaint.Density = density / 160f;
 
-                // This sets the typeface on paint after textPaint was copied from it, so textPaint
-                // keeps the earlier typeface.
+                // The typeface is set on textPaint, the copy, so the shared paint keeps its own.
                 if (cellStyle != null)
-                    paint.SetTypeface(GetTypeface(style));
+                    textPaint.SetTypeface(GetTypeface(style));
                 else
-                    paint.SetTypeface(Font);
+                    textPaint.SetTypeface(Font);
 
                 Android.Text.Layout.Alignment align = Android.Text.Layout.Alignment.AlignNormal;
                 if (style != null)
