@@ -121,7 +121,7 @@ namespace Renvaren.Tests.List
 		public void AStyledCellDrawsItsTextAndItsBackgroundWhereTheStyleSays()
 		{
 			var list = (IListView)FormFactory.MainForm.SelectedView;
-			var style = new ListCellStyle { FontSize = 32, FontWeight = FontWeight.Bold, ForeColor = Color.Black.ToArgb(), BackColor = Color.Red.ToArgb(), BackgroundStyle = ListCellBackgroundStyle.ContentOnly };
+			var style = new ListCellStyle { FontSize = 32, FontWeight = FontWeight.Bold, ForeColor = Color.Black.ToArgb(), BackColor = Color.Red.ToArgb(), BackgroundStyle = ListCellBackgroundStyle.ContentOnly, HorizontalAlignment = ContentAlignment.Far };
 			list.AddCell(list.AddTemplate("row", -1, 320, 40, 0), ListCellKind.Text, "name", false, "Name", new[] { 8, 4, 200, 32 }, ListCellAnchor.Left, style);
 			list.DataSource = Accounts.ToList();
 			AppHost.Run(activity);
@@ -135,6 +135,14 @@ namespace Renvaren.Tests.List
 				var red = (from y in Enumerable.Range(at[1], Row) from x in Enumerable.Range(0, AppHost.Width) where bitmap.GetPixel(x, y) == Color.Red.ToArgb() select x).ToList();
 				bold.SetTypeface(Renvaren.UI.MonoDroid.FontFactory.GetDefault(TypefaceStyle.Bold));
 				Assert.InRange(red.Max() - red.Min() + 1 - bold.MeasureText("Alice"), -1, 1);
+
+				// below API 23 the line is aligned by hand: a text that fits ends where its background ends
+				Build.VERSION.SdkInt = BuildVersionCodes.Lollipop;
+				Canvas.TextLog = new List<(string, float, float)>();
+				activity.Window.DecorView.Draw(new Canvas(bitmap));
+				var alice = Canvas.TextLog.First(t => t.Text == "Alice");
+				Canvas.TextLog = null;
+				Assert.InRange(alice.X + bold.MeasureText("Alice") - (red.Max() + 1), -1, 1);
 			}
 		}
 

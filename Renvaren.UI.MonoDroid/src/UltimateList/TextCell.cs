@@ -262,13 +262,13 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 
                                     if (style != null)
                                     {
-                                        // The last line is realigned by hand because shortening
-                                        // changed its width. len and elw are both 0 when no
-                                        // shortening ran.
+                                        // The last line is realigned by hand at the width of
+                                        // the text as drawn, with "..." only when it was added.
+                                        len = paint.MeasureText(substring);
                                         if (style.HorizontalAlignment == ContentAlignment.Center)
-                                            left = textFrame.X + (textFrame.Width - len - elw) / 2;
+                                            left = textFrame.X + (textFrame.Width - len) / 2;
                                         else if (style.HorizontalAlignment == ContentAlignment.Far)
-                                            left = textFrame.Right - len - elw;
+                                            left = textFrame.Right - len;
                                     }
                                 }
 
