@@ -192,7 +192,15 @@ namespace Renvaren.Tests.Documents
 			doc.Save(again);
 			Assert.Equal(svg.ToArray(), again.ToArray());
 
-			((InkBox)doc.GetChildAt(0)).Scale(2);
+			var box = (InkBox)doc.GetChildAt(0);
+			box.Scale(2);
+			// strokes twice the size are twice as thick (the width of 1 is 2 pixels on the screen), not four times
+			int Thick(Bitmap b, int x, int y) => Enumerable.Range(y - 10, 20).Count(i => (b.GetPixel(x, i) & 0xFF) < 128);
+			using (var shown = Bitmap.CreateBitmap(box.Width, box.Height, Bitmap.Config.Argb8888))
+			{
+				box.Draw(new Canvas(shown));
+				Assert.Equal(4, Thick(shown, 80, 85));
+			}
 			doc.SaveSignatureAsImage = true;
 			var scaled = new MemoryStream();
 			doc.Save(scaled);
@@ -201,6 +209,7 @@ namespace Renvaren.Tests.Documents
 				// the ink as the view shows it, twice the size: all of it, not its top left quarter
 				Assert.Equal((222, 162), (image.Width, image.Height));
 				Assert.Equal(Color.Black.ToArgb(), image.GetPixel(2, 2));
+				Assert.Equal(2, Thick(image, 62, 47));
 			}
 		}
 
@@ -210,6 +219,12 @@ namespace Renvaren.Tests.Documents
 			var markup = (MarkupView)Show(typeof(IMarkupView));
 			markup.Load(new MemoryStream(Image(360, 270, Bitmap.CompressFormat.Png)), "plan.png");
 			AppHost.Run(activity, 100);
+			// each layout pass of the ink box scales the image anew, and recycles the one it scaled before
+			var scaled = typeof(WSInkBox).GetField("_bitmapBackgroundScaled", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			var shown = (Bitmap)scaled.GetValue(markup.GetChildAt(0));
+			markup.RequestLayout();
+			AppHost.Run(activity);
+			Assert.True(shown.IsRecycled && !((Bitmap)scaled.GetValue(markup.GetChildAt(0))).IsRecycled);
 			Stroke(markup.GetChildAt(0), (20, 300), (400, 300));
 
 			var saved = Convert.FromBase64String(markup.Save());

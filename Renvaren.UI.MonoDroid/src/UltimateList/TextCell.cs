@@ -262,13 +262,13 @@ namespace Renvaren.UI.MonoDroid.UltimateList
 
                                     if (style != null)
                                     {
-                                        // The last line is realigned by hand because shortening
-                                        // changed its width. len and elw are both 0 when no
-                                        // shortening ran.
+                                        // The last line is realigned by hand at the width of
+                                        // the text as drawn, with "..." only when it was added.
+                                        len = paint.MeasureText(substring);
                                         if (style.HorizontalAlignment == ContentAlignment.Center)
-                                            left = textFrame.X + (textFrame.Width - len - elw) / 2;
+                                            left = textFrame.X + (textFrame.Width - len) / 2;
                                         else if (style.HorizontalAlignment == ContentAlignment.Far)
-                                            left = textFrame.Right - len - elw;
+                                            left = textFrame.Right - len;
                                     }
                                 }
 
@@ -335,12 +335,11 @@ namespace Renvaren.UI.MonoDroid.UltimateList
                 var density = Renvaren.UI.Platform.Instance.ScreenDensity;
                 textPaint.Density = density / 160f;
 
-                // This sets the typeface on paint after textPaint was copied from it, so textPaint
-                // keeps the earlier typeface.
+                // The typeface is set on textPaint, the copy, so the shared paint keeps its own.
                 if (cellStyle != null)
-                    paint.SetTypeface(GetTypeface(style));
+                    textPaint.SetTypeface(GetTypeface(style));
                 else
-                    paint.SetTypeface(Font);
+                    textPaint.SetTypeface(Font);
 
                 Android.Text.Layout.Alignment align = Android.Text.Layout.Alignment.AlignNormal;
                 if (style != null)
