@@ -29,6 +29,8 @@ namespace Renvaren.UI.MonoDroid
 				_dlg = null;
 			}
 			_callback = null;
+			if (_context is BaseActivity activity)
+				activity.ActivityResult -= this.OnEnableBTActivityResult;
 			_context = null;
 			_devices = null;
 		}

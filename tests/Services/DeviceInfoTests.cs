@@ -76,6 +76,12 @@ namespace Renvaren.Tests.Services
 			Assert.Equal(new[] { "None", "Headset", "Printer" }, Screen.Drawn(activity).SkipWhile(t => t != "None").Take(3));
 			Screen.Tap(activity, rows[2], rows[2].Width / 2, rows[2].Height / 2);
 			Assert.Equal(("Printer", "AA:01"), (picked.Name, picked.Address));
+
+			BluetoothAdapter.DefaultAdapter.State = State.Off;
+			var picker = Platform.GetService<ISelectBTDeviceService>();
+			picker.SelectBTDevice(d => picked = d);
+			picker.Dispose();
+			HostState.DeliverResult(activity, HostState.StartedActivities.Last().RequestCode, Result.Ok, null);
 		}
 
 		class Command : ICommand
