@@ -614,7 +614,7 @@ namespace Renvaren.UI.MonoDroid
 			{
 				int angle = GetExifOrientationAngle(_filePath);
 				var layerPath = "null";
-				bridge.InvokeScript("openImageFromUrl({imagePath: " + System.Text.Json.JsonSerializer.Serialize(System.Uri.EscapeUriString(_filePath)) + ", mimeType: '" + _mimeType + "', layerPath: " + layerPath + ", rotation: " + angle + ", isFormDirty: " + (IsDirty ? "true" : "false") + "})");
+				bridge.InvokeScript("openImageFromUrl({imagePath: '" + JSBridge.JsonEncodeString(System.Uri.EscapeUriString(_filePath)) + "', mimeType: '" + _mimeType + "', layerPath: " + layerPath + ", rotation: " + angle + ", isFormDirty: " + (IsDirty ? "true" : "false") + "})");
 			}
 		}
 
@@ -664,10 +664,10 @@ namespace Renvaren.UI.MonoDroid
 			{
 				string script;
 				if (_filePath.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || _filePath.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
-					script = "PDFViewerApplication.open(" + System.Text.Json.JsonSerializer.Serialize(_filePath) + ")";
+					script = "PDFViewerApplication.open('" + JSBridge.JsonEncodeString(_filePath) + "')";
 				else if (File.Exists(_filePath))
 					if ((int) Build.VERSION.SdkInt > (int) BuildVersionCodes.Kitkat)
-						script = "PDFViewerApplication.open(" + System.Text.Json.JsonSerializer.Serialize("file://" + System.Uri.EscapeUriString(_filePath)) + ")";
+						script = "PDFViewerApplication.open('file://" + JSBridge.JsonEncodeString(System.Uri.EscapeUriString(_filePath)) + "')";
 					else // workaround for older Android versions, the file content is passed to PDF.JS as base64
 					{
 						StringBuilder content;

@@ -238,7 +238,7 @@ namespace Renvaren.UI.MonoDroid
 			return false;
 		}
 
-		static string JsonEncodeString(string str)
+		internal static string JsonEncodeString(string str)
 		{
 			return str.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\'", "\\\'").Replace("\r", "\\r").Replace("\n", "\\n");
 		}

@@ -73,11 +73,13 @@ namespace Renvaren.Tests.Documents
 			return paths;
 		}
 
-		/// <summary>The string literal that a script hands the page between the given texts, as the page reads it.</summary>
+		/// <summary>The quoted string that a script hands the page between the given texts, as the page reads it.</summary>
 		static string Literal(string script, string before, string after)
 		{
-			int start = script.IndexOf(before) + before.Length;
-			return System.Text.Json.JsonSerializer.Deserialize<string>(script.Substring(start, script.LastIndexOf(after) - start));
+			int start = script.IndexOf(before) + before.Length + 1;
+			var quoted = script.Substring(start, script.LastIndexOf(after) - 1 - start);
+			Assert.Matches(@"^(?:[^'\\]|\\.)*$", quoted); // no quote that ends the string early
+			return System.Text.Json.JsonSerializer.Deserialize<string>("\"" + quoted.Replace("\\'", "'") + "\"");
 		}
 
 		[Fact]
